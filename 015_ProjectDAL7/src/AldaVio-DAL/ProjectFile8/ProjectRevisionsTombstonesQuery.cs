@@ -1,0 +1,57 @@
+using System;
+using System.Data.SqlClient;
+
+using EntitySpaces.Core;
+using EntitySpaces.Interfaces;
+
+namespace AldaVio.ProjectFile.DAL
+{
+	[Serializable]
+	[System.Diagnostics.DebuggerDisplay("Query = {Parse()}")]	
+	public class ProjectRevisionsTombstonesQuery : esProjectRevisionsTombstonesQuery
+	{ 
+		public ProjectRevisionsTombstonesQuery() : base()
+		{
+		}	
+	
+		public ProjectRevisionsTombstonesQuery(string joinAlias) : base()
+		{
+			this.es.JoinAlias = joinAlias;	
+		}
+
+		protected override string GetQueryName() 
+		{
+			return "ProjectRevisionsTombstonesQuery";
+		}	
+		
+		#region Serialization
+
+		/// <summary>
+		/// Serializes the current query.
+		/// </summary>
+		/// <param name="query">The query to serialize.</param>
+		/// <returns>An <see cref="System.String">String</see> instance that contains the current query in xml format.</returns>
+		static public explicit operator string (ProjectRevisionsTombstonesQuery query)
+		{
+			return esDynamicQuerySerializable.SerializeHelper.ToXml(query);
+		}
+
+		/// <summary>
+		/// Deserializes a query.
+		/// </summary>
+		/// <param name="query">An <see cref="System.String">String</see> instance that contains the query in xml format.</param>
+		/// <returns>A <see cref="ProjectRevisionsTombstonesQuery">ProjectRevisionsTombstonesQuery</see> instance.</returns>
+		/// <example>
+		/// <code>
+		///	ProjectRevisionsTombstonesQuery myQuery = new ProjectRevisionsTombstonesQuery();
+		/// myQuery = (ProjectRevisionsTombstonesQuery)SerializeHelper.FromXml(myString, myQuery.GetType());
+		///	</code>
+		/// </example>
+		static public explicit operator ProjectRevisionsTombstonesQuery(string query)
+		{
+			return (ProjectRevisionsTombstonesQuery)esDynamicQuerySerializable.SerializeHelper.FromXml(query, typeof(ProjectRevisionsTombstonesQuery));
+		}
+		
+		#endregion
+	}
+}

@@ -1,0 +1,44 @@
+using System;
+using EntitySpaces.DynamicQuery;
+using EntitySpaces.Interfaces;
+
+
+namespace AldaVio.ProjectFile.DAL
+{
+	[Serializable]
+	public abstract class esDiscrepancyReportTombstonesQuery : QueryBase
+	{
+		protected override IMetadata Meta
+		{
+			get { return DiscrepancyReportTombstonesMetadata.Meta(); }
+		}
+		
+		protected override esQueryItem QueryItemFromName(string name)
+		{
+			switch (name)
+			{
+				case "Id": return this.Id;
+				case "DeletedPK": return this.DeletedPK;
+				case "DeletedDate": return this.DeletedDate;
+
+                default: return null;
+			}
+		}
+		
+		
+		public esQueryItem Id
+		{
+			get { return new esQueryItem(this, "ID", esSystemType.Guid); }
+		}				
+		
+		public esQueryItem DeletedPK
+		{
+			get { return new esQueryItem(this, "DeletedPK", esSystemType.Guid); }
+		}				
+		
+		public esQueryItem DeletedDate
+		{
+			get { return new esQueryItem(this, "DeletedDate", esSystemType.DateTime); }
+		}				
+	}
+}

@@ -1,0 +1,8 @@
+using EntitySpaces.Interfaces;
+
+namespace AldaVio.ProjectFile.DAL
+{
+    public partial class BOMDetails : esBOMDetails
+	{
+	}
+}

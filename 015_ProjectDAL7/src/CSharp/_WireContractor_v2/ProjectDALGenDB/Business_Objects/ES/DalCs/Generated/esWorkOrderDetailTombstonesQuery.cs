@@ -1,0 +1,56 @@
+#region Using directives
+
+using System;
+using System.Data.SqlTypes;
+using EntitySpaces.Core;
+using EntitySpaces.DynamicQuery;
+using EntitySpaces.Interfaces;
+using AldaVio.ES.Common;
+using AldaVio.ES.Common.DALs;
+
+#endregion
+
+namespace AldaVio.ProjectFile.DAL
+{
+	/// <summary>
+	/// Encapsulates the 'WorkOrderDetailTombstones' table
+	/// </summary>
+
+	[Serializable]
+	public abstract class esWorkOrderDetailTombstonesQuery : QueryBase
+	{
+		protected override IMetadata Meta
+		{
+			get
+			{
+				return WorkOrderDetailTombstonesMetadata.Meta();
+			}
+		}	
+
+		protected override esQueryItem QueryItemFromName(string name)
+		{
+			switch (name)
+			{
+				case "Id": return this.Id;
+				case "DeletedPK": return this.DeletedPK;
+				case "DeletedDate": return this.DeletedDate;
+				default: return null;
+			}
+		}
+		
+		public EntitySpaces.DynamicQuery.esQueryItem Id
+		{
+			get	{ return new EntitySpaces.DynamicQuery.esQueryItem(this, "ID", esSystemType.Guid); }
+		}
+		
+		public EntitySpaces.DynamicQuery.esQueryItem DeletedPK
+		{
+			get	{ return new EntitySpaces.DynamicQuery.esQueryItem(this, "DeletedPK", esSystemType.Guid); }
+		}
+		
+		public EntitySpaces.DynamicQuery.esQueryItem DeletedDate
+		{
+			get	{ return new EntitySpaces.DynamicQuery.esQueryItem(this, "DeletedDate", esSystemType.DateTime); }
+		}
+	}
+}

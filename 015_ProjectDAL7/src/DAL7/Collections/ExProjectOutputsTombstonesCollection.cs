@@ -1,0 +1,11 @@
+using System.Data.Common;
+using EntitySpaces.Core;
+using EntitySpaces.Interfaces;
+using EntitySpaces.DynamicQuery;
+
+namespace AldaVio.ProjectFile.DAL
+{
+	public partial class ProjectOutputsTombstonesCollection : esProjectOutputsTombstonesCollection
+	{
+	}
+}

@@ -1,0 +1,3 @@
+namespace AldaVio.ProjectFile.DAL
+{
+}

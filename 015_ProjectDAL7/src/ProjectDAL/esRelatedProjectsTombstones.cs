@@ -1,0 +1,276 @@
+using System;
+using System.Data;
+using System.Collections;
+using System.Collections.Generic;
+using System.Xml.Serialization;
+using System.Runtime.Serialization;
+using EntitySpaces.Core;
+using EntitySpaces.Interfaces;
+using EntitySpaces.DynamicQuery;
+
+namespace AldaVio.ProjectFile.DAL
+{
+	[Serializable]
+	[DataContract]
+	public abstract class esRelatedProjectsTombstones : EntityBase
+	{
+		public esRelatedProjectsTombstones()
+		{
+		}
+	
+	#region LoadByPrimaryKey
+	
+		public virtual bool LoadByPrimaryKey(System.Guid id)
+		{
+			if (this.es.Connection.SqlAccessType == esSqlAccessType.DynamicSQL)
+				return this.LoadByPrimaryKeyDynamic(id);
+			else
+				return this.LoadByPrimaryKeyStoredProcedure(id);
+		}
+
+		public virtual bool LoadByPrimaryKey(esSqlAccessType sqlAccessType, System.Guid id)
+		{
+            if (sqlAccessType == esSqlAccessType.DynamicSQL)
+                return this.LoadByPrimaryKeyDynamic(id);
+            else
+                return this.LoadByPrimaryKeyStoredProcedure(id);
+        }
+        
+        private bool LoadByPrimaryKeyDynamic(System.Guid id)
+		{
+			RelatedProjectsTombstonesQuery query = new RelatedProjectsTombstonesQuery();
+			query.Where(query.Id == id);
+            
+			return this.Load(query);
+		}
+        
+		private bool LoadByPrimaryKeyStoredProcedure(System.Guid id)
+		{
+			esParameters parms = new esParameters();
+			parms.Add("Id",id);
+            
+			return base.Load(esQueryType.StoredProcedure, this.es.spLoadByPrimaryKey, parms);
+		}
+	#endregion
+		
+		#region Properties
+		[DataMember(EmitDefaultValue = false)]
+		public virtual System.Nullable<System.Guid> Id
+		{
+			get
+			{
+				return base.GetSystemGuid("ID");
+			}
+			set
+			{
+				if(base.SetSystemGuid("ID", value))
+					this.OnPropertyChanged("Id");
+			}
+		}
+		[DataMember(EmitDefaultValue = false)]
+		public virtual System.Nullable<System.Guid> DeletedPK
+		{
+			get
+			{
+				return base.GetSystemGuid("DeletedPK");
+			}
+			set
+			{
+				if(base.SetSystemGuid("DeletedPK", value))
+					this.OnPropertyChanged("DeletedPK");
+			}
+		}
+		[DataMember(EmitDefaultValue = false)]
+		public virtual System.Nullable<System.DateTime> DeletedDate
+		{
+			get
+			{
+				return base.GetSystemDateTime("DeletedDate");
+			}
+			set
+			{
+				if(base.SetSystemDateTime("DeletedDate", value))
+					this.OnPropertyChanged("DeletedDate");
+			}
+		}
+		#endregion
+
+		#region String Properties
+		public override void SetProperties(IDictionary values)
+		{
+			foreach (string propertyName in values.Keys)
+				this.SetProperty(propertyName, values[propertyName]);
+		}
+
+		public override void SetProperty(string name, object value)
+		{
+			if (this.Meta.Columns.FindByPropertyName(name) != null)
+			{
+				if (value == null || value is string)
+				{
+					switch (name)
+					{
+						case "Id": this.str().Id = (string)value; break;							
+						case "DeletedPK": this.str().DeletedPK = (string)value; break;							
+						case "DeletedDate": this.str().DeletedDate = (string)value; break;
+					}
+				}
+				else
+				{
+					switch (name)
+					{
+						case "Id": 
+						
+							if (value == null || value is System.Guid)
+								this.Id = (System.Nullable<System.Guid>)value;
+							this.OnPropertyChanged("Id");
+							break;
+						case "DeletedPK": 
+						
+							if (value == null || value is System.Guid)
+								this.DeletedPK = (System.Nullable<System.Guid>)value;
+							this.OnPropertyChanged("DeletedPK");
+							break;
+						case "DeletedDate": 
+						
+							if (value == null || value is System.DateTime)
+								this.DeletedDate = (System.Nullable<System.DateTime>)value;
+							this.OnPropertyChanged("DeletedDate");
+							break;
+					}
+				}
+			}
+			else if (this.ContainsColumn(name))
+			{
+				this.SetColumn(name, value);
+			}
+			else
+			{
+				throw new Exception("SetProperty Error: '" + name + "' not found");
+			}
+		}
+
+		[NonSerialized]
+		private esStrings esstrings;
+		
+		public esStrings str()
+		{
+			if (esstrings == null)
+			{
+				esstrings = new esStrings(this);
+			}
+			
+			return esstrings;
+		}
+		
+		public sealed class esStrings
+		{
+			public esStrings(esRelatedProjectsTombstones entity)
+			{
+				this.entity = entity;
+			}
+			private esRelatedProjectsTombstones entity;
+			public System.String Id
+			{
+				get
+				{
+					System.Nullable<System.Guid> data = entity.Id;
+					return data == null ? System.String.Empty : System.Convert.ToString(data);
+				}
+				
+				set
+				{
+					if (value == null || value.Length == 0)
+						entity.Id = null;
+					else
+						entity.Id = new System.Guid(value);
+				}
+			}
+			
+			public System.String DeletedPK
+			{
+				get
+				{
+					System.Nullable<System.Guid> data = entity.DeletedPK;
+					return data == null ? System.String.Empty : System.Convert.ToString(data);
+				}
+				
+				set
+				{
+					if (value == null || value.Length == 0)
+						entity.DeletedPK = null;
+					else
+						entity.DeletedPK = new System.Guid(value);
+				}
+			}
+			
+			public System.String DeletedDate
+			{
+				get
+				{
+					System.Nullable<System.DateTime> data = entity.DeletedDate;
+					return data == null ? System.String.Empty : System.Convert.ToString(data);
+				}
+				
+				set
+				{
+					if (value == null || value.Length == 0)
+						entity.DeletedDate = null;
+					else
+						entity.DeletedDate = System.Convert.ToDateTime(value);
+				}
+			}
+			
+		}
+		#endregion
+		
+	
+		#region Query Logic
+		protected override IMetadata Meta
+		{
+			get
+			{
+				return RelatedProjectsTombstonesMetadata.Meta();
+			}
+		}		
+		
+		#region Dyanmic Query Accessors
+		public RelatedProjectsTombstonesQuery Query
+		{
+			get
+			{
+				if (this.query == null)
+				{
+					this.query = new RelatedProjectsTombstonesQuery();
+					this.InitQuery(this.query);
+				}
+				
+				return this.query;
+			}
+		}
+	
+		public bool Load(RelatedProjectsTombstonesQuery query)
+		{
+			this.query = query;
+			
+			this.InitQuery(this.query);
+			return this.Query.Load();
+		}
+
+		protected void InitQuery(RelatedProjectsTombstonesQuery query)
+		{
+			query.OnLoadDelegate = this.OnQueryLoaded;
+			if (!query.es2.HasConnection)
+			{
+				query.es2.Connection = ((IEntity)this).Connection;
+			}
+		}
+
+		[IgnoreDataMember]
+		private RelatedProjectsTombstonesQuery query;
+		#endregion
+		
+		
+		#endregion
+	}	
+}

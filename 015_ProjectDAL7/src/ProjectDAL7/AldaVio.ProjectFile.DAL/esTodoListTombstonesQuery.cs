@@ -1,0 +1,32 @@
+using System;
+using EntitySpaces.Interfaces;
+using EntitySpaces.Core;
+using EntitySpaces.DynamicQuery;
+
+namespace AldaVio.ProjectFile.DAL
+{
+	[Serializable]
+	public abstract class esTodoListTombstonesQuery : QueryBase
+	{
+		override protected IMetadata Meta
+		{
+			get { return TodoListTombstonesMetadata.Meta(); }
+		}
+		override protected esQueryItem QueryItemFromName(string name)
+		{
+			switch(name)
+			{
+				case "Id": return this.Id;
+				case "DeletedPK": return this.DeletedPK;
+				case "DeletedDate": return this.DeletedDate;
+				default: return null;
+			}
+		}
+		public esQueryItem Id { get { return new esQueryItem(this, "ID", esSystemType.Guid); } }
+		public esQueryItem DeletedPK { get { return new esQueryItem(this, "DeletedPK", esSystemType.Guid); } }
+		public esQueryItem DeletedDate { get { return new esQueryItem(this, "DeletedDate", esSystemType.DateTime); } }
+		protected esTodoListTombstonesQuery()
+		{
+		}
+	}
+}

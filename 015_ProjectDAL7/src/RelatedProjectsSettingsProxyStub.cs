@@ -1,0 +1,314 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.CodeDom;
+using System.Xml.Serialization;
+
+using EntitySpaces.Interfaces;
+using EntitySpaces.DynamicQuery;
+using EntitySpaces.Core;
+
+namespace AldaVio.ProjectFile.DAL
+{
+	[System.Serializable]
+	[XmlType(TypeName = "RelatedProjectsSettingsProxyStub")]
+	public class RelatedProjectsSettingsProxyStub
+	{
+		[NonSerialized][XmlIgnore] [CLSCompliant(false)]
+		public RelatedProjectsSettings entity;
+		[NonSerialized][XmlIgnore] [CLSCompliant(false)]
+		protected esEntity theEntity = null;
+		[NonSerialized][XmlIgnore]
+		protected bool dirtyColumnsOnly = false;
+ 
+		public RelatedProjectsSettingsProxyStub()
+		{
+			theEntity = entity = new RelatedProjectsSettings();
+		}
+
+		public RelatedProjectsSettingsProxyStub(RelatedProjectsSettings obj)
+		{
+			theEntity = entity = obj;
+		}
+
+		public RelatedProjectsSettingsProxyStub(RelatedProjectsSettings obj, bool dirtyColumnsOnly)
+		{
+			theEntity = entity = obj;
+			this.dirtyColumnsOnly = dirtyColumnsOnly;
+		}
+ 
+		public static implicit operator RelatedProjectsSettings(RelatedProjectsSettingsProxyStub entity)
+		{
+			return entity.Entity;
+		}
+		
+		public Type GetEntityType()
+		{
+			return typeof(RelatedProjectsSettings);
+		}
+		
+		public System.Nullable<System.Guid> RelProjSetGUID 
+		{
+			get
+			{
+				if(Entity.es.IsDeleted)
+					return (System.Nullable<System.Guid>)Entity.GetOriginalColumnValue("RelProjSetGUID");
+
+				return Entity.RelProjSetGUID;
+			}
+			
+			set
+			{
+				Entity.RelProjSetGUID = value;
+			}
+		}
+			
+		public System.Nullable<System.Int32> RelatedProjectSearchOption 
+		{
+			get
+			{
+				if(IncludeColumn("RelatedProjectSearchOption"))
+					return Entity.RelatedProjectSearchOption;
+				else
+					return null;
+			}
+			
+			set
+			{
+				Entity.RelatedProjectSearchOption = value;
+			}
+		}
+			
+		public System.Nullable<System.Boolean> AllowSearch 
+		{
+			get
+			{
+				if(IncludeColumn("AllowSearch"))
+					return Entity.AllowSearch;
+				else
+					return null;
+			}
+			
+			set
+			{
+				Entity.AllowSearch = value;
+			}
+		}
+			
+		public System.Nullable<System.Boolean> AllowEdit 
+		{
+			get
+			{
+				if(IncludeColumn("AllowEdit"))
+					return Entity.AllowEdit;
+				else
+					return null;
+			}
+			
+			set
+			{
+				Entity.AllowEdit = value;
+			}
+		}
+			
+		public System.Nullable<System.DateTime> CreatedOn 
+		{
+			get
+			{
+				if(IncludeColumn("CreatedOn"))
+					return Entity.CreatedOn;
+				else
+					return null;
+			}
+			
+			set
+			{
+				Entity.CreatedOn = value;
+			}
+		}
+			
+		public System.Nullable<System.DateTime> ModifiedOn 
+		{
+			get
+			{
+				if(IncludeColumn("ModifiedOn"))
+					return Entity.ModifiedOn;
+				else
+					return null;
+			}
+			
+			set
+			{
+				Entity.ModifiedOn = value;
+			}
+		}
+			
+		public System.Nullable<System.Guid> RepGUID 
+		{
+			get
+			{
+				if(IncludeColumn("RepGUID"))
+					return Entity.RepGUID;
+				else
+					return null;
+			}
+			
+			set
+			{
+				Entity.RepGUID = value;
+			}
+		}
+		
+		/// <summary>
+		/// Used internally by the entity's proxy (esProxyStub) and its Web Service.
+		/// This property Gets or Sets the current row state of the entity, can be
+		/// one of the following:
+		///  "Unchanged", "Added", "Modified", "Deleted", "Detached", "Invalid"
+		/// </summary>
+		public string esRowState
+		{
+			get
+			{
+				return this.TheRowState;
+			}
+			set
+			{
+				this.TheRowState = value;
+			}
+		}
+
+		#region Testing ArrayList Serialization
+		private List<string> ModifiedColumns
+		{
+			get
+			{
+				return this.Entity.es.ModifiedColumns;
+			}
+			set
+			{
+				this.Entity.es.ModifiedColumns.AddRange(value);
+			}
+		}
+		#endregion
+		
+		/// <summary>
+		/// Only used by the esProxyStub for dynamic queries created in the old style with a sql string.
+		/// The values in the hash will be known when the collection is loaded and saved otherwise
+		/// Fields.Add will throw a potentially confusing exception "field/value list not okay."
+		/// </summary>
+		[XmlIgnore]
+		public Dictionary<string, object> esExtraColumns
+		{
+			get
+			{
+				return this.Entity.GetExtraColumns();
+			}
+			
+			set
+			{
+				this.Entity.SetExtraColumns(value);
+			}
+		}
+
+		[XmlArray("_x_ExtraColumns")]
+		[XmlArrayItem("_x_ExtraColumns", Type=typeof(DictionaryEntry))]
+		public DictionaryEntry[] _x_ExtraColumns
+		{
+			get
+			{
+				Dictionary<string, object> list = this.Entity.GetExtraColumns();
+				DictionaryEntry[] de = new DictionaryEntry[list.Count];
+				int i = 0;
+
+				foreach(KeyValuePair<string, object> val in list)
+				{
+					DictionaryEntry d = new DictionaryEntry();
+					d.Key = val.Key;
+					d.Value = val.Value;
+					de[i++] = d;
+				}
+
+				return de;
+			}
+			set
+			{
+			    Dictionary<string, object> list = new Dictionary<string, object>();
+
+				for (int i = 0; i < value.Length; i++)
+				{
+			    	list.Add((string)(value[i]).Key, (int)(value[i]).Value);
+				}
+
+				this.Entity.SetExtraColumns(list);
+			}
+		}
+
+		
+		[XmlIgnore]
+		public RelatedProjectsSettings Entity
+		{
+			get
+			{
+				if(this.entity == null)
+					theEntity = this.entity = new RelatedProjectsSettings();
+							
+				return this.entity;
+			}
+			
+			set
+			{ 
+				this.entity = value; 
+			}
+		}
+		
+		protected string TheRowState
+		{
+			get
+			{
+				return this.theEntity.es.RowState.ToString();
+			}
+			set
+			{
+				switch(value)
+				{
+					case "Unchanged":
+						this.theEntity.AcceptChanges();
+						break;
+					case "Added":
+						this.theEntity.AcceptChanges();
+						this.theEntity.es.RowState = esDataRowState.Added;
+						break;
+					case "Modified":
+						this.theEntity.AcceptChanges();
+						this.theEntity.es.RowState = esDataRowState.Modified;
+						break;
+					case "Deleted":
+						this.theEntity.AcceptChanges();
+						this.theEntity.MarkAsDeleted();
+						break;
+				}
+			}
+		}
+		
+		protected bool IncludeColumn(string columnName)
+		{
+			bool includeColumn = false;
+			
+			if (this.dirtyColumnsOnly)
+			{
+				if (this.theEntity.es.ModifiedColumns != null)
+				{
+					if (this.theEntity.es.ModifiedColumns.Contains(columnName))
+						includeColumn = true;
+				}
+			}
+			else
+			{
+				if (!this.theEntity.es.IsDeleted)
+					includeColumn = true;
+			}
+			
+			return includeColumn;
+		}
+	}
+}

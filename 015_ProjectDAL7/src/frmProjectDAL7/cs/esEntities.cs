@@ -1,0 +1,477 @@
+using System;
+using System.Collections;
+using System.ComponentModel;
+using System.Xml.Serialization;
+
+using System.Data.Linq;
+
+using EntitySpaces.DynamicQuery;
+using EntitySpaces.Interfaces;
+using EntitySpaces.Core;
+
+namespace AldaVio.ProjectFile.DAL
+{
+	[Serializable]
+	abstract public class esCableConductorsCollection : CollectionBase<CableConductors>
+	{
+		private CableConductorsQuery query;
+
+		#region Query Logic
+		protected override IMetadata Meta
+		{
+			get	{ return CableConductorsMetadata.Meta(); }
+		}
+
+		protected override string GetCollectionName()
+		{
+		return "CableConductorsCollection";
+		}
+		
+		#region StandardQuery
+		[BrowsableAttribute(false)]
+		public CableConductorsQuery Query
+		{
+			get
+			{
+				if (this.query == null)
+				{
+					this.query = new CableConductorsQuery();
+					this.InitQuery(query);
+				}
+
+				return this.query;
+			}
+		}
+
+		public bool Load(CableConductorsQuery query) 
+		{
+			this.query = query;
+			this.InitQuery(this.query);
+			return Query.Load();
+		}
+
+		protected override esDynamicQuery GetDynamicQuery()
+		{
+			if (this.query == null)
+			{
+				this.query = new CableConductorsQuery();
+				this.InitQuery(this.query);
+			}
+			return query;
+		}
+
+		protected void InitQuery(CableConductorsQuery query) 
+		{
+			query.OnLoadDelegate = this.OnQueryLoaded;
+					
+			if (!query.es2.HasConnection)
+			{
+				query.es2.Connection = ((IEntityCollection)this).Connection;
+			}
+		}
+
+		protected override void HookupQuery(esDynamicQuery query)
+		{
+			this.InitQuery((CableConductorsQuery)query);
+		}
+		#endregion
+		
+		#endregion
+	}
+
+
+	[Serializable]
+	abstract public class esCableConductorsQuery : QueryBase
+	{
+
+
+		#region Querying
+		protected override IMetadata Meta
+		{
+			get	{ return CableConductorsMetadata.Meta(); }
+		}
+
+		protected override esQueryItem QueryItemFromName(string name)
+		{
+			switch(name)
+			{
+				case "PtoPID": return this.PtoPID;
+				case "CableID": return this.CableID;
+				case "Conn1": return this.Conn1;
+				case "Pin1": return this.Pin1;
+				case "Function1": return this.Function1;
+				case "Conn2": return this.Conn2;
+				case "Pin2": return this.Pin2;
+				case "Function2": return this.Function2;
+				case "CableManu": return this.CableManu;
+				case "CablePN": return this.CablePN;
+				case "Conductor": return this.Conductor;
+				case "ColorCode": return this.ColorCode;
+				case "PairNumber": return this.PairNumber;
+				case "PairColorCode": return this.PairColorCode;
+				case "Gauge": return this.Gauge;
+				case "Notes": return this.Notes;
+				case "Conn1JumperedTo": return this.Conn1JumperedTo;
+				case "Conn2JumperedTo": return this.Conn2JumperedTo;
+				case "TerminationMethod1": return this.TerminationMethod1;
+				case "TerminationMethod2": return this.TerminationMethod2;
+				case "DetailSheet": return this.DetailSheet;
+				case "CreatedBy": return this.CreatedBy;
+				case "CurrentProjectRevision": return this.CurrentProjectRevision;
+				case "User1": return this.User1;
+				case "User2": return this.User2;
+				case "User3": return this.User3;
+				case "User4": return this.User4;
+				case "CreatedOn": return this.CreatedOn;
+				case "ModifiedOn": return this.ModifiedOn;
+				case "RepGUID": return this.RepGUID;
+				case "User5": return this.User5;
+				case "User6": return this.User6;
+				case "User7": return this.User7;
+				case "User8": return this.User8;
+				case "User9": return this.User9;
+				case "User10": return this.User10;
+				case "User11": return this.User11;
+				case "User12": return this.User12;
+				case "UserInt1": return this.UserInt1;
+				case "UserInt2": return this.UserInt2;
+				case "UserInt3": return this.UserInt3;
+				case "UserInt4": return this.UserInt4;
+				case "UserInt5": return this.UserInt5;
+				case "UserInt6": return this.UserInt6;
+				case "UserInt7": return this.UserInt7;
+				case "UserInt8": return this.UserInt8;
+				case "UserInt9": return this.UserInt9;
+				case "UserInt10": return this.UserInt10;
+				case "UserInt11": return this.UserInt11;
+				case "UserInt12": return this.UserInt12;
+				case "UserBool1": return this.UserBool1;
+				case "UserBool2": return this.UserBool2;
+				case "UserBool3": return this.UserBool3;
+				case "UserBool4": return this.UserBool4;
+				case "UserBool5": return this.UserBool5;
+				case "UserBool6": return this.UserBool6;
+				case "UserBool7": return this.UserBool7;
+				case "UserBool8": return this.UserBool8;
+				case "UserBool9": return this.UserBool9;
+				case "UserBool10": return this.UserBool10;
+				case "UserBool11": return this.UserBool11;
+				case "UserBool12": return this.UserBool12;
+				default: return null;
+			}
+		}
+		
+		public esQueryItem PtoPID
+		{
+			get { return new esQueryItem(this, "PtoPID", esSystemType.Guid); }
+		} 
+		
+		public esQueryItem CableID
+		{
+			get { return new esQueryItem(this, "CableID", esSystemType.Guid); }
+		} 
+		
+		public esQueryItem Conn1
+		{
+			get { return new esQueryItem(this, "Conn1", esSystemType.String); }
+		} 
+		
+		public esQueryItem Pin1
+		{
+			get { return new esQueryItem(this, "Pin1", esSystemType.String); }
+		} 
+		
+		public esQueryItem Function1
+		{
+			get { return new esQueryItem(this, "Function1", esSystemType.String); }
+		} 
+		
+		public esQueryItem Conn2
+		{
+			get { return new esQueryItem(this, "Conn2", esSystemType.String); }
+		} 
+		
+		public esQueryItem Pin2
+		{
+			get { return new esQueryItem(this, "Pin2", esSystemType.String); }
+		} 
+		
+		public esQueryItem Function2
+		{
+			get { return new esQueryItem(this, "Function2", esSystemType.String); }
+		} 
+		
+		public esQueryItem CableManu
+		{
+			get { return new esQueryItem(this, "CableManu", esSystemType.String); }
+		} 
+		
+		public esQueryItem CablePN
+		{
+			get { return new esQueryItem(this, "CablePN", esSystemType.String); }
+		} 
+		
+		public esQueryItem Conductor
+		{
+			get { return new esQueryItem(this, "Conductor", esSystemType.String); }
+		} 
+		
+		public esQueryItem ColorCode
+		{
+			get { return new esQueryItem(this, "ColorCode", esSystemType.String); }
+		} 
+		
+		public esQueryItem PairNumber
+		{
+			get { return new esQueryItem(this, "PairNumber", esSystemType.String); }
+		} 
+		
+		public esQueryItem PairColorCode
+		{
+			get { return new esQueryItem(this, "PairColorCode", esSystemType.String); }
+		} 
+		
+		public esQueryItem Gauge
+		{
+			get { return new esQueryItem(this, "Gauge", esSystemType.String); }
+		} 
+		
+		public esQueryItem Notes
+		{
+			get { return new esQueryItem(this, "Notes", esSystemType.String); }
+		} 
+		
+		public esQueryItem Conn1JumperedTo
+		{
+			get { return new esQueryItem(this, "Conn1JumperedTo", esSystemType.String); }
+		} 
+		
+		public esQueryItem Conn2JumperedTo
+		{
+			get { return new esQueryItem(this, "Conn2JumperedTo", esSystemType.String); }
+		} 
+		
+		public esQueryItem TerminationMethod1
+		{
+			get { return new esQueryItem(this, "TerminationMethod1", esSystemType.String); }
+		} 
+		
+		public esQueryItem TerminationMethod2
+		{
+			get { return new esQueryItem(this, "TerminationMethod2", esSystemType.String); }
+		} 
+		
+		public esQueryItem DetailSheet
+		{
+			get { return new esQueryItem(this, "DetailSheet", esSystemType.String); }
+		} 
+		
+		public esQueryItem CreatedBy
+		{
+			get { return new esQueryItem(this, "CreatedBy", esSystemType.String); }
+		} 
+		
+		public esQueryItem CurrentProjectRevision
+		{
+			get { return new esQueryItem(this, "CurrentProjectRevision", esSystemType.String); }
+		} 
+		
+		public esQueryItem User1
+		{
+			get { return new esQueryItem(this, "User1", esSystemType.String); }
+		} 
+		
+		public esQueryItem User2
+		{
+			get { return new esQueryItem(this, "User2", esSystemType.String); }
+		} 
+		
+		public esQueryItem User3
+		{
+			get { return new esQueryItem(this, "User3", esSystemType.String); }
+		} 
+		
+		public esQueryItem User4
+		{
+			get { return new esQueryItem(this, "User4", esSystemType.String); }
+		} 
+		
+		public esQueryItem CreatedOn
+		{
+			get { return new esQueryItem(this, "CreatedOn", esSystemType.DateTime); }
+		} 
+		
+		public esQueryItem ModifiedOn
+		{
+			get { return new esQueryItem(this, "ModifiedOn", esSystemType.DateTime); }
+		} 
+		
+		public esQueryItem RepGUID
+		{
+			get { return new esQueryItem(this, "RepGUID", esSystemType.Guid); }
+		} 
+		
+		public esQueryItem User5
+		{
+			get { return new esQueryItem(this, "User5", esSystemType.String); }
+		} 
+		
+		public esQueryItem User6
+		{
+			get { return new esQueryItem(this, "User6", esSystemType.String); }
+		} 
+		
+		public esQueryItem User7
+		{
+			get { return new esQueryItem(this, "User7", esSystemType.String); }
+		} 
+		
+		public esQueryItem User8
+		{
+			get { return new esQueryItem(this, "User8", esSystemType.String); }
+		} 
+		
+		public esQueryItem User9
+		{
+			get { return new esQueryItem(this, "User9", esSystemType.String); }
+		} 
+		
+		public esQueryItem User10
+		{
+			get { return new esQueryItem(this, "User10", esSystemType.String); }
+		} 
+		
+		public esQueryItem User11
+		{
+			get { return new esQueryItem(this, "User11", esSystemType.String); }
+		} 
+		
+		public esQueryItem User12
+		{
+			get { return new esQueryItem(this, "User12", esSystemType.String); }
+		} 
+		
+		public esQueryItem UserInt1
+		{
+			get { return new esQueryItem(this, "UserInt1", esSystemType.Int32); }
+		} 
+		
+		public esQueryItem UserInt2
+		{
+			get { return new esQueryItem(this, "UserInt2", esSystemType.Int32); }
+		} 
+		
+		public esQueryItem UserInt3
+		{
+			get { return new esQueryItem(this, "UserInt3", esSystemType.Int32); }
+		} 
+		
+		public esQueryItem UserInt4
+		{
+			get { return new esQueryItem(this, "UserInt4", esSystemType.Int32); }
+		} 
+		
+		public esQueryItem UserInt5
+		{
+			get { return new esQueryItem(this, "UserInt5", esSystemType.Int32); }
+		} 
+		
+		public esQueryItem UserInt6
+		{
+			get { return new esQueryItem(this, "UserInt6", esSystemType.Int32); }
+		} 
+		
+		public esQueryItem UserInt7
+		{
+			get { return new esQueryItem(this, "UserInt7", esSystemType.Int32); }
+		} 
+		
+		public esQueryItem UserInt8
+		{
+			get { return new esQueryItem(this, "UserInt8", esSystemType.Int32); }
+		} 
+		
+		public esQueryItem UserInt9
+		{
+			get { return new esQueryItem(this, "UserInt9", esSystemType.Int32); }
+		} 
+		
+		public esQueryItem UserInt10
+		{
+			get { return new esQueryItem(this, "UserInt10", esSystemType.Int32); }
+		} 
+		
+		public esQueryItem UserInt11
+		{
+			get { return new esQueryItem(this, "UserInt11", esSystemType.Int32); }
+		} 
+		
+		public esQueryItem UserInt12
+		{
+			get { return new esQueryItem(this, "UserInt12", esSystemType.Int32); }
+		} 
+		
+		public esQueryItem UserBool1
+		{
+			get { return new esQueryItem(this, "UserBool1", esSystemType.Boolean); }
+		} 
+		
+		public esQueryItem UserBool2
+		{
+			get { return new esQueryItem(this, "UserBool2", esSystemType.Boolean); }
+		} 
+		
+		public esQueryItem UserBool3
+		{
+			get { return new esQueryItem(this, "UserBool3", esSystemType.Boolean); }
+		} 
+		
+		public esQueryItem UserBool4
+		{
+			get { return new esQueryItem(this, "UserBool4", esSystemType.Boolean); }
+		} 
+		
+		public esQueryItem UserBool5
+		{
+			get { return new esQueryItem(this, "UserBool5", esSystemType.Boolean); }
+		} 
+		
+		public esQueryItem UserBool6
+		{
+			get { return new esQueryItem(this, "UserBool6", esSystemType.Boolean); }
+		} 
+		
+		public esQueryItem UserBool7
+		{
+			get { return new esQueryItem(this, "UserBool7", esSystemType.Boolean); }
+		} 
+		
+		public esQueryItem UserBool8
+		{
+			get { return new esQueryItem(this, "UserBool8", esSystemType.Boolean); }
+		} 
+		
+		public esQueryItem UserBool9
+		{
+			get { return new esQueryItem(this, "UserBool9", esSystemType.Boolean); }
+		} 
+		
+		public esQueryItem UserBool10
+		{
+			get { return new esQueryItem(this, "UserBool10", esSystemType.Boolean); }
+		} 
+		
+		public esQueryItem UserBool11
+		{
+			get { return new esQueryItem(this, "UserBool11", esSystemType.Boolean); }
+		} 
+		
+		public esQueryItem UserBool12
+		{
+			get { return new esQueryItem(this, "UserBool12", esSystemType.Boolean); }
+		} 
+		
+		#endregion
+	}
+	
+}
