@@ -521,8 +521,8 @@ namespace wcControls
 
         internal void ResizeBaseControl()
         {
-            int w = ClientSize.Width;
-            int h = ClientSize.Height;
+            int w = ClientSize.Width - (vScroll1.Visible ? vScroll1.Width : 0);
+            int h = ClientSize.Height - (ucLayouts.Visible ? ucLayouts.Height : 0);
             int widthruler = 0;
             if ((!(rulerObject == null)) && rulerObject.Visible)
             {

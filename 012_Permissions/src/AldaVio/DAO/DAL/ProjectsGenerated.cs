@@ -15,7 +15,7 @@ namespace AldaVio.Permissions.DAL
 
 	[Serializable]
 	[DataContract]
-	abstract public class esProjects : AldaVio.ES.Common.EntityBase 	{
+	abstract public class esProjects : EntityBase 	{
 		
 		public esProjects()
 		{

@@ -1,0 +1,53 @@
+namespace AldaVio.ES.Common
+{
+	/// <summary>
+	/// What a Sync does with rows changed on both sides. Each name is its own value.
+	/// </summary>
+	public enum ConflictDirective
+	{
+		None = 0,
+		AdHoc = 1,
+		AddToConflictsTable = 2,
+		AppendConflictsHereCollection = 3,
+		ApplyChangeHere = 4,
+		Cancel = 5,
+		ChooseThis = 6,
+		ConflictsHere = 7,
+		CopyToConflictTables = 8,
+		CreateConflictCopy = 9,
+		CreateConflictTables = 10,
+		DoAsConflctSettingsIndicate = 11,
+		FavorRemote = 12,
+		FavorThis = 13,
+		FlagInSourceAddTombstonesHere = 14,
+		Here = 15,
+		Ignore = 16,
+		KeepBoth = 17,
+		KeepHere = 18,
+		KeepThisOrKeepThatRecordAutomatically = 19,
+		Leave_in_place = 20,
+		LetConflictCollectionHandle = 21,
+		Let_User_Decide = 22,
+		Manual = 23,
+		MoveToHere = 24,
+		Neither = 25,
+		NoConflicts = 26,
+		NoOne = 27,
+		Nullify = 28,
+		Other = 29,
+		PreferHere = 30,
+		PreserveConflicts = 31,
+		PrioritizeHere = 32,
+		PutHere = 33,
+		Record = 34,
+		Report = 35,
+		SaveToConflictTables = 36,
+		StoreConflictHere = 37,
+		StoreInConflictsTable = 38,
+		TrackChanged = 39,
+		Unresolved = 40,
+		UpdateConflictsTables = 41,
+		UseConflictCollection = 42,
+		UseIncomingRecords = 43,
+	}
+}

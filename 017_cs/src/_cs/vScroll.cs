@@ -1,0 +1,30 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+
+namespace wcControls
+{
+    /// <summary>
+    /// The vertical strip on the right of wcScrollableControl: the vertical scroll bar and the view buttons
+    /// (zoom in, zoom out, pan, magnifier, ruler, zoom extents). wcScrollableControl wires their events.
+    /// </summary>
+    public partial class vScroll : XtraUserControl
+    {
+        public vScroll()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>The drawing view of the parent leaves room for this strip only while it shows.</summary>
+        protected override void OnVisibleChanged(EventArgs e)
+        {
+            base.OnVisibleChanged(e);
+            wcScrollableControl parent = Parent as wcScrollableControl;
+            if (parent != null)
+            {
+                parent.ResizeBaseControl();
+            }
+        }
+    }
+}
