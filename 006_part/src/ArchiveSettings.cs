@@ -1,7 +1,6 @@
 using System;
 using VIZ.Utils;
 using AldaVio.Delegates;
-using AldaVio.Utilities;
 
 namespace AldaVio.Archiver1
 {

@@ -17,7 +17,6 @@ using AldaVio.ProjectFileFunctions;
 using AldaVio.SettingsForm;
 using static AldaVio.GlobalDataAccess.wcSynchronizer;
 
-using AldaVio.Utilities;
 
 namespace AldaVio.Archiver1
 {

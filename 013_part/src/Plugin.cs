@@ -36,7 +36,7 @@ namespace Favorites
         /// </summary>
         public bool HasPermissionToRun(IWorkspace ws, AldaVio.Identity id)
         {
-            return ws.AppMode >= WCAppMode.FavoritesEditor;
+            return ws.AppMode >= AppModes.FavoritesEditor;
         }
 
         /// <summary>
@@ -79,6 +79,7 @@ namespace Favorites
             ((Workspace)ws).CurrentProjectConnectionChanged += new WCCurrentProjectChangedDelegate(PluginCore_CurrentProjectConnectionChanged);
             ((Workspace)ws).MainForm.TheTabManager.SelectedPageChanged += new EventHandler(TheTabManager_SelectedPageChanged);
             myControl.InitializeControl();
+            ws.Commands.RegisterCommand(new CommandInfo { Assembly = "Favorites.dll", NameSpaceAndClass = "Favorites.PluginCore", MethodName = nameof(ShowFavorites), CommandLongName = nameof(ShowFavorites) });
         }
         /// <summary>
         /// Unload our UI from AldaVio
@@ -115,6 +116,7 @@ namespace Favorites
                 if (barItemLink.Item.Caption == menuText)
                 {
                     alreadyAdded = true;
+                    buttonItem = (BarButtonItem)barItemLink.Item;
                     break;
                 }
             }
@@ -125,8 +127,7 @@ namespace Favorites
                 menu.ItemLinks.Add(buttonItem);
                 buttonItem.ItemClick += new ItemClickEventHandler(AddToFavs_ItemClick);
             }
-            if (workSpace.ActiveDrawing.GetGripSelection().Count < 1)
-                buttonItem.Enabled = false;
+            buttonItem.Enabled = workSpace.ActiveDrawing.GetGripSelection().Count >= 1;
         }
         void AddToFavs_ItemClick(object sender, ItemClickEventArgs e)
         {
@@ -271,8 +272,7 @@ namespace Favorites
                     workSpace.MainForm.CommandLine.AppendHistory(string.Format("Added {0} to User Favorites", fqFileName));
                 }
                 // if project selected, write to it
-                if (workSpace.CurrentProjectLocation == null) return;
-                if (fss.ceProject.Checked)
+                if (workSpace.CurrentProjectLocation != null && fss.ceProject.Checked)
                 {
                     fqFileName = Path.Combine(projectDirPath, fileName);
                     while (File.Exists(fqFileName))

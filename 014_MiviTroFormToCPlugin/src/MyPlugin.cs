@@ -88,6 +88,7 @@ namespace PelsaLin
             DialogResult res = DialogResult.None;
             do
             {
+                form.DialogResult = DialogResult.None; // as ShowDialog does on .NET; Mono keeps the last result
                 res = form.ShowDialog(ws.MainForm);
 
                 if (res == DialogResult.Ignore)

@@ -137,6 +137,8 @@ namespace DevExpress.XtraVerticalGrid
             public PropertyDescriptorCollection GetProperties() { return GetProperties(null); }
             public object GetPropertyOwner(PropertyDescriptor pd) { return target; }
 
+            internal object Target { get { return target; } }
+
             public PropertyDescriptorCollection GetProperties(Attribute[] attributes)
             {
                 PropertyDescriptorCollection inner = TypeDescriptor.GetProperties(target, attributes);
@@ -161,11 +163,18 @@ namespace DevExpress.XtraVerticalGrid
             public override Type ComponentType { get { return inner.ComponentType; } }
             public override bool IsReadOnly { get { return inner.IsReadOnly; } }
             public override Type PropertyType { get { return inner.PropertyType; } }
-            public override bool CanResetValue(object component) { return inner.CanResetValue(component); }
-            public override object GetValue(object component) { return inner.GetValue(component); }
-            public override void ResetValue(object component) { inner.ResetValue(component); }
-            public override void SetValue(object component, object value) { inner.SetValue(component, value); }
-            public override bool ShouldSerializeValue(object component) { return inner.ShouldSerializeValue(component); }
+            public override bool CanResetValue(object component) { return inner.CanResetValue(Target(component)); }
+            public override object GetValue(object component) { return inner.GetValue(Target(component)); }
+            public override void ResetValue(object component) { inner.ResetValue(Target(component)); }
+            public override void SetValue(object component, object value) { inner.SetValue(Target(component), value); }
+            public override bool ShouldSerializeValue(object component) { return inner.ShouldSerializeValue(Target(component)); }
+
+            /// <summary>The selected object, whether the grid passes it or its rows wrapper.</summary>
+            private static object Target(object component)
+            {
+                RowsObject rows = component as RowsObject;
+                return rows != null ? rows.Target : component;
+            }
 
             public override TypeConverter Converter
             {
@@ -245,19 +254,27 @@ namespace DevExpress.XtraVerticalGrid
             get { return grid; }
             set
             {
-                if (grid != null) grid.SelectedGridItemChanged -= GridItemChanged;
+                if (grid != null)
+                {
+                    grid.SelectedGridItemChanged -= GridItemChanged;
+                    grid.SelectedObjectsChanged -= GridObjectsChanged;
+                }
                 grid = value;
                 if (grid != null)
                 {
                     grid.HelpVisible = false;
                     grid.SelectedGridItemChanged += GridItemChanged;
+                    grid.SelectedObjectsChanged += GridObjectsChanged;
                 }
             }
         }
 
-        private void GridItemChanged(object sender, SelectedGridItemChangedEventArgs e)
+        private void GridItemChanged(object sender, SelectedGridItemChangedEventArgs e) { Describe(e.NewSelection); }
+
+        private void GridObjectsChanged(object sender, EventArgs e) { Describe(grid.SelectedGridItem); }
+
+        private void Describe(GridItem item)
         {
-            GridItem item = e.NewSelection;
             if (item == null) { Text = string.Empty; return; }
             string description = item.PropertyDescriptor == null ? null : item.PropertyDescriptor.Description;
             Text = item.Label + (string.IsNullOrEmpty(description) ? string.Empty : Environment.NewLine + description);

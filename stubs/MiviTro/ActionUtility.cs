@@ -35,7 +35,7 @@ namespace MiviTro.Professional.vdObjects
 
         internal vdActionUtility(vdDocument doc) { this.doc = doc; }
 
-        internal bool IsWaiting => want != Want.None;
+        internal bool IsWaiting => want != Want.None && !done;   // answered: a further line goes to the next wait
 
         /// <summary>True while an action waits for the user's input.</summary>
         public bool IsWaitingForUserInput => IsWaiting;

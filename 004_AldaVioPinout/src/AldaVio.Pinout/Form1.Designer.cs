@@ -430,7 +430,7 @@ namespace testBench
             // colFunction2
             // 
             this.colFunction2.Caption = "RH Function";
-            this.colFunction2.ColumnEdit = this.cboFunc1;
+            this.colFunction2.ColumnEdit = this.cboFunc2;
             this.colFunction2.FieldName = "Function2";
             this.colFunction2.Name = "colFunction2";
             this.colFunction2.Visible = true;

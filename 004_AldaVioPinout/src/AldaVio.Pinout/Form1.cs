@@ -168,7 +168,7 @@ namespace testBench
 
             DevExpress.XtraEditors.DXErrorProvider.ConditionValidationRule ge1ValidationRule = new DevExpress.XtraEditors.DXErrorProvider.ConditionValidationRule();
             ge1ValidationRule.ConditionOperator = DevExpress.XtraEditors.DXErrorProvider.ConditionOperator.Greater;
-            ge1ValidationRule.Value1 = 1;
+            ge1ValidationRule.Value1 = 0;
 
             dxValidationProvider1.SetValidationRule(beNewName, notBlankValidationRule);
             dxValidationProvider1.SetValidationRule(cboConn1, notBlankValidationRule);

@@ -150,7 +150,7 @@ namespace AldaVio.TitleBlockManager.Plugin
 
                                 foreach (AttributeItem attribute in insertDef.AttributeItemsCollection) //loop for all attributes in a insert
                                 {
-                                    if (!isDrawingOpenEvent || attribute.UpdateMode != AttributeItem.UpdateMethods.OnChange)
+                                    if (!isDrawingOpenEvent || attribute.UpdateMode != TitleBlockUpdateModes.OnChange)
                                     {
 
                                         string val = null;
@@ -679,6 +679,7 @@ namespace AldaVio.TitleBlockManager.Plugin
                                 {
                                     break;
                                 }
+                                currDrawingForm = null;
                             }
                         }
                     }

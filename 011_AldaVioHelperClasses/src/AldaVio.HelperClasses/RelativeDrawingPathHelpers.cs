@@ -13,6 +13,7 @@ namespace AldaVio.HelperClasses
             {
                 throw new ArgumentNullException("fullPath cannot be null");
             }
+            fullPath = fullPath.Replace(Path.DirectorySeparatorChar, '\\');
             int indexOfDrawings = fullPath.ToLower().LastIndexOf("\\drawings\\");
             if (indexOfDrawings == -1)
                 throw new ArgumentOutOfRangeException("Full path must contain a \\Drawings path");
@@ -60,7 +61,7 @@ namespace AldaVio.HelperClasses
                 combinedPath = Path.Combine(combinedPath, relPath);
             }
 
-            return combinedPath;
+            return combinedPath.Replace('\\', Path.DirectorySeparatorChar);
         }
 
         internal static bool MD5HashEquals(string fileNameAndPath, string md5Hash)

@@ -80,7 +80,7 @@ namespace PelsaLin
             double ipx = TheCollection.Settings.InsertionPoint.x;
             if (WorkSpace != null) if (!Commands.IsActiveDrawing(WorkSpace, bEcho: true)) return;            
             if (TheDoc == null) throw new NullReferenceException("TheDoc is null");            
-            if (TheCollection.Count == 0) { XtraMessageBox.Show("Please click [Refresh] on the toolbar and try again."); return; }
+            if (TheCollection.Count == 0) { if (render == null) XtraMessageBox.Show("Please click [Refresh] on the toolbar and try again."); return; }
             
             vdTextstyle normalStyle   = TheDoc.TextStyles.FindName(TheCollection.Settings.TextStyle);
             vdTextstyle headingStyle  = TheDoc.TextStyles.FindName(TheCollection.Settings.HeadingTextStyle);
@@ -97,7 +97,7 @@ namespace PelsaLin
             DrawTableHeader(cellHeight, cellWidth, normalStyle, colCount, render);
 
             if (TheCollection.Count > 0)
-                lastfoldername = Path.GetDirectoryName(TheCollection[0].Path).Replace(@"\Drawings\", "");
+                lastfoldername = Path.GetDirectoryName(TheCollection[0].Path).Replace('/', '\\').Replace(@"\Drawings\", "");
 
             for (int r = 0; r <= gridView1.RowCount - 1; r++)
             {
@@ -112,7 +112,7 @@ namespace PelsaLin
                         rowCount = 1;
                     }
 
-                    string foldername = Path.GetDirectoryName(tocItem.Path).Replace(@"\Drawings\", "");
+                    string foldername = Path.GetDirectoryName(tocItem.Path).Replace('/', '\\').Replace(@"\Drawings\", "");
                     if (lastfoldername != foldername)
                     {
                         lastfoldername = foldername;
@@ -1035,8 +1035,8 @@ namespace PelsaLin
             if (dr == DialogResult.No)
                 return;
           
-            this.DialogResult = DialogResult.Ignore;
             DismissReason = DismissReasons.PreviewToC;           
+            this.DialogResult = DialogResult.Ignore;
             TheDoc.Invalidate();
             this.Hide();
         }
@@ -1203,8 +1203,8 @@ namespace PelsaLin
             if (dr == DialogResult.No)
                 return;
 
-            this.DialogResult = DialogResult.Ignore;
             DismissReason = DismissReasons.PickInsertionPoint;
+            this.DialogResult = DialogResult.Ignore;
             this.Hide();
         }
 
@@ -1299,6 +1299,14 @@ namespace PelsaLin
                     return;
             }
 
+        }
+
+        private void frmToC_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            // dismissed for a while (pick a point, preview): the preview stays; closed for good: stop drawing it
+            if (DialogResult == DialogResult.Ignore) return;
+            ((frmDraw)TheDoc.ActionControl.FindForm()).vdScrollableControl1.BaseControl.DrawOverAll -= BaseControl_DrawOverAll;
+            TheDoc.Invalidate();
         }
 
         private void timerdirty_Tick(object sender, EventArgs e)

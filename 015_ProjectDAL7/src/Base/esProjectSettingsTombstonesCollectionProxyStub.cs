@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Xml.Serialization;
-using AldaVio.ES.Common.Common;
 using EntitySpaces.Interfaces;
 using EntitySpaces.Core;
 

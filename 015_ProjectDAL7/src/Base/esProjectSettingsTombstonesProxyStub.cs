@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Xml;
 using System.Xml.Serialization;
-using AldaVio.ES.Common.Common;
 using EntitySpaces.Interfaces;
 using EntitySpaces.Core;
 

@@ -264,11 +264,11 @@ namespace AldaVio.ProjectFile.DAL
 			if (syncDirection == ES.Common.SyncDirection.Both ||
 				syncDirection == ES.Common.SyncDirection.ToThatFromThis)
 			{
-				for (i = ThisDeleteList.Count - 1; i >= 0; i--)
+				for (i = ThatDeleteList.Count - 1; i >= 0; i--)
 				{
 					if (SyncProgress != null)
-						SyncProgress(this, new DALProgressEventArgs(ThisDeleteList.Count - 1, count, "Deleting Items in This"));
-					ThisDeleteList[i].MarkAsDeleted();
+						SyncProgress(this, new DALProgressEventArgs(ThatDeleteList.Count - 1, count, "Deleting Items in This"));
+					ThatDeleteList[i].MarkAsDeleted();
 					count++;
 
 				}

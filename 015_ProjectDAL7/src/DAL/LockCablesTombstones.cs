@@ -483,7 +483,7 @@ namespace AldaVio.ProjectFile.DAL
 
 
 	[Serializable]
-	public abstract class esLockCablesTombstonesQuery : AldaVio.ES.Common.DynamicQuery.QueryBase
+	public abstract class esLockCablesTombstonesQuery : QueryBase
 	{
 
 		#region Protected Query Helpers

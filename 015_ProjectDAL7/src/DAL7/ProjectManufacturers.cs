@@ -9,6 +9,7 @@ using EntitySpaces.Interfaces;
 using EntitySpaces.DynamicQuery;
 
 using AldaVio.ES.Common;
+using EntitySpaces.Core;
 
 namespace AldaVio.ProjectFile.DAL
 {

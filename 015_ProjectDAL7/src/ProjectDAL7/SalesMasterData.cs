@@ -253,7 +253,7 @@ namespace AldaVio.ProjectFile.DAL
 				syncStats.RecordsUpdatedHere = ReplaceInThisList.Count;		
 			}
 			
-			if (syncDirection == SyncDirection.Both || syncDirection == SyncDirection.This)
+			if (syncDirection == SyncDirection.Both || syncDirection == SyncDirection.That)
 			{
 				syncStats.RecordsAddedThere = AddToThatList.Count;
 				syncStats.RecordsConflictingThere = ConflictsThere.Count;
@@ -299,7 +299,7 @@ namespace AldaVio.ProjectFile.DAL
 			}
 
 			index2 = 0;	
-			if (syncDirection == SyncDirection.Both || syncDirection == SyncDirection.This)
+			if (syncDirection == SyncDirection.Both || syncDirection == SyncDirection.That)
 			{		
 				for (index = ThatDeleteList.Count - 1; index >= 0 ; index--)
 				{
@@ -333,7 +333,7 @@ namespace AldaVio.ProjectFile.DAL
 				}
 			}
 			
-			if (syncDirection == SyncDirection.Both || syncDirection == SyncDirection.This)
+			if (syncDirection == SyncDirection.Both || syncDirection == SyncDirection.That)
 			{							
 				index = 0;
 				foreach (SalesMasterData itemHere in AddToThatList)
@@ -378,7 +378,7 @@ namespace AldaVio.ProjectFile.DAL
 				}
 			}
 	
-			if (syncDirection == SyncDirection.Both || syncDirection == SyncDirection.This)
+			if (syncDirection == SyncDirection.Both || syncDirection == SyncDirection.That)
 			{							
 				index = 0;
 				foreach (SalesMasterData itemHere in ReplaceInThatList)

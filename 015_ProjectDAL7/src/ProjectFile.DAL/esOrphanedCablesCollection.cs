@@ -129,7 +129,7 @@ namespace AldaVio.ProjectFile.DAL
 			p.Add("handleString", handleString);
 
             sql = string.Format("delete from {0}OrphanedCables Where FKDrawing = @drawingGUID" +
-                                           " AND FigureHandle = @handleString", cmdSchema);
+                                           " AND Handle = @handleString", cmdSchema);
             return this.ExecuteNonQuery(esQueryType.Text, sql.ToString(), p);
         } 
         #endregion	

@@ -5,6 +5,7 @@ using System.ComponentModel;
 
 using EntitySpaces.Interfaces;
 using EntitySpaces.Core;
+using EntitySpaces.DynamicQuery;
 
 namespace AldaVio.ProjectFile.DAL
 {

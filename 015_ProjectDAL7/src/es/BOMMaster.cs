@@ -12,7 +12,7 @@ using AldaVio.ProjectFile.DAL;
 namespace AldaVio.ProjectFile.DAL
 {
 	[Serializable, DataContract]
-	abstract public class esBOMMaster : AldaVio.ES.Common.EntityBase
+	abstract public class esBOMMaster : EntityBase
 	{
 		#region Static Quick Access Methods
 

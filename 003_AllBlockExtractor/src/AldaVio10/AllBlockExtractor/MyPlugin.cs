@@ -1,4 +1,3 @@
-using CKAYALENAR.UTILS.COMMANDS;
 using DevExpress.XtraEditors;
 using System;
 using System.IO;
@@ -38,7 +37,12 @@ namespace AldaVio.AllBlockExtractor
         /// Represents the area/space of a windows application.</param>
         public void Load(IWorkspace ws)
         {
-            
+            ci = new CommandInfo();
+            ci.Assembly = "AldaVio.AllBlockExtractor.Dll";
+            ci.NameSpaceAndClass = "AldaVio.AllBlockExtractor.MyPlugin";
+            ci.MethodName = "ExtractAllInserts";
+            ci.CommandLongName = "ExtractAllInserts";
+            ws.Commands.RegisterCommand(ci);
         }
 
         /// <summary>
@@ -50,7 +54,7 @@ namespace AldaVio.AllBlockExtractor
         /// Represents the area/space of a windows application.</param>
         public void Unload(IWorkspace ws)
         {
-
+            ws.Commands.UnRegisterCommand(ci);
         }
 
         /// <summary>
@@ -69,7 +73,6 @@ namespace AldaVio.AllBlockExtractor
             string pathToSaveTo = dialog.SelectedPath;
 
             int blocksLeft = ws.ActiveDrawing.Blocks.Count;
-            blocksLeft--;
             try
             {
                 foreach (vdBlock block in ws.ActiveDrawing.Blocks)
@@ -91,5 +94,7 @@ namespace AldaVio.AllBlockExtractor
                 XtraMessageBox.Show("Error Writing All Blocks\n" + ex.Message);
             }
         }
+
+        private CommandInfo ci = null;
     }
 }

@@ -32,6 +32,12 @@ namespace AldaVio.BlockFixer
 
         public void Load(IWorkspace ws)
         {
+            CommandInfo ci = new CommandInfo();
+            ci.Assembly = "AldaVio.BlockFixer.Dll";
+            ci.NameSpaceAndClass = "AldaVio.BlockFixer.MyPlugin";
+            ci.MethodName = "BlockFixer";
+            ci.CommandLongName = "BlockFixer";
+            ws.Commands.RegisterCommand(ci);
         }
 
         public void Unload(IWorkspace ws)

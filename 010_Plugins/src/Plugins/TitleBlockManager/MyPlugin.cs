@@ -15,15 +15,16 @@ namespace AldaVio.TitleBlockManager.Plugin
     class MyPlugin : IPluginCore
     {
         private Workspace workspace;
+        private CommandInfo ci;
 
         public MyPlugin()
         {
         }
 
         public TitleBlockFiller TheTitleBlockFiller { get; set; }
-        public bool HasPermissionToRun(IWorkspace ws, EntitySpaces.Interfaces.Identity id)
+        public bool HasPermissionToRun(IWorkspace ws, AldaVio.Identity id)
         {
-            return ws.AppMode >= AldaVio.Enumerations.AppModes.Professional;
+            return ws.AppMode >= AldaVio.AppModes.Professional;
         }
 
         public void Load(IWorkspace ws)
@@ -32,6 +33,15 @@ namespace AldaVio.TitleBlockManager.Plugin
             workspace.ProjectOpened += Workspace_ProjectOpened;
             workspace.AfterDrawingOpen += Workspace_AfterDrawingOpen;
             workspace.ActiveDrawingChanged += Workspace_ActiveDrawingChanged;
+
+            ci = new CommandInfo();
+            ci.Assembly = "AldaVio.TitleBlockManager.Plugin.Dll";
+            ci.NameSpaceAndClass = "AldaVio.TitleBlockManager.Plugin.MyPlugin";
+            ci.MethodName = "TitleBlockManager";
+            ci.CommandLongName = "TitleBlockManager";
+            ci.CommandAlt = "";
+            ci.ShortCut = "tbm";
+            ws.Commands.RegisterCommand(ci);
         }
 
         private void Workspace_ActiveDrawingChanged(object sender, WCActiveDrawingChangedEventArgs e)
@@ -94,6 +104,7 @@ namespace AldaVio.TitleBlockManager.Plugin
             workspace.ProjectOpened -= Workspace_ProjectOpened;
             workspace.AfterDrawingOpen -= Workspace_AfterDrawingOpen;
             workspace.ActiveDrawingChanged -= Workspace_ActiveDrawingChanged;
+            ws.Commands.UnRegisterCommand(ci);
         }
 
         public static void TitleBlockManager(Workspace ws)
@@ -101,7 +112,7 @@ namespace AldaVio.TitleBlockManager.Plugin
             if (!Commands.IsActiveProject(ws, true)) return;
             if (!Commands.IsActiveDrawing(ws, true)) return;
 
-            if (ws.AppMode == AldaVio.Enumerations.AppModes.MajorUpgrade || ws.AppMode == AldaVio.Enumerations.AppModes.MinorUpgrade)
+            if (ws.AppMode == AldaVio.AppModes.MajorUpgrade || ws.AppMode == AldaVio.AppModes.MinorUpgrade)
             {
                 XtraMessageBox.Show("This function is not available in the product version. Please upgrade.");
                 return;
@@ -250,6 +261,7 @@ namespace AldaVio.TitleBlockManager.Plugin
                 theAttItem.TagString = att.TagString;
                 theAttItem.UpdateMode = TitleBlockUpdateModes.Manual;
                 theAttItem.StringConstant = "";
+                AttributeItemsCollection.Add(theAttItem);
             }
             return processed;
         }

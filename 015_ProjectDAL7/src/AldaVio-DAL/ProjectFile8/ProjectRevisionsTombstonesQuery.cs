@@ -3,6 +3,7 @@ using System.Data.SqlClient;
 
 using EntitySpaces.Core;
 using EntitySpaces.Interfaces;
+using EntitySpaces.DynamicQuery;
 
 namespace AldaVio.ProjectFile.DAL
 {

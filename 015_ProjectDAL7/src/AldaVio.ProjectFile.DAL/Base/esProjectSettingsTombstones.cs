@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using AldaVio.ES.Common.Common;
 using System.Collections;
 using EntitySpaces.Interfaces;
 using EntitySpaces.Core;

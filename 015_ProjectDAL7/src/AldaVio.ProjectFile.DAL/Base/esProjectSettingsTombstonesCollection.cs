@@ -1,5 +1,4 @@
 using System;
-using AldaVio.ES.Common.Common;
 using System.Collections;
 using EntitySpaces.Interfaces;
 using EntitySpaces.Core;

@@ -11,7 +11,6 @@ using EntitySpaces.Core;
 using EntitySpaces.Interfaces;
 
 using AldaVio.ProjectFile.DAL;
-using AldaVio.ProjectFile.DAL.SqlClient;
 
 #endregion
 

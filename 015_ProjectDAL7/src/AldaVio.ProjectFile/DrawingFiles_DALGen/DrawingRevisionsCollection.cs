@@ -11,7 +11,6 @@ using System.Xml.Serialization;
 using EntitySpaces.Core;
 using EntitySpaces.Interfaces;
 using AldaVio.ProjectFile.DAL;
-using AldaVio.ProjectFile.DAL.SqlClient;
 using AldaVio.ES.Common;
 using ES_Common = AldaVio.ES.Common;
 #endregion

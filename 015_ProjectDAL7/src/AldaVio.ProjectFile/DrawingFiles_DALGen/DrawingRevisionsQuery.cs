@@ -9,7 +9,6 @@ using EntitySpaces.DynamicQuery;
 using EntitySpaces.Interfaces;
 
 using AldaVio.ProjectFile.DAL;
-using AldaVio.ProjectFile.DAL.SqlClient;
 
 #endregion
 

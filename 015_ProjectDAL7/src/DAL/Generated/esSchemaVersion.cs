@@ -162,7 +162,7 @@ namespace AldaVio.ProjectFile.DAL
 		
 		public override void SetProperty(string name, object value)
 		{
-			if (base.Meta.Columns.FindByPropertyName(name) != null)
+			if (this.Meta.Columns.FindByPropertyName(name) != null)
 			{
 				if(value == null || value is string)
 				{

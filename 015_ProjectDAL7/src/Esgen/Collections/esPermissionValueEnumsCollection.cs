@@ -8,9 +8,6 @@ namespace AldaVio.ProjectFile.DAL
 	using EntitySpaces.Core;
 	using EntitySpaces.DynamicQuery;
 
-	using AldaVio.ES.Common.Enums;
-	using AldaVio.ES.Common.Interfaces;
-	using AldaVio.ES.Common.Modifiers;
 
 	[Serializable]
 	public abstract class esPermissionValueEnumsCollection : CollectionBase<PermissionValueEnums>

@@ -33,7 +33,7 @@ namespace AldaVio.ProjectFile.DAL
 				
 				//Mark Tombstone for OnDelete.				
 				tmp.DeletedDate = DateTime.Now;
-				tmp.DeletedPK = this.SysNameID;		
+				tmp.DeletedPK = this.SysCabSysGUID;		
 				tmp.Id = Guid.NewGuid();
 			}
 			base.MarkAsDeleted();				

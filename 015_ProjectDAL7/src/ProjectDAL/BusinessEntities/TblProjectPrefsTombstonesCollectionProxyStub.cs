@@ -6,7 +6,6 @@ using System.Xml.Serialization;
 using EntitySpaces.Core;
 using EntitySpaces.Interfaces;
 using EntitySpaces.DynamicQuery;
-using AldaVio.ES.Common.Helpers;
 using AldaVio.ProjectFile.DAL;
 
 namespace AldaVio.ProjectFile.DAL

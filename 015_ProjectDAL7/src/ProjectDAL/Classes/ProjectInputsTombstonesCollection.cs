@@ -5,6 +5,7 @@ using System.Diagnostics;
 using System.Linq;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
+using EntitySpaces.Core;
 
 namespace AldaVio.ProjectFile.DAL {
 	[Serializable]

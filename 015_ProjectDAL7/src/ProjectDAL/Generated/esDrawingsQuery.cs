@@ -7,7 +7,7 @@ using EntitySpaces.DynamicQuery;
 namespace AldaVio.ProjectFile.DAL
 {
 	[Serializable]
-	abstract public class esDrawingsQuery : AldaVio.ES.Common.QueryBase
+	abstract public class esDrawingsQuery : QueryBase
 	{
 		override protected IMetadata Meta
 		{

@@ -475,7 +475,7 @@ namespace AldaVio.ProjectFile.DAL
 			Dictionary<Guid, SysnamesCablesSysnames> dict = new Dictionary<Guid, SysnamesCablesSysnames>();
 			foreach (SysnamesCablesSysnames item in this)
 			{
-				dict.Add(item.SysNameID.Value, item);
+				dict.Add(item.SysCabSysGUID.Value, item);
 			}
 
 			return dict;

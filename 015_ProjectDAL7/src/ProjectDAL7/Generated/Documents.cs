@@ -6,7 +6,6 @@ using System.Runtime.Serialization;
 using EntitySpaces.Core;
 using EntitySpaces.Interfaces;
 using EntitySpaces.DynamicQuery;
-using AldaVio.ESLayers.Entities;
 
 namespace AldaVio.ProjectFile.DAL
 {

@@ -489,7 +489,7 @@ namespace AldaVio.ProjectFile.DAL
 			esParameters parms = new esParameters();
 			string dataSchema = String.IsNullOrEmpty(es.Connection.Schema) ? String.Empty : es.Connection.Schema + ".";		
 			string sql = String.Empty;
-			parms.Add("cableGUID", cableID);
+			parms.Add("cableGuid", cableID);
 			parms.Add("drawingGUID", drawingGUID);
 			parms.Add("handleString", handleString);
 

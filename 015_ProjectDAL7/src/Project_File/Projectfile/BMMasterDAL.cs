@@ -4,6 +4,7 @@ using EntitySpaces.Interfaces;
 using AldaVio.ES.Common;
 using System.Collections.Generic;
 using System.Linq;
+using EntitySpaces.Core;
 
 namespace AldaVio.ProjectFile.DAL
 {	

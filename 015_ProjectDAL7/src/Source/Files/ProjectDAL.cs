@@ -505,9 +505,9 @@ namespace AldaVio.ProjectFile.DAL
 
 		}
 
-		public TblProjectPrefsQuery(string joinAlias) : base(joinAlias)
+		public TblProjectPrefsQuery(string joinAlias)
 		{
-		
+			this.es.JoinAlias = joinAlias;
 		}
 #region Static Quick Access Methods
 #endregion
@@ -544,9 +544,9 @@ namespace AldaVio.ProjectFile.DAL
 
 		}
 
-		public TblProjectPrefsTombstonesQuery(string joinAlias) : base(joinAlias)
+		public TblProjectPrefsTombstonesQuery(string joinAlias)
 		{
-		
+			this.es.JoinAlias = joinAlias;
 		}
 #region Static Quick Access Methods
 #endregion

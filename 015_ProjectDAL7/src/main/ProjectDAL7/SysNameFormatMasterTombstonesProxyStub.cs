@@ -3,6 +3,7 @@ namespace AldaVio.ProjectFile.DAL
 	using System; 
 	using System.Xml.Serialization;
 	using EntitySpaces.Interfaces;
+	using EntitySpaces.Core;
 	
 
 	/// <summary>

@@ -6,6 +6,7 @@ using System.Data.SqlTypes;
 
 using EntitySpaces.Interfaces;
 using EntitySpaces.Core;
+using System.Runtime.Serialization;
 
 using EntitySpaces.DynamicQuery;
 

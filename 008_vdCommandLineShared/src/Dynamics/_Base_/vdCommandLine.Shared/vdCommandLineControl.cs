@@ -17,7 +17,7 @@ namespace MiviTro.Professional.vdCommandLine
 
     /// <summary>
     /// The command line: a history box above an input line. Typing shows the list of matching commands (PopUp);
-    /// Up/Down or a double-click picks one; Enter posts the line, either to the selected document's waiting
+    /// Up/Down or a double-click picks one; Enter posts the line, either to the waiting document's
     /// ActionUtility prompt (vdDocument.WaitingDocument) or, when none waits, as a command through the CommandExecute event.
     /// The prompt a document shows (vdDocument.Prompt) stands left of the input line.
     /// </summary>
@@ -164,7 +164,7 @@ namespace MiviTro.Professional.vdCommandLine
             }
         }
 
-        #region prompt of the selected document
+        #region prompt of the waiting document
 
         private static bool IsPromptWaiting()
         {

@@ -678,7 +678,7 @@ namespace AldaVio.FolderSync
 
         public static bool AllPathsMatch(DrawingsCollection drawingsCol, string projectDrawingsPath)
         {
-            int folderIndex = projectDrawingsPath.LastIndexOf('\\');
+            int folderIndex = projectDrawingsPath.LastIndexOf(Path.DirectorySeparatorChar);
             string folderPath = projectDrawingsPath.Substring(0, folderIndex);
             localFiles = new List<FileInfo>();
             GetDrawingFilesList(projectDrawingsPath);
@@ -931,7 +931,7 @@ namespace AldaVio.FolderSync
             {
                 throw new DirectoryNotFoundException(String.Format("Cannot find the directory {0}", sourcePath));
             }
-            string[] sourcepaths = sourcePath.Split('\\');
+            string[] sourcepaths = sourcePath.Split(Path.DirectorySeparatorChar);
             string replacedPath = Path.Combine(destPath, sourcepaths[sourcepaths.Length - 1]);
             try
             {
@@ -1090,16 +1090,12 @@ namespace AldaVio.FolderSync
             {
                 return;
             }
-            if (path.EndsWith("Drawings"))
-            {
-                return;
-            }
             string[] dirs = Directory.GetDirectories(path);
             foreach (var item in dirs)
             {
                 RemoveEmptyFolders(item);
             }
-            if (Directory.GetFileSystemEntries(path).Length != 0)
+            if (Directory.GetFileSystemEntries(path).Length != 0 || path.EndsWith("Drawings"))
                 return;
             try
             {

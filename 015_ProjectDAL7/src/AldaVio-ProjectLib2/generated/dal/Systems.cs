@@ -9,7 +9,6 @@ using EntitySpaces.Interfaces;
 using EntitySpaces.DynamicQuery;
 
 using AldaVio.ES.Common;
-using AldaVio.ProjectFile.BLL;
 using AldaVio.ProjectFile.DAL;
 
 namespace AldaVio.ProjectFile.DAL

@@ -9,7 +9,6 @@ using EntitySpaces.Core;
 using EntitySpaces.DynamicQuery;
 using EntitySpaces.Interfaces;
 using AldaVio.ES.Common;
-using AldaVio.ProjectFile.DAL.Interfaces;
 
 namespace AldaVio.ProjectFile.DAL
 {

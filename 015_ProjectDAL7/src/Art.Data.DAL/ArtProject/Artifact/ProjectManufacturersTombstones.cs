@@ -6,7 +6,6 @@ using EntitySpaces.DynamicQuery;
 using EntitySpaces.Interfaces;
 using EntitySpaces.Core;
 using AldaVio.ProjectFile.DAL;
-using AldaVio.ProjectFile.DAL.Artifacts;
 using System.Diagnostics;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;

@@ -5,7 +5,6 @@ using EntitySpaces.DynamicQuery;
 using EntitySpaces.Interfaces;
 using EntitySpaces.Core;
 using AldaVio.ProjectFile.DAL;
-using AldaVio.ProjectFile.DAL.Artifacts;
 using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters;
 using System.Xml.Serialization;

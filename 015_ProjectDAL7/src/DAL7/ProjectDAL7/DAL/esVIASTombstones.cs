@@ -14,7 +14,7 @@ using AldaVio.ProjectFile.DAL;
 namespace AldaVio.ProjectFile.DAL
 {
 	[Serializable, DataContract]
-	abstract public class esVIASTombstones : AldaVio.ES.Common.EntityBase
+	abstract public class esVIASTombstones : EntityBase
 	{
 		[NonSerialized]
 		private esVIASTombstones.esStrings esstrings;
@@ -413,17 +413,17 @@ namespace AldaVio.ProjectFile.DAL
 		
 		public VIASTombstonesProxyStub()
 		{
-			this.entity = this.theEntity = new VIASTombstones();
+			this.theEntity = this.entity = new VIASTombstones();
 		}
 		
 		public VIASTombstonesProxyStub(VIASTombstones obj)
 		{
-			this.entity = this.theEntity = obj;
+			this.theEntity = this.entity = obj;
 		}
 		
 		public VIASTombstonesProxyStub(VIASTombstones obj, bool dirtyColumnsOnly)
 		{
-			this.entity = this.theEntity = obj;
+			this.theEntity = this.entity = obj;
 			this.dirtyColumnsOnly = dirtyColumnsOnly;
 		}
 
@@ -628,7 +628,7 @@ namespace AldaVio.ProjectFile.DAL
 			get
 			{
 				if (this.entity == null)
-					this.entity = this.theEntity = new VIASTombstones();
+					this.theEntity = this.entity = new VIASTombstones();
 					
 				return this.entity;
 			}

@@ -2,7 +2,6 @@
 
 namespace AldaVio.ProjectFile.DAL
 {
-	using AldaVio.Common;
 	using System;
 	using EntitySpaces.Core;
 	using EntitySpaces.DynamicQuery;

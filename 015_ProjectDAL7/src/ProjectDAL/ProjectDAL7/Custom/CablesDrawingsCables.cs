@@ -29,7 +29,7 @@ namespace AldaVio.ProjectFile.DAL
                 CablesDrawingsCablesTombstones tombstone
                     = coll.GetTombstonesCollection().AddNew();
                 tombstone.DeletedDate = DateTime.Now;
-                tombstone.DeletedPK = CableID;
+                tombstone.DeletedPK = CableDrawCableGuid;
                 tombstone.Id = Guid.NewGuid();
             }
             base.MarkAsDeleted();

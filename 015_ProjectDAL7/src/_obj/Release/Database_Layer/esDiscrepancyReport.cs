@@ -5,7 +5,6 @@ using System.Xml.Serialization;
 using System.Runtime.Serialization;
 using EntitySpaces.Core;
 using EntitySpaces.Interfaces;
-using EntitySpaces.Interfaces.Provider;
 using EntitySpaces.DynamicQuery;
 
 namespace AldaVio.ProjectFile.DAL

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Xml.Serialization;
 using EntitySpaces.Core;
 using EntitySpaces.Interfaces;
-using EntitySpaces.Interfaces.Provider;
 using EntitySpaces.DynamicQuery;
 
 namespace AldaVio.ProjectFile.DAL

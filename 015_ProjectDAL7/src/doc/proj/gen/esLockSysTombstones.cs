@@ -1,6 +1,3 @@
-using ProjectBLL;
-using ProjectDAL;
-using ProjectDAL.Interfaces;
 using EntitySpaces.DynamicQuery;
 using EntitySpaces.Interfaces;
 using EntitySpaces.Core;

@@ -1,6 +1,3 @@
-using ProjectBLL;
-using ProjectDAL;
-using ProjectDAL.Interfaces;
 using System;
 using EntitySpaces.DynamicQuery;
 

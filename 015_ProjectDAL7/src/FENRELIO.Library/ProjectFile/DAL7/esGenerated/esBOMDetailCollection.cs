@@ -7,7 +7,7 @@ using AldaVio.ES.Common;
 namespace AldaVio.ProjectFile.DAL
 {
 	[Serializable]
-	abstract public class esBOMDetailCollection : EntitySpaces.Core.CollectionBase<BOMDetail>
+	abstract public class esBOMDetailCollection : CollectionBase<BOMDetail>
 	{
 		protected override EntitySpaces.Interfaces.IMetadata Meta
 		{

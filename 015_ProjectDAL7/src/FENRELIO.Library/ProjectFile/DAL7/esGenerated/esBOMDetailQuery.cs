@@ -7,7 +7,7 @@ using AldaVio.ES.Common;
 namespace AldaVio.ProjectFile.DAL
 {
 	[Serializable]
-	abstract public class esBOMDetailQuery : EntitySpaces.Core.QueryBase
+	abstract public class esBOMDetailQuery : QueryBase
 	{
 		protected override EntitySpaces.Interfaces.IMetadata Meta
 		{

@@ -29,7 +29,7 @@ namespace AldaVio.ProjectFile.DAL
             {
                 SysnamesDrawingsSysnamesTombstones sysnamesDrawSys = parent.GetTombstonesCollection().AddNew();
                 sysnamesDrawSys.DeletedDate = DateTime.Now;
-                sysnamesDrawSys.DeletedPK = this.SysNameID;
+                sysnamesDrawSys.DeletedPK = this.SysDrawSysGUID;
                 sysnamesDrawSys.Id = Guid.NewGuid();
             }
             base.MarkAsDeleted();

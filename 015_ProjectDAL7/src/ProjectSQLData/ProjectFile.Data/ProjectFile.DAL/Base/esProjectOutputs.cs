@@ -6,6 +6,7 @@ using System.Data.Common;
 using EntitySpaces.Core;
 using EntitySpaces.Interfaces;
 using AldaVio.ProjectFile.DAL;
+using EntitySpaces.DynamicQuery;
 
 namespace AldaVio.ProjectFile.DAL
 {

@@ -285,7 +285,7 @@ namespace AldaVio.ProjectFile.DAL
 		
 		#region MapDelegates
 
-		static protected Dictionary<string, MapToMeta> mapDelegates = null;
+		static protected Dictionary<string, MapToMeta> mapDelegates;
 
 		#endregion		
 		

@@ -861,7 +861,7 @@ namespace AldaVio.ProjectFile.DAL
 
 			if (coll.es.DeletedEntities != null)
 			{
-				foreach (var entity in coll.es.DeletedEntities)
+				foreach (SettingsValueEnums entity in coll.es.DeletedEntities)
 				{
 					this.Collection.Add(new SettingsValueEnumsProxyStub(entity, dirtyColumnsOnly));
 				}

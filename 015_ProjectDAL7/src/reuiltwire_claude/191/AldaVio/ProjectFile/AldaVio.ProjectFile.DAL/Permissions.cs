@@ -15,7 +15,7 @@ namespace AldaVio.ProjectFile.DAL
 {
 	[Serializable]
 	[DataContract]
-	abstract public class esPermissions : AldaVio.ES.Common.EntityBase
+	abstract public class esPermissions : EntityBase
 	{
 		[CLSCompliant(false)]
 		protected internal Groups _UpToGroupsByGroupID;

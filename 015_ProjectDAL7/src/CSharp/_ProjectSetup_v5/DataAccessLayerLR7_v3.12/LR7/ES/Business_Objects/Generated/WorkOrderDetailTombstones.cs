@@ -12,7 +12,6 @@ using System.Xml.Serialization;
 using EntitySpaces.DynamicQuery;
 
 using AldaVio.ES.Common;
-using AldaVio.ES.Common.DALs;
 
 namespace AldaVio.ProjectFile.DAL
 {

@@ -15,7 +15,6 @@ using System.Data.SqlClient;
 using EntitySpaces.DynamicQuery;
 
 using AldaVio.ES.Common;
-using AldaVio.ES.Common.DALs;
 
 
 

@@ -6,7 +6,6 @@ using System.Data.Linq.Mapping;
 using System.Diagnostics;
 using System.Collections.Generic;
 
-using AldaVio.ES.Common.DALs;
 
 using System.Runtime.Serialization;
 using System.Xml.Serialization;

@@ -6,7 +6,6 @@ using EntitySpaces.Core;
 using EntitySpaces.DynamicQuery;
 using EntitySpaces.Interfaces;
 using AldaVio.ES.Common;
-using AldaVio.ES.Common.DALs;
 
 #endregion
 

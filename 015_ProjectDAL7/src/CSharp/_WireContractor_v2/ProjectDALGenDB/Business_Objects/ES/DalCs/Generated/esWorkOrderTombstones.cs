@@ -19,7 +19,6 @@ using System.Xml.Serialization;
 using EntitySpaces.DynamicQuery;
 
 using AldaVio.ES.Common;
-using AldaVio.ES.Common.DALs;
 
 #endregion
 

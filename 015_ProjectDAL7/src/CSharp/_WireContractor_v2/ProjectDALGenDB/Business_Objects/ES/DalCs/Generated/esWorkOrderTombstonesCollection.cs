@@ -6,7 +6,6 @@ using System.Data.Linq;
 using System.Data.Linq.Mapping;
 using System.Collections.Generic;
 
-using AldaVio.ES.Common.DALs;
 
 using System.Xml.Serialization;
 

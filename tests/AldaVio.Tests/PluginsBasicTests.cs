@@ -1,0 +1,335 @@
+// Plug-ins 001, 002, 003, 005 and 009 as the host loads them: a workspace and main window from the host stand-in,
+// the plug-in's HasPermissionToRun and Load through Workspace.LoadPlugin, then the raised event or the typed command.
+// Drawings are written by the tests in the MiviTro stand-in's XML format. The prompts, dialogs and message boxes the
+// commands open are answered by PluginsBasicAnswerer while the command runs.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using AldaVio;
+using AldaVio.Interfaces;
+using AldaVio.HelperClasses;
+using MiviTro.Professional.vdFigures;
+using MiviTro.Professional.vdObjects;
+using MiviTro.Professional.vdPrimaries;
+using Xunit;
+
+public class PluginsBasicTests : IDisposable
+{
+    private readonly string dir = Path.Combine(Path.GetTempPath(), "PluginsBasic_" + Guid.NewGuid().ToString("N"));
+    private readonly Workspace ws = new Workspace();
+    private readonly MainForm form;
+
+    public PluginsBasicTests()
+    {
+        Directory.CreateDirectory(dir);
+        form = new MainForm(ws);
+        form.Show();
+    }
+
+    public void Dispose()
+    {
+        ws.UnloadPlugins();
+        form.Close();
+        form.Dispose();
+        Directory.Delete(dir, true);
+        if (terminals != null)
+            Directory.Delete(terminals, true);
+    }
+
+    private void Load(IPluginCore plugin)
+    {
+        List<string> messages = new List<string>();
+        Assert.True(ws.LoadPlugin(plugin, new Identity(Environment.UserName, null), messages), string.Join("\n", messages));
+    }
+
+    private string History => ws.MainForm.CommandLine.History.Text;
+
+    private string Drawing(string name, string xml)
+    {
+        string file = Path.Combine(dir, name);
+        Directory.CreateDirectory(Path.GetDirectoryName(file));
+        File.WriteAllText(file, "<MiviTroDrawing version=\"1\">" + xml + "</MiviTroDrawing>");
+        return file;
+    }
+
+    private vdDocument OpenDrawing(string file)
+    {
+        form.OpenDrawing(file);
+        return ws.ActiveDrawing;
+    }
+
+    private static vdDocument Read(string file)
+    {
+        vdDocument doc = new vdDocument();
+        Assert.True(doc.Open(file), file);
+        return doc;
+    }
+
+    // ---- 001: the FRED button ----
+
+    [Fact]
+    public void FredButtonJoinsTheFilePageAndSaysFredClicked()
+    {
+        Load(new AddAButtonToAForm.Plugin.MyPlugin());
+        form.RefreshCustomMenuItems();
+
+        DevExpress.XtraBars.BarButtonItem fred = form.RibbonControl.Pages["File"].Groups[0].ItemLinks
+            .Select(l => l.Item).OfType<DevExpress.XtraBars.BarButtonItem>().Single(i => i.Caption == "FRED");
+        Assert.NotNull(fred.LargeGlyph);
+        using (PluginsBasicAnswerer answers = new PluginsBasicAnswerer())
+        {
+            fred.PerformClick();
+            Assert.Equal(new[] { "Fred Clicked " }, answers.Messages);
+        }
+    }
+
+    // ---- 002: double-clicking an insert ----
+
+    [Fact]
+    public void DoubleClickedInsertShowsItsBlockName()
+    {
+        Load(new DoSomethingWhenEntityDoubleClicked.Plugin.MyPlugin());
+        vdDocument doc = OpenDrawing(Drawing("pump.dwg",
+            "<Blocks><Block Name=\"PUMP\"><Rect Insertion=\"0,0\" Width=\"2\" Height=\"1\"/></Block></Blocks>" +
+            "<Layout Name=\"Model\"><Rect Insertion=\"9,9\" Width=\"1\" Height=\"1\"/><Insert Block=\"PUMP\" Insertion=\"3,3\"/></Layout>"));
+
+        using (PluginsBasicAnswerer answers = new PluginsBasicAnswerer())
+        {
+            foreach (vdFigure f in doc.Model.Entities)
+                ws.RaiseDrawingEntityDoubleClicked(f);
+            Assert.Equal(new[] { "You have double-clicked: PUMP " }, answers.Messages);
+        }
+    }
+
+    // ---- 003: every block of the active drawing to its own file ----
+
+    private void ExtractAllInserts(string folder)
+    {
+        Load(new AldaVio.AllBlockExtractor.MyPlugin());
+        using (new PluginsBasicAnswerer { Folder = folder })
+            form.CommandLine.PostExecuteCommand("ExtractAllInserts");
+    }
+
+    [Fact]
+    public void ExtractAllInsertsWritesEachBlockToItsOwnDrawing()
+    {
+        OpenDrawing(Drawing("blocks.dwg",
+            "<Blocks><Block Name=\"JACK\"><Rect Insertion=\"0,0\" Width=\"4\" Height=\"2\"/></Block>" +
+            "<Block Name=\"PLUG\"><Polyline Vertexes=\"0,0;6,0;6,2\"/></Block></Blocks>"));
+        string output = Path.Combine(dir, "out");
+        Directory.CreateDirectory(output);
+
+        ExtractAllInserts(output);
+
+        Assert.Equal(new[] { "JACK.dwg", "PLUG.dwg" }, Directory.GetFiles(output).Select(Path.GetFileName).OrderBy(n => n));
+        vdRect jack = Read(Path.Combine(output, "JACK.dwg")).Model.Entities.OfType<vdRect>().Single();
+        Assert.Equal(-2, jack.InsertionPoint.x, 6);   // the block's centre is the new drawing's origin
+        Assert.Equal(-1, jack.InsertionPoint.y, 6);
+        Assert.Contains("Writing Block: JACK - there are 1 blocks left to convert", History);
+        Assert.Contains("Writing Block: PLUG - there are 0 blocks left to convert", History);
+    }
+
+    [Fact]
+    public void ExtractAllInsertsSkipsXrefDeletedAndClipBlocks()
+    {
+        vdDocument doc = OpenDrawing(Drawing("skips.dwg",
+            "<Blocks><Block Name=\"REF\" IsXref=\"true\"><Rect Insertion=\"0,0\" Width=\"1\" Height=\"1\"/></Block>" +
+            "<Block Name=\"vdClip12\"><Rect Insertion=\"0,0\" Width=\"1\" Height=\"1\"/></Block>" +
+            "<Block Name=\"GONE\"><Rect Insertion=\"0,0\" Width=\"1\" Height=\"1\"/></Block>" +
+            "<Block Name=\"KEEP\"><Rect Insertion=\"0,0\" Width=\"1\" Height=\"1\"/></Block></Blocks>"));
+        doc.Blocks.FindName("GONE").Deleted = true;
+        string output = Path.Combine(dir, "out");
+        Directory.CreateDirectory(output);
+
+        ExtractAllInserts(output);
+
+        Assert.Equal(new[] { "KEEP.dwg" }, Directory.GetFiles(output).Select(Path.GetFileName));
+    }
+
+    // ---- 005: DrawCableParams (DCP) at the command line ----
+
+    private string terminals;
+
+    private DrawCableInfo DrawCableParams(params string[] typed)
+    {
+        terminals = Path.Combine(Paths.GetSupportPath("%BLOCKS%"), "AldaVio Terminals");
+        Drawing(Path.Combine(terminals, "jacks", "RJ45_S.dwg"), "<Layout Name=\"Model\"><Rect Insertion=\"0,0\" Width=\"1\" Height=\"1\"/></Layout>");
+        Load(new AldaVio10_1.DrawCables.Plugin.MyPlugin());
+        OpenDrawing(Drawing("panel.dwg", "<Layout Name=\"Model\"/>"));
+        using (PluginsBasicAnswerer answers = new PluginsBasicAnswerer(typed) { CommandLine = form.CommandLine })
+        {
+            form.CommandLine.PostExecuteCommand("DCP");
+            Assert.Empty(answers.Lines);
+        }
+        return ws.MainForm.TheDrawCablesToolPanel.CableDrawInfo;
+    }
+
+    [Fact]
+    public void DrawCableParamsPlacesTheTypedTerminalOnTheLeft()
+    {
+        DrawCableInfo dci = DrawCableParams("L", "RJ45_S.dwg", "5,5");
+
+        vdInsert terminal = ws.ActiveDrawing.Model.Entities.OfType<vdInsert>().Single();
+        Assert.Equal(5 - dci.SrcTerminalOffset / 100.0, terminal.InsertionPoint.x, 6);
+        Assert.Single(terminal.Block.Entities.OfType<vdRect>());
+    }
+
+    [Fact]
+    public void DrawCableParamsSaysWhenTheTerminalFileIsNotFound()
+    {
+        DrawCableParams("R", "nowhere_d.dwg");
+
+        Assert.Contains("Cannot find the file: nowhere_d.dwg in the terminals support path: " + terminals, History);
+        Assert.Empty(ws.ActiveDrawing.Model.Entities.OfType<vdInsert>());
+    }
+
+    [Fact]
+    public void DrawCableParamsAutoDrawsACable()
+    {
+        DrawCableInfo dci = DrawCableParams("A", "0,0", "10,4");
+
+        Assert.False(dci.ManualDraw);
+        Assert.Single(ws.ActiveDrawing.Model.Entities.OfType<vdPolyline>());
+    }
+
+    [Fact]
+    public void DrawCableParamsSettingsChangeTheHostsCableInfo()
+    {
+        DrawCableInfo dci = DrawCableParams("S", "P", "5", "W", "x", "30");
+
+        Assert.Equal(DrawCableInfo.CableRelationships.DevicesfromTerminalsRight, dci.CableRelationship);
+        Assert.Equal(30, dci.SrcTerminalOffset);
+        Assert.Equal(30, dci.DestTerminalOffset);
+    }
+
+    // ---- 009: BlockFixer ----
+
+    private const string Symbol = "<Layout Name=\"Model\"><Rect Insertion=\"100,50\" Width=\"200\" Height=\"100\"/></Layout>";
+
+    private void BlockFixer(Action<AldaVio.BlockFixer.Form1> options)
+    {
+        Load(new AldaVio.BlockFixer.MyPlugin());
+        using (new PluginsBasicAnswerer { Options = f => options((AldaVio.BlockFixer.Form1)f) })
+            form.CommandLine.PostExecuteCommand("BlockFixer");
+    }
+
+    [Fact]
+    public void BlockFixerScalesMovesAddsAttributesSavesAndCopies()
+    {
+        string file = Drawing("TV.dwg", Symbol);
+        string sub = "PluginsBasic_" + Guid.NewGuid().ToString("N");
+        string copy = Path.Combine(Paths.GetSupportPath("%BLOCKS%"), "Shape Files", sub, "AV_TV.dwg");
+        try
+        {
+            BlockFixer(f =>
+            {
+                f.beFile.Text = file;
+                f.ceMMtoCM.Checked = true;
+                f.ceShowBoundingBox.Checked = true;
+                f.ceDontCopy.Checked = false;
+                f.txtFolder.Text = sub;
+                f.txtPrepend.Text = "AV_";
+            });
+
+            vdDocument doc = Read(file);
+            List<vdRect> rects = doc.Model.Entities.OfType<vdRect>().ToList();
+            Assert.Equal(2, rects.Count);               // the symbol, then its bounding box
+            Assert.Equal(0, rects[0].InsertionPoint.x, 6);
+            Assert.Equal(0, rects[0].InsertionPoint.y, 6);
+            Assert.Equal(20, rects[0].Width, 6);
+            Assert.Equal(10, rects[0].Height, 6);
+            Assert.Equal(24, rects[1].Width, 6);        // 10 % of the width added on each side
+            Dictionary<string, string> atts = doc.Model.Entities.OfType<vdAttribDef>().ToDictionary(a => a.TagString, a => a.ValueString);
+            Assert.Equal("WC_EQUIPMENT", atts["WC_TYPE"]);
+            Assert.Contains("SysName", atts.Keys);
+            Assert.Contains("USER4", atts.Keys);
+            Assert.Equal(File.ReadAllText(file), File.ReadAllText(copy));
+            Assert.Contains("Converted: " + file, History);
+        }
+        finally
+        {
+            Directory.Delete(Path.GetDirectoryName(copy), true);
+        }
+    }
+
+    [Fact]
+    public void BlockFixerInBulkConvertsEveryDrawingOfTheFolder()
+    {
+        string folder = Path.Combine(dir, "symbols");
+        string[] files = { Drawing(Path.Combine("symbols", "a.dwg"), Symbol), Drawing(Path.Combine("symbols", "b.dwg"), Symbol) };
+        Drawing(Path.Combine("symbols", "notes.txt"), "");
+
+        BlockFixer(f =>
+        {
+            f.ceBulk.Checked = true;
+            f.bePath.Text = folder;
+            f.ceAddWCAtts.Checked = false;
+        });
+
+        foreach (string file in files)
+        {
+            Assert.Contains("Converted: " + file, History);
+            vdRect r = Read(file).Model.Entities.OfType<vdRect>().Single();
+            Assert.Equal(0, r.InsertionPoint.x, 6);
+        }
+        Assert.DoesNotContain("notes.txt", History);
+    }
+}
+
+/// <summary>
+/// While a command runs (its prompts and modal dialogs pump WinForms messages), answers: the queued lines typed in
+/// the command line when a prompt waits, the folder browser with Folder, the BlockFixer options with Options then OK, and
+/// message boxes (their texts kept in Messages).
+/// </summary>
+internal sealed class PluginsBasicAnswerer : IDisposable
+{
+    private readonly Timer timer = new Timer { Interval = 20 };
+
+    public PluginsBasicAnswerer(params string[] lines)
+    {
+        Lines = new Queue<string>(lines);
+        timer.Tick += delegate { Answer(); };
+        timer.Start();
+    }
+
+    public Queue<string> Lines { get; private set; }
+    public List<string> Messages { get; } = new List<string>();
+    public MiviTro.Professional.vdCommandLine.vdCommandLine CommandLine { get; set; }
+    public string Folder { get; set; }
+    public Action<Form> Options { get; set; }
+
+    private void Answer()
+    {
+        if (Lines.Count > 0 && vdDocument.WaitingDocument != null && vdDocument.WaitingDocument.ActionUtility.IsWaitingForUserInput)
+            CommandLine.PostExecuteCommand(Lines.Dequeue());
+        foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToList())
+        {
+            Type t = f.GetType();
+            if (t.Name == "MessageBoxForm")
+            {
+                Messages.Add((string)t.GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
+                f.DialogResult = DialogResult.OK;
+            }
+            else if (t.Name == "DialogForm" && Folder != null)
+            {
+                FolderBrowserDialog dialog = (FolderBrowserDialog)t.GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+                dialog.SelectedPath = Folder;
+                f.DialogResult = DialogResult.OK;
+            }
+            else if (t.FullName == "AldaVio.BlockFixer.Form1" && Options != null)
+            {
+                Options(f);
+                f.DialogResult = DialogResult.OK;
+            }
+        }
+    }
+
+    public void Dispose()
+    {
+        timer.Stop();
+        timer.Dispose();
+    }
+}
