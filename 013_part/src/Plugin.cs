@@ -272,7 +272,8 @@ namespace Favorites
                     workSpace.MainForm.CommandLine.AppendHistory(string.Format("Added {0} to User Favorites", fqFileName));
                 }
                 // if project selected, write to it
-                if (workSpace.CurrentProjectLocation != null && fss.ceProject.Checked)
+                if (workSpace.CurrentProjectLocation == null) return;
+                if (fss.ceProject.Checked)
                 {
                     fqFileName = Path.Combine(projectDirPath, fileName);
                     while (File.Exists(fqFileName))

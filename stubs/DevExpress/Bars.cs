@@ -14,7 +14,7 @@ using DevExpress.XtraBars.Ribbon;
 
 namespace DevExpress.XtraBars
 {
-    public enum BarItemVisibility { Always, Never, OnlyInCustomizing, OnlyInRuntime }
+    public enum BarItemVisibility { Always, Never }
 
     public delegate void ItemClickEventHandler(object sender, ItemClickEventArgs e);
 
@@ -104,7 +104,7 @@ namespace DevExpress.XtraBars
         public SuperToolTip SuperTip { get { return superTip; } set { superTip = value; UpdateLinks(); } }
         public BarShortcut ItemShortcut { get { return itemShortcut; } set { itemShortcut = value ?? BarShortcut.Empty; UpdateLinks(); } }
 
-        internal bool IsShown { get { return visibility == BarItemVisibility.Always || visibility == BarItemVisibility.OnlyInRuntime; } }
+        internal bool IsShown { get { return visibility == BarItemVisibility.Always; } }
 
         /// <summary>Raises ItemClick as a click on the item's first link would.</summary>
         public void PerformClick()
@@ -215,7 +215,6 @@ namespace DevExpress.XtraBars
         }
 
         public LinksInfo LinksPersistInfo { get { return linksPersistInfo; } }
-        public BarItemLinkCollection ItemLinks { get { return itemLinks; } }
 
         internal override ToolStripItem CreateStripItem(BarItemLink link)
         {
@@ -338,7 +337,7 @@ namespace DevExpress.XtraBars
     }
 
     /// <summary>Owns the bar items of a form and runs their keyboard shortcuts.</summary>
-    public class BarManager : Component, IDXMenuManager, ISupportInitialize
+    public class BarManager : Component, IDXMenuManager
     {
         private readonly BarManagerItems items;
         private Keys pendingChord = Keys.None;
@@ -374,9 +373,6 @@ namespace DevExpress.XtraBars
             }
             return false;
         }
-
-        public void BeginInit() { }
-        public void EndInit() { }
     }
 
     /// <summary>A context menu of bar items.</summary>

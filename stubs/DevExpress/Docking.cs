@@ -11,9 +11,9 @@ using DevExpress.Utils;
 
 namespace DevExpress.XtraBars.Docking
 {
-    public enum DockingStyle { Float, Top, Left, Bottom, Right, Fill }
+    public enum DockingStyle { Left, Right }
 
-    public enum DockVisibility { Visible, Hidden, AutoHide }
+    public enum DockVisibility { Visible, Hidden }
 
     /// <summary>A panel docked at an edge of the form. When docked as a tab it lives in a tab page.</summary>
     public class DockPanel : Panel
@@ -42,7 +42,7 @@ namespace DevExpress.XtraBars.Docking
             }
         }
 
-        /// <summary>Visible shows the panel (and its tab); Hidden and AutoHide take it off the form.</summary>
+        /// <summary>Visible shows the panel (and its tab); Hidden takes it off the form.</summary>
         public DockVisibility Visibility
         {
             get { return visibility; }
@@ -117,7 +117,7 @@ namespace DevExpress.XtraBars.Docking
     }
 
     /// <summary>Creates and keeps the dock panels of a form.</summary>
-    public class DockManager : Component, ISupportInitialize
+    public class DockManager : Component
     {
         private readonly DockPanelCollection panels = new DockPanelCollection();
 
@@ -134,11 +134,8 @@ namespace DevExpress.XtraBars.Docking
             DockPanel panel = new DockPanel { DockManager = this, Size = new Size(220, 200) };
             switch (dock)
             {
-                case DockingStyle.Top: panel.Dock = DockStyle.Top; break;
-                case DockingStyle.Bottom: panel.Dock = DockStyle.Bottom; break;
                 case DockingStyle.Left: panel.Dock = DockStyle.Left; break;
                 case DockingStyle.Right: panel.Dock = DockStyle.Right; break;
-                case DockingStyle.Fill: panel.Dock = DockStyle.Fill; break;
                 default: panel.Dock = DockStyle.None; break;
             }
             panels.Add(panel);
@@ -152,8 +149,5 @@ namespace DevExpress.XtraBars.Docking
             }
             return panel;
         }
-
-        public void BeginInit() { }
-        public void EndInit() { }
     }
 }

@@ -10,12 +10,12 @@ using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress.XtraEditors
 {
-    public enum ImageLocation { Default, MiddleCenter, MiddleLeft, MiddleRight, TopCenter, TopLeft, TopRight, BottomCenter, BottomLeft, BottomRight }
+    public enum ImageLocation { Default, MiddleLeft }
 }
 
 namespace DevExpress.XtraEditors.Controls
 {
-    public enum ButtonPredefines { Glyph, Close, Right, Left, Up, Down, OK, Plus, Minus, Redo, Undo, Down2, Combo, Ellipsis, Delete, Search, Clear, Separator, SpinUp, SpinDown, SpinLeft, SpinRight, DropDown }
+    public enum ButtonPredefines { Plus, Combo, Ellipsis, Delete }
 
     /// <summary>A button shown at the side of an editor.</summary>
     public class EditorButton
@@ -56,20 +56,9 @@ namespace DevExpress.XtraEditors.Controls
             {
                 switch (Kind)
                 {
-                    case ButtonPredefines.Glyph: return Caption;
                     case ButtonPredefines.Plus: return "+";
-                    case ButtonPredefines.Minus: return "-";
                     case ButtonPredefines.Delete: return "\u00D7";
-                    case ButtonPredefines.Close: return "x";
-                    case ButtonPredefines.Clear: return "\u00D7";
-                    case ButtonPredefines.OK: return "OK";
-                    case ButtonPredefines.Combo:
-                    case ButtonPredefines.DropDown:
-                    case ButtonPredefines.Down: return "\u25BC";
-                    case ButtonPredefines.Up: return "\u25B2";
-                    case ButtonPredefines.Left: return "<";
-                    case ButtonPredefines.Right: return ">";
-                    case ButtonPredefines.Search: return "?";
+                    case ButtonPredefines.Combo: return "\u25BC";
                     default: return string.IsNullOrEmpty(Caption) ? "..." : Caption;
                 }
             }
@@ -89,26 +78,12 @@ namespace DevExpress.XtraEditors.Controls
         public EditorButton Button { get; private set; }
     }
 
+    /// <summary>A column of a look-up's drop-down (the stand-in's drop-down shows the DisplayMember only).</summary>
     public class LookUpColumnInfo
     {
         public LookUpColumnInfo(string fieldName, string caption, int width, FormatType formatType, string formatString, bool visible, HorzAlignment alignment)
         {
-            FieldName = fieldName;
-            Caption = caption;
-            Width = width;
-            FormatType = formatType;
-            FormatString = formatString;
-            Visible = visible;
-            Alignment = alignment;
         }
-
-        internal string FieldName { get; private set; }
-        internal string Caption { get; private set; }
-        internal int Width { get; private set; }
-        internal FormatType FormatType { get; private set; }
-        internal string FormatString { get; private set; }
-        internal bool Visible { get; private set; }
-        internal HorzAlignment Alignment { get; private set; }
     }
 
     public class LookUpColumnInfoCollection : DXCollection<LookUpColumnInfo>
@@ -116,7 +91,7 @@ namespace DevExpress.XtraEditors.Controls
     }
 
     /// <summary>The items of a combo box. Standalone it keeps its own list; once an editor shows it, it is that editor's list.</summary>
-    public class ComboBoxItemCollection : IList
+    public class ComboBoxItemCollection : IEnumerable
     {
         private IList inner = new ArrayList();
 
@@ -126,21 +101,10 @@ namespace DevExpress.XtraEditors.Controls
             inner = target;
         }
 
-        public int Count { get { return inner.Count; } }
         public object this[int index] { get { return inner[index]; } set { inner[index] = value; } }
-        public bool IsReadOnly { get { return false; } }
-        public bool IsFixedSize { get { return false; } }
-        public bool IsSynchronized { get { return false; } }
-        public object SyncRoot { get { return this; } }
 
         public int Add(object item) { return inner.Add(item); }
         public void Clear() { inner.Clear(); }
-        public bool Contains(object item) { return inner.Contains(item); }
-        public int IndexOf(object item) { return inner.IndexOf(item); }
-        public void Insert(int index, object item) { inner.Insert(index, item); }
-        public void Remove(object item) { inner.Remove(item); }
-        public void RemoveAt(int index) { inner.RemoveAt(index); }
-        public void CopyTo(Array array, int index) { inner.CopyTo(array, index); }
         public IEnumerator GetEnumerator() { return inner.GetEnumerator(); }
     }
 

@@ -120,7 +120,7 @@ namespace DevExpress.XtraEditors
         {
             DropDownStyle = ComboBoxStyle.DropDown;
             properties.Items.BindTo(Items);
-            strip = new EditorButtonStrip(this, properties, b => b.Kind == ButtonPredefines.Combo || b.Kind == ButtonPredefines.DropDown);
+            strip = new EditorButtonStrip(this, properties, b => b.Kind == ButtonPredefines.Combo);
         }
 
         public event ButtonPressedEventHandler ButtonClick
@@ -154,7 +154,7 @@ namespace DevExpress.XtraEditors
         public LookUpEdit()
         {
             DropDownStyle = ComboBoxStyle.DropDownList;
-            strip = new EditorButtonStrip(this, properties, b => b.Kind == ButtonPredefines.Combo || b.Kind == ButtonPredefines.DropDown);
+            strip = new EditorButtonStrip(this, properties, b => b.Kind == ButtonPredefines.Combo);
             properties.DataChanged += delegate { Bind(); };
             SelectionChangeCommitted += delegate { TakeSelection(); };
             SelectedIndexChanged += delegate { if (!selecting) KeepValue(); };

@@ -776,7 +776,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 {
     using DevExpress.XtraGrid.Views.Base;
 
-    public enum GridMultiSelectMode { RowSelect, CellSelect, CheckBoxRowSelect }
+    public enum GridMultiSelectMode { RowSelect, CellSelect }
 
     public class GridOptionsView
     {
@@ -809,7 +809,6 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
     public class BandedGridColumn : GridColumn
     {
         public int RowIndex { get; set; }
-        internal GridBand OwnerBand { get; set; }
     }
 
     public class OptionsBand
@@ -822,21 +821,12 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
 
     public class GridBandColumnCollection : DXCollection<BandedGridColumn>
     {
-        private readonly GridBand band;
-
-        internal GridBandColumnCollection(GridBand band) { this.band = band; }
-
-        protected override void InsertItem(int index, BandedGridColumn item)
-        {
-            item.OwnerBand = band;
-            base.InsertItem(index, item);
-        }
     }
 
     /// <summary>A caption over several columns; the grid shows a band's columns together, bands in their order.</summary>
     public class GridBand : Component
     {
-        public GridBand() { Columns = new GridBandColumnCollection(this); }
+        public GridBand() { Columns = new GridBandColumnCollection(); }
 
         public string Caption { get; set; }
         public string Name { get; set; }

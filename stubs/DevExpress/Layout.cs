@@ -34,7 +34,7 @@ namespace DevExpress.XtraLayout.Utils
 
 namespace DevExpress.XtraLayout
 {
-    public enum TextAlignModeItem { UseParentOptions, AutoSize, CustomSize, AutoSizeInLayoutControl }
+    public enum TextAlignModeItem { UseParentOptions, AutoSize }
 
     public class OptionsCustomizationForm
     {

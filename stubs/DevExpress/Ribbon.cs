@@ -13,7 +13,7 @@ using DevExpress.Utils.Menu;
 namespace DevExpress.XtraBars.Ribbon
 {
     [Flags]
-    public enum RibbonItemStyles { Default = 0, Large = 1, SmallWithText = 2, SmallWithoutText = 4, All = 7 }
+    public enum RibbonItemStyles { Default = 0, Large = 1 }
 
     public class RibbonBarItems : DXCollection<BarItem>
     {

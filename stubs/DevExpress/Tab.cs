@@ -11,8 +11,6 @@ namespace DevExpress.XtraTab
 {
     public class XtraTabPage : TabPage
     {
-        public XtraTabPage() { }
-
         public XtraTabPage(string text) : base(text) { }
     }
 
@@ -41,7 +39,6 @@ namespace DevExpress.XtraTab
             this.changed = changed;
         }
 
-        public int Count { get { return pages.Count; } }
         public XtraTabPage this[int index] { get { return (XtraTabPage)pages[index]; } }
 
         public XtraTabPage Add(string text)

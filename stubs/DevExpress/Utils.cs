@@ -14,23 +14,16 @@ namespace DevExpress.Utils
 {
     public enum DefaultBoolean { True, False, Default }
 
-    public enum FormatType { None, Numeric, DateTime, Custom }
+    public enum FormatType { None }
 
-    public enum HorzAlignment { Default, Near, Center, Far }
+    public enum HorzAlignment { Default, Near }
 
-    public enum Trimming { Default, None, Character, Word, EllipsisCharacter, EllipsisWord, EllipsisPath }
+    public enum Trimming { Default, EllipsisPath }
 
-    /// <summary>A key combination shown on an editor button.</summary>
+    /// <summary>A key combination of an editor button (the designer files give none; the stand-in's buttons take no shortcut).</summary>
     public class KeyShortcut
     {
-        public KeyShortcut(Keys key) { Key = key; }
-
-        public Keys Key { get; private set; }
-
-        public override string ToString()
-        {
-            return Key == Keys.None ? string.Empty : new KeysConverter().ConvertToString(Key);
-        }
+        public KeyShortcut(Keys key) { }
     }
 
     public class AppearanceOptions
@@ -176,8 +169,6 @@ namespace DevExpress.Utils
 
         public ImageCollection(IContainer container) { container.Add(this); }
 
-        internal List<Image> Images { get { return images; } }
-
         public ImageCollectionStreamer ImageStream
         {
             get
@@ -226,8 +217,6 @@ namespace DevExpress.Utils.Svg
     [Serializable]
     public class SvgImage : ISerializable
     {
-        public SvgImage() { }
-
         protected SvgImage(SerializationInfo info, StreamingContext context)
         {
             foreach (SerializationEntry e in info)

@@ -11,7 +11,7 @@ namespace DevExpress.XtraEditors.DXErrorProvider
 {
     public enum ConditionOperator { None, Greater, IsNotBlank }
 
-    public enum ValidationMode { Default, Auto, Manual }
+    public enum ValidationMode { Default, Manual }
 
     public abstract class ValidationRuleBase
     {

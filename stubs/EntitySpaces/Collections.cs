@@ -41,7 +41,7 @@ namespace EntitySpaces.Core
 
         IEnumerator IEnumerable.GetEnumerator() { return GetEnumeratorBase(); }
 
-        public virtual bool IsDirty { get { return false; } }
+        public abstract bool IsDirty { get; }
 
         public virtual void Save()
         {

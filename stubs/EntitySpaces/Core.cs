@@ -343,10 +343,7 @@ namespace EntitySpaces.Core
         public esPropertyDescriptor(object containingObject, string name, Type propertyType, esEntity containedEntity)
             : this(containingObject, name, propertyType)
         {
-            this.ContainedEntity = containedEntity;
         }
-
-        internal esEntity ContainedEntity { get; private set; }
 
         public override bool CanResetValue(object component) { return false; }
         public override Type ComponentType { get { return componentType; } }

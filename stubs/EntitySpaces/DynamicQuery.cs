@@ -10,14 +10,14 @@ namespace EntitySpaces.DynamicQuery
 {
     public enum esSystemType
     {
-        Unassigned, Boolean, Byte, Char, DateTime, Decimal, Double, Guid, Int16, Int32, Int64, Object, SByte, Single, String,
+        Boolean, Byte, Char, DateTime, Decimal, Double, Guid, Int16, Int32, Int64, SByte, Single, String,
         TimeSpan, UInt16, UInt32, UInt64, ByteArray,
         Image = ByteArray, Binary = ByteArray
     }
 
     public enum esQueryType
     {
-        Unassigned, StoredProcedure, Text, DynamicQuery,
+        StoredProcedure, Text,
         ByPrimaryKey = StoredProcedure, ByStoredProcedure = StoredProcedure, SQL = Text
     }
 
@@ -258,7 +258,7 @@ namespace EntitySpaces.DynamicQuery
         internal readonly List<esComparison> wheres = new List<esComparison>();
         internal readonly List<esOrderByItem> orderBys = new List<esOrderByItem>();
 
-        internal virtual IMetadata QueryMeta { get { return null; } }
+        internal abstract IMetadata QueryMeta { get; }
 
         internal static IEnumerable<esComparison> Flatten(IEnumerable<object> items)
         {

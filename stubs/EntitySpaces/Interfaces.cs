@@ -10,9 +10,9 @@ using EntitySpaces.DynamicQuery;
 
 namespace EntitySpaces.Interfaces
 {
-    public enum esSqlAccessType { DynamicSQL, StoredProcedure }
+    public enum esSqlAccessType { DynamicSQL }
     public enum esDataRowState { Invalid, Unchanged, Added, Deleted, Modified }
-    public enum esParameterDirection { Input, Output, InputOutput, ReturnValue }
+    public enum esParameterDirection { Input }
 
     /// <summary>One named connection: the code only ever names it (es.Connection.Name); loads and saves find it here.</summary>
     public class esConnectionElement
@@ -78,8 +78,6 @@ namespace EntitySpaces.Interfaces
     public interface IMetadata
     {
         esColumnMetadataCollection Columns { get; }
-        Guid DataID { get; }
-        bool MultiProviderMode { get; }
         esProviderSpecificMetadata GetProviderMetadata(string mapName);
     }
 
@@ -89,16 +87,12 @@ namespace EntitySpaces.Interfaces
         public esColumnMetadata(string name, int ordinal, Type type, esSystemType esType)
         {
             this.Name = name;
-            this.Ordinal = ordinal;
-            this.Type = type;
             this.esType = esType;
             this.PropertyName = name;
         }
 
         internal string Name { get; set; }
         public string ColumnName { get { return Name; } }
-        internal int Ordinal { get; set; }
-        internal Type Type { get; set; }
         internal esSystemType esType { get; set; }
         public string PropertyName { get; set; }
         public bool IsInPrimaryKey { get; set; }
@@ -157,8 +151,8 @@ namespace EntitySpaces.Interfaces
     [Serializable]
     public class esProviderSpecificMetadata
     {
-        private readonly Dictionary<string, esTypeMap> typeMaps = new Dictionary<string, esTypeMap>();
-        public void AddTypeMap(string propertyName, esTypeMap map) { typeMaps[propertyName] = map; }
+        /// <summary>SQLite needs no SQL type names: values are converted by the column's esSystemType.</summary>
+        public void AddTypeMap(string propertyName, esTypeMap map) { }
         public string Source { get; set; }
         public string Destination { get; set; }
         public string spInsert { get; set; }
@@ -171,9 +165,7 @@ namespace EntitySpaces.Interfaces
     [Serializable]
     public class esTypeMap
     {
-        public esTypeMap(string sqlType, string netType) { this.SqlType = sqlType; this.NetType = netType; }
-        internal string SqlType { get; private set; }
-        internal string NetType { get; private set; }
+        public esTypeMap(string sqlType, string netType) { }
     }
 
     /// <summary>Parameters of raw SQL: each name is bound as @name in the text.</summary>
@@ -205,8 +197,6 @@ namespace EntitySpaces.Interfaces
         public string NextAlias() { return "pf" + (++alias); }
     }
 
-    public class Identity { }
-
     public class esQueryProps
     {
         private readonly esDynamicQuery query;
@@ -235,7 +225,6 @@ namespace EntitySpaces.Interfaces
         [NonSerialized] public QueryLoadedDelegate OnLoadDelegate;
 
         protected virtual IMetadata Meta { get { return null; } }
-        internal IMetadata MetaInternal { get { return Meta; } }
         internal override IMetadata QueryMeta { get { return Meta; } }
 
         protected virtual string GetQueryName() { return GetType().Name; }
@@ -254,13 +243,6 @@ namespace EntitySpaces.Interfaces
             if (OnLoadDelegate != null)
                 return OnLoadDelegate(table);
             return table.Rows.Count > 0;
-        }
-
-        /// <summary>The SQL text of the query (debugger display).</summary>
-        public string Parse()
-        {
-            try { return esSqlite.BuildSelect(this, connection, new List<object>()); }
-            catch (Exception ex) { return ex.Message; }
         }
 
         public esQueryProps2 es2 { get { return new esQueryProps2(this); } }

@@ -22,22 +22,23 @@ namespace MiviTro.Professional.vdCollections
         public int Count => items.Count;
         public vdFigure this[int index] => items[index];
 
-        public bool AddItem(vdFigure fig) { InsertAt(items.Count, fig); return true; }
+        public bool AddItem(vdFigure fig) => InsertAt(items.Count, fig);
         public bool Add(vdFigure fig) => AddItem(fig);
 
-        internal void InsertAt(int index, vdFigure fig)
+        internal bool InsertAt(int index, vdFigure fig)
         {
-            if (fig == null || items.Contains(fig)) return;
+            if (fig == null || items.Contains(fig)) return false;
             items.Insert(Math.Max(0, Math.Min(index, items.Count)), fig);
-            if (owner == null) return;
+            if (owner == null) return true;
             fig.Owner = this;
             fig.Deleted = false;
             var doc = owner.Document ?? fig.Document;
-            if (doc == null) return;
+            if (doc == null) return true;
             fig.Register(doc);
             if (fig is vdInsert ins) foreach (vdAttrib a in ins.Attributes) a.Register(doc);
             doc.IsModified = true;
             doc.RaiseAfterAddItem(fig);
+            return true;
         }
 
         public bool RemoveItem(vdFigure fig)
@@ -81,7 +82,6 @@ namespace MiviTro.Professional.vdCollections
         internal vdDocument Document { get; set; }
         internal abstract string NameOf(T item);
         public int Count => items.Count;
-        public T this[int index] => items[index];
         public T FindName(string name) => items.Find(i => string.Equals(NameOf(i), name, StringComparison.OrdinalIgnoreCase));
         internal void AddExisting(T item) { item.Register(Document); items.Add(item); }
         internal void Clear() { items.Clear(); }
@@ -165,7 +165,6 @@ namespace MiviTro.Professional.vdCollections
         private readonly List<vdLayout> items = new List<vdLayout>();
         internal vdDocument Document { get; set; }
         public int Count => items.Count;
-        public vdLayout this[int index] => items[index];
 
         public vdLayout FindName(string name)
         {
@@ -197,7 +196,6 @@ namespace MiviTro.Professional.vdCollections
         public int Count => items.Count;
         public vdAttrib this[int index] => items[index];
         public void AddItem(vdAttrib a) { if (a != null) items.Add(a); }
-        public bool RemoveItem(vdAttrib a) => items.Remove(a);
         internal vdAttrib FindTag(string tag) => items.Find(a => string.Equals(a.TagString, tag, StringComparison.OrdinalIgnoreCase));
         public IEnumerator<vdAttrib> GetEnumerator() => items.GetEnumerator();
         IEnumerator IEnumerable.GetEnumerator() => items.GetEnumerator();
@@ -208,7 +206,6 @@ namespace MiviTro.Professional.vdCollections
     {
         private readonly List<vdSelection> items = new List<vdSelection>();
         internal vdDocument Document { get; set; }
-        public int Count => items.Count;
         public vdSelection FindName(string name) => items.Find(s => string.Equals(s.Name, name, StringComparison.OrdinalIgnoreCase));
         public vdSelection Add(string name)
         {
@@ -249,7 +246,6 @@ namespace MiviTro.Professional.vdCollections
         }
 
         internal bool Remove(vdFigure fig) => items.Remove(fig);
-        internal bool Contains(vdFigure fig) => items.Contains(fig);
 
         /// <summary>Adds the figures of the document's active layout: all, or the visible ones (points: unused window corners).</summary>
         public void Select(RenderSelect.SelectingMode mode, Vertexes points)

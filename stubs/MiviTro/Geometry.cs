@@ -32,7 +32,6 @@ namespace MiviTro.Geometry
     public class Vector
     {
         public double x, y, z;
-        public Vector() { }
         internal Vector(double x, double y, double z) { this.x = x; this.y = y; this.z = z; }
         public bool Is001() => Globals.AreEqual(x, 0, Globals.DefaultLinearEquality) && Globals.AreEqual(y, 0, Globals.DefaultLinearEquality) && z > 0;
     }

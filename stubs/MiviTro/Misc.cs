@@ -12,10 +12,7 @@ namespace MiviTro.Generics
     {
         private readonly List<T> items = new List<T>();
         public int Count => items.Count;
-        public T this[int index] { get => items[index]; set => items[index] = value; }
         public void AddItem(T item) { items.Add(item); }
-        public bool RemoveItem(T item) => items.Remove(item);
-        public void RemoveAll() { items.Clear(); }
         public IEnumerator<T> GetEnumerator() => items.GetEnumerator();
         IEnumerator IEnumerable.GetEnumerator() => items.GetEnumerator();
     }

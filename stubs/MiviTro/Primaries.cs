@@ -37,7 +37,6 @@ namespace MiviTro.Professional.vdPrimaries
     {
         private readonly List<vdXProperty> items = new List<vdXProperty>();
         public int Count => items.Count;
-        public vdXProperty this[int i] => items[i];
         public vdXProperty FindName(string name) => items.Find(p => string.Equals(p.Name, name, StringComparison.OrdinalIgnoreCase));
         public vdXProperty Add(string name)
         {

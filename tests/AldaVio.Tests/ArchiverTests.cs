@@ -1,62 +1,34 @@
 // 006 Archiver as the host loads it: the start (Startup.Start) opens a project the test makes, the test's own call raises
 // the product level (the start leaves the lowest), Workspace.LoadPlugin runs HasPermissionToRun and Load, then the command
-// is typed ("ap"). Message boxes and dialogs are answered by ArchiverTitleBlockAnswerer while the command runs.
+// is typed ("ap"). Message boxes and dialogs are answered by the Answerer (TestSupport.cs) while the command runs.
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using AldaVio.Archiver1;
 using AldaVio.ProjectFile.DAL;
 using AldaVio.ProjectFileFunctions;
 using AldaVio.SettingsForm;
 using AldaVio.Start;
-using AldaVio.Tests.Languages;
-using MiviTro.Professional.vdObjects;
 using Xunit;
 
 namespace AldaVio.Tests.Archiver
 {
-    public class ArchiverTests : IDisposable
+    public class ArchiverTests : HostTestBase
     {
-        private readonly string dir = Path.Combine(Path.GetTempPath(), "Archiver_" + Guid.NewGuid().ToString("N"));
-        private readonly Workspace ws = new Workspace();
-        private readonly string folder;
-        private MainForm form;
-
         public ArchiverTests()
         {
-            folder = Path.Combine(dir, "Plant");
-            Directory.CreateDirectory(Path.Combine(folder, "Drawings", "Racks"));
-            File.WriteAllText(Path.Combine(folder, "Drawings", "Racks", "Rack1.dwg"), "<MiviTroDrawing version=\"1\"><Layout Name=\"Model\"/></MiviTroDrawing>");
-            File.WriteAllText(Path.Combine(folder, "Notes.xml"), "<Notes/>");
+            Directory.CreateDirectory(Path.Combine(Project, "Drawings", "Racks"));
+            File.WriteAllText(Path.Combine(Project, "Drawings", "Racks", "Rack1.dwg"), "<MiviTroDrawing version=\"1\"><Layout Name=\"Model\"/></MiviTroDrawing>");
+            File.WriteAllText(Path.Combine(Project, "Notes.xml"), "<Notes/>");
         }
 
-        public void Dispose()
-        {
-            ws.UnloadPlugins();
-            form.Close();
-            form.Dispose();
-            Directory.Delete(dir, true);
-        }
-
-        /// <summary>The start opens the project; the test raises the product level and loads the plug-in.</summary>
-        private void Start()
-        {
-            form = Startup.Start(ws, new[] { folder });
-            form.Show();
-            Assert.Equal(AppModes.MajorUpgrade, ws.AppMode);
-            Assert.False(new MyPlugin().HasPermissionToRun(ws, null));
-            ws.AppMode = AppModes.BIG;
-            List<string> messages = new List<string>();
-            Assert.True(ws.LoadPlugin(new MyPlugin(), new Identity(Environment.UserName, null), messages), string.Join("\n", messages));
-        }
+        private void Start() => Start(new MyPlugin(), AppModes.BIG);
 
         /// <summary>Types "ap", answers Yes and names the new revision R1; returns the archive folder.</summary>
         private string Archive()
         {
-            using (new ArchiverTitleBlockAnswerer
+            using (new Answerer
             {
                 Dialog = f =>
                 {
@@ -67,8 +39,8 @@ namespace AldaVio.Tests.Archiver
             {
                 form.CommandLine.PostExecuteCommand("ap");
             }
-            Assert.Contains("Archive Complete", form.CommandLine.History.Text);
-            return Directory.GetDirectories(Path.Combine(folder, "Archived Projects")).Single();
+            Assert.Contains("Archive Complete", History);
+            return Directory.GetDirectories(Path.Combine(Project, "Archived Projects")).Single();
         }
 
         /// <summary>The default archive path is "{0}\Archived Projects": a Windows separator, which Mono maps.</summary>
@@ -109,7 +81,7 @@ namespace AldaVio.Tests.Archiver
             ProjectLocatorFile server = new ProjectLocatorFile
             {
                 ProjectName = "Plant",
-                ProjectPath = folder,
+                ProjectPath = Project,
                 FileName = "Plant.wc6plf",
                 Description = "Plant",
                 GUID = Guid.NewGuid(),
@@ -119,7 +91,7 @@ namespace AldaVio.Tests.Archiver
                 DatabaseFileName = "Plant.mdf"
             };
             server.Save(server);
-            Directory.CreateDirectory(Path.Combine(folder, "Project Databases"));
+            Directory.CreateDirectory(Path.Combine(Project, "Project Databases"));
             Start();
 
             string archive = Archive();
@@ -129,7 +101,7 @@ namespace AldaVio.Tests.Archiver
             Assert.Equal("Plant", SchemaDatabase.Scalar(db, "SELECT Name FROM ProjectInfo"));
             Assert.Equal("R1", SchemaDatabase.Scalar(db, "SELECT CurrentProjectRevision FROM ProjectInfo"));
             Assert.Equal(@"\Drawings\Racks\Rack1.dwg", SchemaDatabase.Scalar(db, "SELECT DrawingPath FROM Drawings"));
-            Assert.Contains("Project Database Sync succeeded", form.CommandLine.History.Text);
+            Assert.Contains("Project Database Sync succeeded", History);
         }
 
         [Fact]
@@ -148,66 +120,12 @@ namespace AldaVio.Tests.Archiver
                 ((Button)page.Controls["btnSave"]).PerformClick();
             }
 
-            Assert.True(File.Exists(Path.Combine(folder, "ArchiveSettings.xml")));
+            Assert.True(File.Exists(Path.Combine(Project, "ArchiveSettings.xml")));
             ArchiveSettings.ArchiveProjectLevelSettings read = new ArchiveSettings(ws).ProjectLevelSettings;
             Assert.Equal(@"{0}\Backups", read.ArchivePath);
             Assert.False(read.ShowNewProjectRevision);
             Assert.True(read.AlwaysAskName);
             Assert.Equal("{0}-{1}", read.ArchiveNameFormatString);
         }
-    }
-}
-
-/// <summary>
-/// While a command runs (its prompts and modal dialogs pump WinForms messages), on the test's own thread: answers message boxes with MessageAnswer
-/// (their texts kept in Messages), types the queued Lines when a drawing waits for input, and hands every other modal
-/// dialog to Dialog (posted to the dialog's own message loop, so that Dialog may open further dialogs).
-/// </summary>
-internal sealed class ArchiverTitleBlockAnswerer : IDisposable
-{
-    private readonly Timer timer = new Timer { Interval = 20 };
-    private readonly HashSet<Form> busy = new HashSet<Form>();
-
-    public ArchiverTitleBlockAnswerer(params string[] lines)
-    {
-        Lines = new Queue<string>(lines);
-        timer.Tick += delegate { Answer(); };
-        timer.Start();
-    }
-
-    public Queue<string> Lines { get; private set; }
-    public List<string> Messages { get; } = new List<string>();
-    public DialogResult MessageAnswer { get; set; } = DialogResult.Yes;
-    public Action<Form> Dialog { get; set; }
-
-    private void Answer()
-    {
-        vdDocument waiting = vdDocument.WaitingDocument;
-        if (Lines.Count > 0 && waiting != null && waiting.ActionUtility.IsWaitingForUserInput)
-            waiting.ActionUtility.PostUserString(Lines.Dequeue());
-        foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => !f.InvokeRequired && f.Visible && f.Modal && !busy.Contains(f)).ToList())
-        {
-            Type t = f.GetType();
-            if (t.Name == "MessageBoxForm")
-            {
-                Messages.Add((string)t.GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
-                f.DialogResult = MessageAnswer;
-            }
-            else if (Dialog != null)
-            {
-                busy.Add(f);
-                f.BeginInvoke((Action)delegate
-                {
-                    try { Dialog(f); }
-                    finally { busy.Remove(f); }
-                });
-            }
-        }
-    }
-
-    public void Dispose()
-    {
-        timer.Stop();
-        timer.Dispose();
     }
 }

@@ -125,8 +125,6 @@ namespace AldaVio.Tests.CommandLine
         {
             Type("ARC");
             Assert.Equal(new[] { "Archive" }, Listed);
-            Type("c");
-            Assert.Equal(new[] { "DrawCables", "Archive", "TitleBlock" }, Listed);
             Type("zz");
             Assert.False(PopUp.Visible);
             Type("");

@@ -3,11 +3,9 @@
 // leaves the lowest), Workspace.LoadPlugin runs HasPermissionToRun and Load; the figures are gripped, the drawing's context
 // menu is opened and "Add to Favorites" clicked; the answerer fills the dialogs.
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using AldaVio.Start;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Docking;
 using Favorites;
@@ -16,46 +14,23 @@ using Xunit;
 
 namespace AldaVio.Tests.Favorites
 {
-    [Collection("AldaVio start")]   // one at a time: the start re-points the one "Project" connection
-    public class FavoritesTests : IDisposable
+    public class FavoritesTests : HostTestBase
     {
         private const string Drawing =
             "<MiviTroDrawing version=\"1\"><Blocks><Block Name=\"TB\"><Rect Insertion=\"0,0\" Width=\"10\" Height=\"5\"/></Block></Blocks>" +
             "<Layout Name=\"Model\"><Insert Block=\"TB\" Insertion=\"20,20\"><XData Name=\"AldaVio6:SYSNAME\" Value=\"A1\"/></Insert>" +
             "<Circle Center=\"50,50\" Radius=\"3\"><XData Name=\"AldaVio6:CONDUCTOR\" Value=\"W1\"/></Circle></Layout></MiviTroDrawing>";
 
-        private readonly string dir = Path.Combine(Path.GetTempPath(), "Favorites_" + Guid.NewGuid().ToString("N"));
-        private readonly Workspace ws = new Workspace();
-        private readonly string folder;
         private readonly string projectFavorites;
-        private MainForm form;
 
         public FavoritesTests()
         {
-            folder = Path.Combine(dir, "Plant");
-            projectFavorites = Path.Combine(folder, "Favorites");
-            Directory.CreateDirectory(Path.Combine(folder, "Drawings"));
-            File.WriteAllText(Path.Combine(folder, "Drawings", "Panel.dwg"), Drawing);
+            projectFavorites = Path.Combine(Project, "Favorites");
+            Directory.CreateDirectory(Path.Combine(Project, "Drawings"));
+            File.WriteAllText(Path.Combine(Project, "Drawings", "Panel.dwg"), Drawing);
         }
 
-        public void Dispose()
-        {
-            ws.UnloadPlugins();
-            form.Close();
-            form.Dispose();
-            Directory.Delete(dir, true);
-        }
-
-        private void Start()
-        {
-            form = Startup.Start(ws, new[] { folder, Path.Combine(folder, "Drawings", "Panel.dwg") });
-            form.Show();
-            Assert.Equal(AppModes.MajorUpgrade, ws.AppMode);
-            Assert.False(new PluginCore().HasPermissionToRun(ws, null));
-            ws.AppMode = AppModes.FavoritesEditor;
-            List<string> messages = new List<string>();
-            Assert.True(ws.LoadPlugin(new PluginCore(), new Identity(Environment.UserName, null), messages), string.Join("\n", messages));
-        }
+        private void Start() => Start(new PluginCore(), AppModes.FavoritesEditor, Path.Combine(Project, "Drawings", "Panel.dwg"));
 
         /// <summary>Opens the drawing's context menu: the plug-in's item.</summary>
         private BarItem MenuItem()
@@ -72,9 +47,9 @@ namespace AldaVio.Tests.Favorites
 
         /// <summary>The dialogs: frmSelectSwitch writes into the project's folder only (wholeSelection: as "Panel Parts",
         /// stripped); frmInput answers newName.</summary>
-        private ArchiverTitleBlockAnswerer Answering(bool wholeSelection, DialogResult existing = DialogResult.Yes, string newName = null)
+        private Answerer Answering(bool wholeSelection, DialogResult existing = DialogResult.Yes, string newName = null)
         {
-            return new ArchiverTitleBlockAnswerer
+            return new Answerer
             {
                 MessageAnswer = existing,
                 Dialog = f =>
@@ -114,7 +89,7 @@ namespace AldaVio.Tests.Favorites
             string tb = Path.Combine(projectFavorites, "TB.dwg");
             Assert.Contains("<Rect Insertion=\"0,0\"", File.ReadAllText(tb));
             Assert.DoesNotContain("<Circle", File.ReadAllText(tb));
-            Assert.Contains("Added " + tb + " to Project Favorites", form.CommandLine.History.Text);
+            Assert.Contains("Added " + tb + " to Project Favorites", History);
             TreeView tree = (TreeView)form.TheDockManager.Panels["Favorites"].Controls[0].Controls["tvFavorites"];
             Assert.Equal(new[] { "TB" }, tree.Nodes.Cast<TreeNode>().Single(n => n.Text == "Project").Nodes.Cast<TreeNode>().Select(n => n.Text));
 

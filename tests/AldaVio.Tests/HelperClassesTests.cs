@@ -16,6 +16,7 @@ namespace AldaVio.Tests.HelperClasses
     {
         private readonly string projectPath;
         private readonly string drawingsPath;
+        private readonly SchemaDatabase db;
         private readonly esConnectionElement conn;
 
         public HelperClassesTests()
@@ -23,9 +24,8 @@ namespace AldaVio.Tests.HelperClasses
             projectPath = Path.Combine(Path.GetTempPath(), "hc_" + Guid.NewGuid().ToString("N"));
             drawingsPath = Path.Combine(projectPath, "Drawings");
             Directory.CreateDirectory(drawingsPath);
-            string db = Path.Combine(projectPath, "Project.db3");
-            AldaVio.DataAccess.EnsureDatabase(db, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ProjectDatabase.sql"));
-            conn = AldaVio.DataAccess.RegisterConnection("HelperClassesTests" + Guid.NewGuid().ToString("N"), db);
+            db = new SchemaDatabase("ProjectDatabase", Path.Combine(projectPath, "Project.db3"));
+            conn = db.Conn;
             ProjectInfoCollection info = new ProjectInfoCollection(conn);
             info.AddNew().ProejctInfoGUID = Guid.NewGuid();
             info.Save();
@@ -33,6 +33,7 @@ namespace AldaVio.Tests.HelperClasses
 
         public void Dispose()
         {
+            db.Dispose();
             try { Directory.Delete(projectPath, true); } catch (IOException) { }
         }
 
@@ -110,7 +111,7 @@ namespace AldaVio.Tests.HelperClasses
         }
 
         [Fact]
-        public void FileOperations_RenameMoveTrash()
+        public void FileOperations_RenameMoveTrashRestoreEmpty()
         {
             string a = WriteDrawing("x", "a.dwg", "a", DateTime.UtcNow);
             Sync.SyncDrawingsFolders(conn, projectPath);
@@ -129,7 +130,13 @@ namespace AldaVio.Tests.HelperClasses
 
             string trash = Path.Combine(drawingsPath, ".trash");
             Sync.MoveToTrash(conn, trash, moved);
-            Assert.True(Row(@"\Drawings\.trash\c.dwg").ExcludeFromProject.Value);
+            Drawings trashed = Row(@"\Drawings\.trash\c.dwg");
+            Assert.True(trashed.ExcludeFromProject.Value);
+            Sync.RestoreFromTrash(conn, trashed, projectPath);
+            Assert.True(File.Exists(moved));
+            Assert.False(Row(@"\Drawings\y\x\c.dwg").ExcludeFromProject.Value);
+
+            Sync.MoveToTrash(conn, trash, moved);
             Sync.EmptyTrash(conn, trash);
             Assert.Empty(Directory.GetFiles(trash));
             Assert.Null(Row(@"\Drawings\.trash\c.dwg"));

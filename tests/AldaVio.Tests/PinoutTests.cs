@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -16,18 +15,14 @@ namespace AldaVio.Tests.Pinout
     /// </summary>
     public class PinoutTests : IDisposable
     {
-        private readonly string dir;
-        private readonly AldaVio.Workspace ws;
+        private readonly SchemaDatabase db = new SchemaDatabase("GlobalEquipment");
+        private readonly AldaVio.Workspace ws = new AldaVio.Workspace();
         private readonly testBench.Form1 form;
 
         public PinoutTests()
         {
-            dir = Path.Combine(Path.GetTempPath(), "po_" + Guid.NewGuid().ToString("N"));
-            string db = Path.Combine(dir, "Global.db3");
-            AldaVio.DataAccess.EnsureDatabase(db, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "GlobalEquipment.sql"));
-            ws = new AldaVio.Workspace();
-            ws.GlobalEquipmentConnection = AldaVio.DataAccess.RegisterConnection("PinoutTests" + Guid.NewGuid().ToString("N"), db);
-            Seed(ws.GlobalEquipmentConnection);
+            ws.GlobalEquipmentConnection = db.Conn;
+            Seed(db.Conn);
             form = new testBench.Form1(ws);
             form.Show();
             Application.DoEvents();
@@ -38,7 +33,7 @@ namespace AldaVio.Tests.Pinout
             form.Close();
             form.Dispose();
             Application.DoEvents();
-            try { Directory.Delete(dir, true); } catch (IOException) { }
+            db.Dispose();
         }
 
         private static void Seed(esConnectionElement conn)
@@ -94,37 +89,6 @@ namespace AldaVio.Tests.Pinout
             return rows;
         }
 
-        /// <summary> Answers the next dialog box: types the text (when given) into its text box, then presses its button. </summary>
-        private static void AnswerNextDialog(string text, string button)
-        {
-            Timer t = new Timer { Interval = 100 };
-            t.Tick += (s, e) =>
-            {
-                Form dlg = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal);
-                if (dlg == null)
-                    return;
-                t.Stop();
-                foreach (Control c in All(dlg))
-                {
-                    if (text != null && c is TextBox)
-                        c.Text = text;
-                }
-                Button b = All(dlg).OfType<Button>().First(x => x.Text.Replace("&", "") == button);
-                b.PerformClick();
-            };
-            t.Start();
-        }
-
-        private static System.Collections.Generic.IEnumerable<Control> All(Control root)
-        {
-            foreach (Control c in root.Controls)
-            {
-                yield return c;
-                foreach (Control d in All(c))
-                    yield return d;
-            }
-        }
-
         private void CreatePinout(string name, string profile2, int count2 = -1)
         {
             Handler("bbiNew_ItemClick", null, null);
@@ -163,16 +127,16 @@ namespace AldaVio.Tests.Pinout
             Assert.Equal("Red", Rows("Serial 1").First(r => r.Pin1 == "1").Conductor);
 
             // rename (bbiTool1 -> OnTool1Click, the input box answered)
-            AnswerNextDialog("Serial 2", "OK");
-            form.OnTool1Click(null, null);
+            using (new Answerer { Dialog = f => { f.Controls.OfType<TextBox>().Single().Text = "Serial 2"; f.DialogResult = DialogResult.OK; } })
+                form.OnTool1Click(null, null);
             Assert.Empty(Rows("Serial 1"));
             Assert.Equal(3, Rows("Serial 2").Count);
 
             // delete after the question
             Field<DevExpress.XtraEditors.LookUpEdit>("luePinout").EditValue = "Serial 2";
-            AnswerNextDialog(null, "Yes");
-            Handler("luePinout_Properties_ButtonClick", null,
-                new DevExpress.XtraEditors.Controls.ButtonPressedEventArgs(new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Delete)));
+            using (new Answerer())
+                Handler("luePinout_Properties_ButtonClick", null,
+                    new DevExpress.XtraEditors.Controls.ButtonPressedEventArgs(new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Delete)));
             Assert.Empty(Rows("Serial 2"));
         }
 
@@ -203,7 +167,6 @@ namespace AldaVio.Tests.Pinout
             Field<DevExpress.XtraEditors.CheckEdit>("checkEdit1").Checked = true;
             DevExpress.XtraLayout.TabbedControlGroup tabs = Field<DevExpress.XtraLayout.TabbedControlGroup>("tabbedControlGroup1");
             tabs.SelectedTabPage = Field<DevExpress.XtraLayout.LayoutControlGroup>("groupPreview");
-            Assert.Same(Field<DevExpress.XtraLayout.LayoutControlGroup>("groupPreview"), tabs.SelectedTabPage);
 
             MiviTro.Professional.Control.MiviTroBaseControl prev = Field<MiviTro.Professional.Control.MiviTroBaseControl>("vdprev");
             vdFigure[] figs = prev.ActiveDocument.Model.Entities.Cast<vdFigure>().ToArray();

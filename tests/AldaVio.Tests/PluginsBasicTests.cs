@@ -1,7 +1,7 @@
 // Plug-ins 001, 002, 003, 005 and 009 as the host loads them: a workspace and main window from the host stand-in,
 // the plug-in's HasPermissionToRun and Load through Workspace.LoadPlugin, then the raised event or the typed command.
 // Drawings are written by the tests in the MiviTro stand-in's XML format. The prompts, dialogs and message boxes the
-// commands open are answered by PluginsBasicAnswerer while the command runs.
+// commands open are answered by the Answerer (TestSupport.cs) while the command runs.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -11,41 +11,26 @@ using System.Windows.Forms;
 using AldaVio;
 using AldaVio.Interfaces;
 using AldaVio.HelperClasses;
+using AldaVio.Tests;
 using MiviTro.Professional.vdFigures;
 using MiviTro.Professional.vdObjects;
 using MiviTro.Professional.vdPrimaries;
 using Xunit;
 
-public class PluginsBasicTests : IDisposable
+public class PluginsBasicTests : HostTestBase
 {
-    private readonly string dir = Path.Combine(Path.GetTempPath(), "PluginsBasic_" + Guid.NewGuid().ToString("N"));
-    private readonly Workspace ws = new Workspace();
-    private readonly MainForm form;
-
     public PluginsBasicTests()
     {
-        Directory.CreateDirectory(dir);
         form = new MainForm(ws);
         form.Show();
     }
 
-    public void Dispose()
+    public override void Dispose()
     {
-        ws.UnloadPlugins();
-        form.Close();
-        form.Dispose();
-        Directory.Delete(dir, true);
+        base.Dispose();
         if (terminals != null)
             Directory.Delete(terminals, true);
     }
-
-    private void Load(IPluginCore plugin)
-    {
-        List<string> messages = new List<string>();
-        Assert.True(ws.LoadPlugin(plugin, new Identity(Environment.UserName, null), messages), string.Join("\n", messages));
-    }
-
-    private string History => ws.MainForm.CommandLine.History.Text;
 
     private string Drawing(string name, string xml)
     {
@@ -79,7 +64,7 @@ public class PluginsBasicTests : IDisposable
         DevExpress.XtraBars.BarButtonItem fred = form.RibbonControl.Pages["File"].Groups[0].ItemLinks
             .Select(l => l.Item).OfType<DevExpress.XtraBars.BarButtonItem>().Single(i => i.Caption == "FRED");
         Assert.NotNull(fred.LargeGlyph);
-        using (PluginsBasicAnswerer answers = new PluginsBasicAnswerer())
+        using (Answerer answers = new Answerer())
         {
             fred.PerformClick();
             Assert.Equal(new[] { "Fred Clicked " }, answers.Messages);
@@ -96,7 +81,7 @@ public class PluginsBasicTests : IDisposable
             "<Blocks><Block Name=\"PUMP\"><Rect Insertion=\"0,0\" Width=\"2\" Height=\"1\"/></Block></Blocks>" +
             "<Layout Name=\"Model\"><Rect Insertion=\"9,9\" Width=\"1\" Height=\"1\"/><Insert Block=\"PUMP\" Insertion=\"3,3\"/></Layout>"));
 
-        using (PluginsBasicAnswerer answers = new PluginsBasicAnswerer())
+        using (Answerer answers = new Answerer())
         {
             foreach (vdFigure f in doc.Model.Entities)
                 ws.RaiseDrawingEntityDoubleClicked(f);
@@ -106,10 +91,17 @@ public class PluginsBasicTests : IDisposable
 
     // ---- 003: every block of the active drawing to its own file ----
 
+    /// <summary>Answers the folder browser (Mono's DialogForm of a FolderBrowserDialog) with the folder.</summary>
+    private static void ChooseFolder(Form f, string folder)
+    {
+        ((FolderBrowserDialog)f.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f)).SelectedPath = folder;
+        f.DialogResult = DialogResult.OK;
+    }
+
     private void ExtractAllInserts(string folder)
     {
         Load(new AldaVio.AllBlockExtractor.MyPlugin());
-        using (new PluginsBasicAnswerer { Folder = folder })
+        using (new Answerer { Dialog = f => ChooseFolder(f, folder) })
             form.CommandLine.PostExecuteCommand("ExtractAllInserts");
     }
 
@@ -159,12 +151,12 @@ public class PluginsBasicTests : IDisposable
         Drawing(Path.Combine(terminals, "jacks", "RJ45_S.dwg"), "<Layout Name=\"Model\"><Rect Insertion=\"0,0\" Width=\"1\" Height=\"1\"/></Layout>");
         Load(new AldaVio10_1.DrawCables.Plugin.MyPlugin());
         OpenDrawing(Drawing("panel.dwg", "<Layout Name=\"Model\"/>"));
-        using (PluginsBasicAnswerer answers = new PluginsBasicAnswerer(typed) { CommandLine = form.CommandLine })
+        using (Answerer answers = new Answerer(typed))
         {
             form.CommandLine.PostExecuteCommand("DCP");
             Assert.Empty(answers.Lines);
         }
-        return ws.MainForm.TheDrawCablesToolPanel.CableDrawInfo;
+        return form.TheDrawCablesToolPanel.CableDrawInfo;
     }
 
     [Fact]
@@ -212,7 +204,7 @@ public class PluginsBasicTests : IDisposable
     private void BlockFixer(Action<AldaVio.BlockFixer.Form1> options)
     {
         Load(new AldaVio.BlockFixer.MyPlugin());
-        using (new PluginsBasicAnswerer { Options = f => options((AldaVio.BlockFixer.Form1)f) })
+        using (new Answerer { Dialog = f => { options((AldaVio.BlockFixer.Form1)f); f.DialogResult = DialogResult.OK; } })
             form.CommandLine.PostExecuteCommand("BlockFixer");
     }
 
@@ -276,60 +268,5 @@ public class PluginsBasicTests : IDisposable
             Assert.Equal(0, r.InsertionPoint.x, 6);
         }
         Assert.DoesNotContain("notes.txt", History);
-    }
-}
-
-/// <summary>
-/// While a command runs (its prompts and modal dialogs pump WinForms messages), answers: the queued lines typed in
-/// the command line when a prompt waits, the folder browser with Folder, the BlockFixer options with Options then OK, and
-/// message boxes (their texts kept in Messages).
-/// </summary>
-internal sealed class PluginsBasicAnswerer : IDisposable
-{
-    private readonly Timer timer = new Timer { Interval = 20 };
-
-    public PluginsBasicAnswerer(params string[] lines)
-    {
-        Lines = new Queue<string>(lines);
-        timer.Tick += delegate { Answer(); };
-        timer.Start();
-    }
-
-    public Queue<string> Lines { get; private set; }
-    public List<string> Messages { get; } = new List<string>();
-    public MiviTro.Professional.vdCommandLine.vdCommandLine CommandLine { get; set; }
-    public string Folder { get; set; }
-    public Action<Form> Options { get; set; }
-
-    private void Answer()
-    {
-        if (Lines.Count > 0 && vdDocument.WaitingDocument != null && vdDocument.WaitingDocument.ActionUtility.IsWaitingForUserInput)
-            CommandLine.PostExecuteCommand(Lines.Dequeue());
-        foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToList())
-        {
-            Type t = f.GetType();
-            if (t.Name == "MessageBoxForm")
-            {
-                Messages.Add((string)t.GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
-                f.DialogResult = DialogResult.OK;
-            }
-            else if (t.Name == "DialogForm" && Folder != null)
-            {
-                FolderBrowserDialog dialog = (FolderBrowserDialog)t.GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
-                dialog.SelectedPath = Folder;
-                f.DialogResult = DialogResult.OK;
-            }
-            else if (t.FullName == "AldaVio.BlockFixer.Form1" && Options != null)
-            {
-                Options(f);
-                f.DialogResult = DialogResult.OK;
-            }
-        }
-    }
-
-    public void Dispose()
-    {
-        timer.Stop();
-        timer.Dispose();
     }
 }

@@ -7,75 +7,30 @@ using AldaVio.ES.Common;
 using AldaVio.ProjectFile.DAL;
 using EntitySpaces.Core;
 using EntitySpaces.Interfaces;
-using Microsoft.Data.Sqlite;
 using Xunit;
+using static AldaVio.Tests.ProjectDal.ProjectDalJobTests;
 
 namespace AldaVio.Tests.ProjectDal
 {
-    /// <summary>A project database made from 015_ProjectDAL7/ProjectDatabase.sql, registered as an EntitySpaces connection.</summary>
-    internal sealed class ProjectDb
+    /// <summary>015 jobs J1–J9, each through the part's own classes on databases made from the schema file.</summary>
+    public class ProjectDalJobTests
     {
-        public esConnectionElement Conn;
-        public string File;
+        internal static SchemaDatabase NewDb() => new SchemaDatabase("ProjectDatabase");
 
-        public static ProjectDb Create(string providerMetadataKey = "esDefault")
+        internal static Systems AddSystem(SchemaDatabase db, string name, string location)
         {
-            string schema = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ProjectDatabase.sql");
-            for (var d = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory); !System.IO.File.Exists(schema) && d != null; d = d.Parent)
-                schema = Path.Combine(d.FullName, "015_ProjectDAL7", "ProjectDatabase.sql");
-            var db = new ProjectDb { File = Path.Combine(Path.GetTempPath(), "ProjectDal_" + Guid.NewGuid().ToString("N") + ".db") };
-            SQLitePCL.Batteries_V2.Init();
-            using (var c = new SqliteConnection("Data Source=" + db.File))
-            {
-                c.Open();
-                using (SqliteCommand cmd = c.CreateCommand())
-                {
-                    cmd.CommandText = System.IO.File.ReadAllText(schema);
-                    cmd.ExecuteNonQuery();
-                }
-            }
-            db.Conn = new esConnectionElement
-            {
-                Name = "ProjectDal" + Guid.NewGuid().ToString("N"),
-                ConnectionString = "Data Source=" + db.File,
-                ProviderMetadataKey = providerMetadataKey,
-                SqlAccessType = esSqlAccessType.DynamicSQL,
-            };
-            esConfigSettings.ConnectionInfo.Connections.Add(db.Conn);
-            return db;
-        }
-
-        public long Count(string sql)
-        {
-            using (var c = new SqliteConnection("Data Source=" + File))
-            {
-                c.Open();
-                using (SqliteCommand cmd = c.CreateCommand())
-                {
-                    cmd.CommandText = sql;
-                    return (long)cmd.ExecuteScalar();
-                }
-            }
-        }
-
-        public Systems AddSystem(string name, string location)
-        {
-            var coll = new SystemsCollection(Conn);
+            var coll = new SystemsCollection(db.Conn);
             Systems s = coll.AddNew();
             s.Sysname = name;
             s.Location = location;
             coll.Save();
             return s;
         }
-    }
 
-    /// <summary>015 jobs J1–J9, each through the part's own classes on databases made from the schema file.</summary>
-    public class ProjectDalJobTests
-    {
         [Fact]
-        public void J1_J2_RowsAreWrittenQueriedLoadedByKeyAndLazyLoaded()
+        public void J1_J2_RowsAreWrittenQueriedLoadedByKeyLazyLoadedAndDeleted()
         {
-            ProjectDb db = ProjectDb.Create();
+            SchemaDatabase db = NewDb();
             var circuits = new CircuitsCollection(db.Conn);
             Circuits ckt = circuits.AddNew();
             ckt.CktNO = "K1";
@@ -108,12 +63,15 @@ namespace AldaVio.Tests.ProjectDal
             var link = new CablesDrawingsCablesCollection(db.Conn);
             Assert.Equal(1, link.InsertCablesDrawingsCables(byKey, Guid.NewGuid(), "H1"));
             Assert.Single(byKey.CablesDrawingsCablesCollectionByCableID);
+
+            db.AsDefault(() => Cables.Delete(c.CableGUID.Value));
+            Assert.Equal(0, db.Count("SELECT count(*) FROM Cables"));
         }
 
         [Fact]
         public void J3_MarkAsDeletedRecordsATombstone()
         {
-            ProjectDb db = ProjectDb.Create();
+            SchemaDatabase db = NewDb();
             var locations = new LocationsCollection(db.Conn);
             Locations l = locations.AddNew();
             l.LocationGuid = Guid.NewGuid();
@@ -131,9 +89,9 @@ namespace AldaVio.Tests.ProjectDal
         }
 
         [Fact]
-        public void J4_SaveStampsTimesUserAndProjectRevision()
+        public void J4_SaveStampsAddedAndEditedRowsWithTimeUserAndProjectRevision()
         {
-            ProjectDb db = ProjectDb.Create();
+            SchemaDatabase db = NewDb();
             var info = new ProjectInfoCollection(db.Conn);
             info.AddNew().CurrentProjectRevision = "R7";
             info.Save();
@@ -147,15 +105,24 @@ namespace AldaVio.Tests.ProjectDal
             Assert.Equal(Environment.UserName, c.CreatedBy);
             Assert.Equal("R7", c.ProjectRevision);
             Assert.Equal(1, db.Count("SELECT count(*) FROM Cables WHERE ProjectRevision = 'R7' AND CreatedOn IS NOT NULL"));
+
+            // an edited row: only the Modified stamps are renewed
+            DateTime old = new DateTime(2001, 1, 1);
+            c.CreatedOn = c.ModifiedOn = old;
+            c.ModifiedBy = "someone else";
+            cables.Save();
+            Assert.Equal(old, c.CreatedOn);
+            Assert.True(c.ModifiedOn > old);
+            Assert.Equal(Environment.UserName, c.ModifiedBy);
         }
 
         [Fact]
         public void J5_SyncMergesOneTableBothWaysAndCarriesDeletions()
         {
-            ProjectDb a = ProjectDb.Create(), b = ProjectDb.Create();
-            Systems onlyA = a.AddSystem("S1", "L1");
-            a.AddSystem("S2", "L1");
-            b.AddSystem("S3", "L2");
+            SchemaDatabase a = NewDb(), b = NewDb();
+            Systems onlyA = AddSystem(a, "S1", "L1");
+            AddSystem(a, "S2", "L1");
+            AddSystem(b, "S3", "L2");
 
             SyncStats stats = new SystemsCollection(a.Conn).Sync(new SystemsCollection(b.Conn), SyncDirection.Both, ConflictDirective.FavorRemote, null, null);
             Assert.Equal(1, stats.RecordsAddedHere);
@@ -178,7 +145,7 @@ namespace AldaVio.Tests.ProjectDal
         [Fact]
         public void J6_SynchronizeAllPushesEveryTableIntoAnotherDatabase()
         {
-            ProjectDb local = ProjectDb.Create(), remote = ProjectDb.Create("VISTADB");   // 006 names its archive connection VISTADB
+            SchemaDatabase local = NewDb(), remote = new SchemaDatabase("ProjectDatabase", providerMetadataKey: "VISTADB");   // 006 names its archive connection VISTADB
             List<Type> tables = SyncedCollections();
             foreach (Type t in tables)
                 AddRow(t, local.Conn);
@@ -202,7 +169,7 @@ namespace AldaVio.Tests.ProjectDal
         [Fact]
         public void J7_RawSqlHelpersCountFindInsertAndDelete()
         {
-            ProjectDb db = ProjectDb.Create();
+            SchemaDatabase db = NewDb();
             var cables = new CablesCollection(db.Conn);
             foreach (string no in new[] { "C-1", "C-1", "C-2" })
                 cables.AddNew().CableNo = no;
@@ -251,7 +218,7 @@ namespace AldaVio.Tests.ProjectDal
         [Fact]
         public void J9_ProxyStubAndQueryXmlRoundTrip()
         {
-            ProjectDb db = ProjectDb.Create();
+            SchemaDatabase db = NewDb();
             var cables = new CablesCollection(db.Conn);
             cables.AddNew().CableNo = "C-1";
             cables.AddNew().CableNo = "C-2";
@@ -310,8 +277,8 @@ namespace AldaVio.Tests.ProjectDal
         [Fact]
         public void TombstoneAgainstANewerRowDeletesItAndRecordsTheConflict()
         {
-            ProjectDb a = ProjectDb.Create(), b = ProjectDb.Create(), conflicts = ProjectDb.Create();
-            Systems s = a.AddSystem("S1", "L1");
+            SchemaDatabase a = NewDb(), b = NewDb(), conflicts = NewDb();
+            AddSystem(a, "S1", "L1");
             new SystemsCollection(a.Conn).Sync(new SystemsCollection(b.Conn), SyncDirection.Push, ConflictDirective.FavorRemote, null, null);
 
             var here = new SystemsCollection(a.Conn);
@@ -337,9 +304,9 @@ namespace AldaVio.Tests.ProjectDal
         [Fact]
         public void OlderTombstoneDeletesWithoutConflictAndNewerRowReplacesOlder()
         {
-            ProjectDb a = ProjectDb.Create(), b = ProjectDb.Create();
-            Systems gone = a.AddSystem("S1", "L1");
-            Systems kept = a.AddSystem("S2", "L1");
+            SchemaDatabase a = NewDb(), b = NewDb();
+            Systems gone = AddSystem(a, "S1", "L1");
+            Systems kept = AddSystem(a, "S2", "L1");
             new SystemsCollection(a.Conn).Sync(new SystemsCollection(b.Conn), SyncDirection.Push, ConflictDirective.FavorRemote, null, null);
 
             var here = new SystemsCollection(a.Conn);
@@ -358,32 +325,6 @@ namespace AldaVio.Tests.ProjectDal
             Assert.Equal(1, stats.RecordsUpdatedHere);
             Assert.Equal(1, b.Count("SELECT count(*) FROM Systems WHERE Alias = 'newer'"));
             Assert.Equal(1, b.Count("SELECT count(*) FROM Systems"));
-        }
-
-        [Fact]
-        public void SaveStampsCreatedOnAddedRowsAndOnlyModifiedOnEditedRows()
-        {
-            ProjectDb db = ProjectDb.Create();
-            var todo = new TodoListCollection(db.Conn);
-            TodoList t = todo.AddNew();
-            todo.Save();
-            DateTime? created = t.CreatedOn;
-            Assert.NotNull(created);
-            Assert.NotNull(t.ModifiedOn);
-
-            var again = new TodoListCollection(db.Conn);
-            again.LoadAll();
-            again[0].ModifiedOn = new DateTime(2001, 1, 1);
-            again.IsSyncSave = true;
-            again.Save();
-
-            var edit = new TodoListCollection(db.Conn);
-            edit.LoadAll();
-            edit[0].Item = "changed";
-            edit.Save();
-            Assert.Equal(created, edit[0].CreatedOn);
-            Assert.True(edit[0].ModifiedOn > new DateTime(2001, 1, 1));
-            Assert.Equal(Environment.UserName, edit[0].ModifiedBy);
         }
     }
 }

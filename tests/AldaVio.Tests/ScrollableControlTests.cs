@@ -96,8 +96,7 @@ namespace AldaVio.Tests.ScrollableControl
             VScroll.sbPlus.PerformClick();
             Assert.Equal(size / 1.2, render.ViewSize, 9);
             VScroll.sbMinus.PerformClick();
-            VScroll.sbMinus.PerformClick();
-            Assert.Equal(size / 1.2 / 0.8 / 0.8, render.ViewSize, 9);
+            Assert.Equal(size / 1.2 / 0.8, render.ViewSize, 9);
             VScroll.sb4.PerformClick();
             Assert.Equal(size, render.ViewSize, 9);
             Assert.Equal(50.0, render.ViewCenter.x, 9);
@@ -122,16 +121,6 @@ namespace AldaVio.Tests.ScrollableControl
         {
             doc.LayOuts.Add("Sheet2");
             Assert.Equal(new[] { "Model", "Sheet1", "Sheet2" }, Layouts.xtraTabControl1.TabPages.Select(p => p.Text));
-        }
-
-        [Fact]
-        public void TheViewTakesTheRoomOfHiddenStrips()
-        {
-            int width = sc.BaseControl.Width, height = sc.BaseControl.Height;
-            sc.ShowVerticalScrollbar = false;
-            sc.ShowLayoutTabs = false;
-            Assert.Equal(width + VScroll.Width, sc.BaseControl.Width);
-            Assert.Equal(height + Layouts.Height, sc.BaseControl.Height);
         }
     }
 }

@@ -9,7 +9,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using AldaVio.Interfaces;
-using AldaVio.Start;
 using AldaVio.TitleBlockManager.Plugin;
 using MiviTro.Professional.vdFigures;
 using MiviTro.Professional.vdObjects;
@@ -17,7 +16,7 @@ using Xunit;
 
 namespace AldaVio.Tests.TitleBlocks
 {
-    public class TitleBlockManagerTests : IDisposable
+    public class TitleBlockManagerTests : HostTestBase
     {
         private const string Sheet =
             "<MiviTroDrawing version=\"1\"><Settings ActiveLayout=\"A4\"/><Blocks><Block Name=\"TB\"><Rect Insertion=\"0,0\" Width=\"40\" Height=\"10\"/></Block></Blocks>" +
@@ -26,29 +25,16 @@ namespace AldaVio.Tests.TitleBlocks
             "<Attrib Tag=\"COMPANY\" Value=\"?\" Insertion=\"1,5\" Height=\"1\"/><Attrib Tag=\"REV\" Value=\"?\" Insertion=\"1,7\" Height=\"1\"/>" +
             "</Insert></Layout></MiviTroDrawing>";
 
-        private readonly string dir = Path.Combine(Path.GetTempPath(), "TitleBlocks_" + Guid.NewGuid().ToString("N"));
-        private readonly Workspace ws = new Workspace();
-        private readonly string folder;
         private readonly string sheet1;
         private readonly string sheet2;
-        private MainForm form;
 
         public TitleBlockManagerTests()
         {
-            folder = Path.Combine(dir, "Plant");
-            sheet1 = Path.Combine(folder, "Drawings", "Sheet1.dwg");
-            sheet2 = Path.Combine(folder, "Drawings", "Sheet2.dwg");
+            sheet1 = Path.Combine(Project, "Drawings", "Sheet1.dwg");
+            sheet2 = Path.Combine(Project, "Drawings", "Sheet2.dwg");
             Directory.CreateDirectory(Path.GetDirectoryName(sheet1));
             File.WriteAllText(sheet1, Sheet);
             File.WriteAllText(sheet2, Sheet);
-        }
-
-        public void Dispose()
-        {
-            ws.UnloadPlugins();
-            form.Close();
-            form.Dispose();
-            Directory.Delete(dir, true);
         }
 
         private static AttributeItem Item(string tag, AttributeValueVars value, TitleBlockUpdateModes mode = TitleBlockUpdateModes.Manual, string constant = "")
@@ -64,21 +50,15 @@ namespace AldaVio.Tests.TitleBlocks
             foreach (AttributeItem item in items)
                 def.AttributeItemsCollection.Add(item);
             tbf.InsertDefinitions.Add(def);
-            using (StreamWriter w = new StreamWriter(Path.Combine(folder, "TitleBlockManager.xml")))
+            using (StreamWriter w = new StreamWriter(Path.Combine(Project, "TitleBlockManager.xml")))
                 new XmlSerializer(typeof(TitleBlockFiller)).Serialize(w, tbf);
         }
 
         /// <summary>The start opens the project; the test raises the product level and loads the plug-in; sheet 1 opens.</summary>
         private void StartAndOpenSheet1()
         {
-            form = Startup.Start(ws, new[] { folder });
-            form.Show();
+            Start((IPluginCore)Activator.CreateInstance(typeof(TitleBlockFiller).Assembly.GetType("AldaVio.TitleBlockManager.Plugin.MyPlugin"), true), AppModes.Professional);
             ws.Settings.ApplicationSettings.CompanyName = "Acme";
-            IPluginCore plugin = (IPluginCore)Activator.CreateInstance(typeof(TitleBlockFiller).Assembly.GetType("AldaVio.TitleBlockManager.Plugin.MyPlugin"), true);
-            Assert.False(plugin.HasPermissionToRun(ws, null));
-            ws.AppMode = AppModes.Professional;
-            List<string> messages = new List<string>();
-            Assert.True(ws.LoadPlugin(plugin, new Identity(Environment.UserName, null), messages), string.Join("\n", messages));
             form.OpenDrawing(sheet1);
         }
 
@@ -112,7 +92,7 @@ namespace AldaVio.Tests.TitleBlocks
             Assert.Equal("Sheet1", atts["DWG"]);
             Assert.Equal("Acme", atts["COMPANY"]);
             Assert.Equal("B", atts["REV"]);
-            Assert.Contains("Updated the page border: TB in the layout: A4", form.CommandLine.History.Text);
+            Assert.Contains("Updated the page border: TB in the layout: A4", History);
         }
 
         [Fact]
@@ -121,7 +101,7 @@ namespace AldaVio.Tests.TitleBlocks
             StartAndOpenSheet1();
             int shows = 0;
 
-            using (new ArchiverTitleBlockAnswerer("20,5")
+            using (new Answerer("20,5")
             {
                 Dialog = f =>
                 {
@@ -140,7 +120,7 @@ namespace AldaVio.Tests.TitleBlocks
             }
 
             Assert.Equal(2, shows);
-            InsertDef def = TitleBlockFiller.LoadFromFile(Path.Combine(folder, "TitleBlockManager.xml")).InsertDefinitions.Single();
+            InsertDef def = TitleBlockFiller.LoadFromFile(Path.Combine(Project, "TitleBlockManager.xml")).InsertDefinitions.Single();
             Assert.Equal("TB", def.InsertName);
             Assert.Equal(new[] { "TITLE", "DWG", "COMPANY", "REV" }, def.AttributeItemsCollection.Select(a => a.TagString));
             Assert.Equal(new[] { "ProjectName", "None", "None", "None" }, def.AttributeItemsCollection.Select(a => a.AttributeValue.ToString()));
@@ -156,7 +136,7 @@ namespace AldaVio.Tests.TitleBlocks
             Assert.Equal("B", Attributes(ws.ActiveDrawing)["REV"]);
             List<string> statuses = new List<string>();
 
-            using (new ArchiverTitleBlockAnswerer
+            using (new Answerer
             {
                 Dialog = f =>
                 {

@@ -7,7 +7,6 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using AldaVio.Start;
 using DevExpress.XtraBars;
 using MiviTro.Professional.vdFigures;
 using PelsaLin;
@@ -15,49 +14,25 @@ using Xunit;
 
 namespace AldaVio.Tests.ToC
 {
-    [Collection("AldaVio start")]   // one at a time: the start re-points the one "Project" connection
-    public class ToCTests : IDisposable
+    public class ToCTests : HostTestBase
     {
-        private readonly string dir = Path.Combine(Path.GetTempPath(), "ToC_" + Guid.NewGuid().ToString("N"));
-        private readonly Workspace ws = new Workspace();
-        private readonly string folder;
         private readonly string cover;
-        private MainForm form;
 
         public ToCTests()
         {
-            folder = Path.Combine(dir, "Plant");
-            cover = Path.Combine(folder, "Drawings", "Cover.dwg");
-            Directory.CreateDirectory(Path.Combine(folder, "Drawings", "Racks"));
+            cover = Path.Combine(Project, "Drawings", "Cover.dwg");
+            Directory.CreateDirectory(Path.Combine(Project, "Drawings", "Racks"));
             File.WriteAllText(cover, "<MiviTroDrawing version=\"1\"><Layout Name=\"Model\"/></MiviTroDrawing>");
-            File.WriteAllText(Path.Combine(folder, "Drawings", "Racks", "Rack1.dwg"),
+            File.WriteAllText(Path.Combine(Project, "Drawings", "Racks", "Rack1.dwg"),
                 "<MiviTroDrawing version=\"1\"><Layout Name=\"Model\"/><Layout Name=\"Front\"/><Layout Name=\"Back\"/></MiviTroDrawing>");
         }
 
-        public void Dispose()
-        {
-            ws.UnloadPlugins();
-            form.Close();
-            form.Dispose();
-            Directory.Delete(dir, true);
-        }
-
-        private void Start()
-        {
-            form = Startup.Start(ws, new[] { folder, cover });
-            form.Show();
-            Assert.Equal(AppModes.MajorUpgrade, ws.AppMode);
-            Assert.False(new MyPlugin().HasPermissionToRun(ws, null));
-            ws.AppMode = AppModes.Developer;
-            List<string> messages = new List<string>();
-            Assert.True(ws.LoadPlugin(new MyPlugin(), new Identity(Environment.UserName, null), messages), string.Join("\n", messages));
-            form.RefreshCustomMenuItems();
-        }
+        private void Start() => Start(new MyPlugin(), AppModes.Developer, cover);
 
         /// <summary>Clicks the dialog's ribbon buttons by name (Do It last): its message boxes are answered No.</summary>
-        private static ArchiverTitleBlockAnswerer Clicking(params string[] buttons)
+        private static Answerer Clicking(params string[] buttons)
         {
-            return new ArchiverTitleBlockAnswerer
+            return new Answerer
             {
                 MessageAnswer = DialogResult.No,
                 Dialog = f =>

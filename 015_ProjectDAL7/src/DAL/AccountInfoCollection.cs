@@ -267,7 +267,7 @@ namespace AldaVio.ProjectFile.DAL
 				for (i = ThatDeleteList.Count - 1; i >= 0; i--)
 				{
 					if (SyncProgress != null)
-						SyncProgress(this, new DALProgressEventArgs(ThatDeleteList.Count - 1, count, "Deleting Items in This"));
+						SyncProgress(this, new DALProgressEventArgs(ThisDeleteList.Count - 1, count, "Deleting Items in This"));
 					ThatDeleteList[i].MarkAsDeleted();
 					count++;
 

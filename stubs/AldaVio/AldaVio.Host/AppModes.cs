@@ -35,8 +35,7 @@ namespace AldaVio
     /// </summary>
     public enum DatabaseModes
     {
-        FileBased,
-        Server
+        FileBased
     }
 
     /// <summary>

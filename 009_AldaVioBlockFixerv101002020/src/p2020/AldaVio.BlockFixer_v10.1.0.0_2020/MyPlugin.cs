@@ -32,12 +32,7 @@ namespace AldaVio.BlockFixer
 
         public void Load(IWorkspace ws)
         {
-            CommandInfo ci = new CommandInfo();
-            ci.Assembly = "AldaVio.BlockFixer.Dll";
-            ci.NameSpaceAndClass = "AldaVio.BlockFixer.MyPlugin";
-            ci.MethodName = "BlockFixer";
-            ci.CommandLongName = "BlockFixer";
-            ws.Commands.RegisterCommand(ci);
+            ws.Commands.RegisterCommand(new CommandInfo { Assembly = "AldaVio.BlockFixer.dll", NameSpaceAndClass = "AldaVio.BlockFixer.MyPlugin", MethodName = nameof(BlockFixer), CommandLongName = nameof(BlockFixer) });
         }
 
         public void Unload(IWorkspace ws)

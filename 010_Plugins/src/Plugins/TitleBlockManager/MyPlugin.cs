@@ -15,7 +15,6 @@ namespace AldaVio.TitleBlockManager.Plugin
     class MyPlugin : IPluginCore
     {
         private Workspace workspace;
-        private CommandInfo ci;
 
         public MyPlugin()
         {
@@ -33,15 +32,7 @@ namespace AldaVio.TitleBlockManager.Plugin
             workspace.ProjectOpened += Workspace_ProjectOpened;
             workspace.AfterDrawingOpen += Workspace_AfterDrawingOpen;
             workspace.ActiveDrawingChanged += Workspace_ActiveDrawingChanged;
-
-            ci = new CommandInfo();
-            ci.Assembly = "AldaVio.TitleBlockManager.Plugin.Dll";
-            ci.NameSpaceAndClass = "AldaVio.TitleBlockManager.Plugin.MyPlugin";
-            ci.MethodName = "TitleBlockManager";
-            ci.CommandLongName = "TitleBlockManager";
-            ci.CommandAlt = "";
-            ci.ShortCut = "tbm";
-            ws.Commands.RegisterCommand(ci);
+            ws.Commands.RegisterCommand(new CommandInfo { Assembly = "AldaVio.TitleBlockManager.Plugin.dll", NameSpaceAndClass = "AldaVio.TitleBlockManager.Plugin.MyPlugin", MethodName = nameof(TitleBlockManager), CommandLongName = nameof(TitleBlockManager), ShortCut = "tbm" });
         }
 
         private void Workspace_ActiveDrawingChanged(object sender, WCActiveDrawingChangedEventArgs e)
@@ -104,7 +95,6 @@ namespace AldaVio.TitleBlockManager.Plugin
             workspace.ProjectOpened -= Workspace_ProjectOpened;
             workspace.AfterDrawingOpen -= Workspace_AfterDrawingOpen;
             workspace.ActiveDrawingChanged -= Workspace_ActiveDrawingChanged;
-            ws.Commands.UnRegisterCommand(ci);
         }
 
         public static void TitleBlockManager(Workspace ws)

@@ -12,11 +12,6 @@ namespace AldaVio.GlobalDataAccess
 	[System.Xml.Serialization.XmlType("CableTypesCollection")]
 	public class CableTypesCollection : esCableTypesCollection, IEnumerable<CableTypes>
 	{
-		public CableTypesCollection()
-		{
-
-		}
-
 		public CableTypesCollection(esConnectionElement conn)
 		{
 			this.es.Connection.Name = conn.Name;

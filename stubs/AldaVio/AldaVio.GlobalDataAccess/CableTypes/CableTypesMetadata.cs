@@ -72,7 +72,7 @@ namespace AldaVio.GlobalDataAccess
 				return null;
 		}
 		
-		#region MAP esDefault, SQLITE, VISTADB
+		#region MAP esDefault, VISTADB
 		private static int RegisterDelegates()
 		{
 			lock (typeof(CableTypesMetadata))
@@ -87,7 +87,7 @@ namespace AldaVio.GlobalDataAccess
 					CableTypesMetadata.meta = new CableTypesMetadata();
 				}
 				
-				foreach (string mapName in new string[] { "esDefault", "SQLITE", "VISTADB" })
+				foreach (string mapName in new string[] { "esDefault", "VISTADB" })
 				{
 					MapToMeta mapMethod = new MapToMeta(meta.esDefault);
 					mapDelegates.Add(mapName, mapMethod);

@@ -12,11 +12,6 @@ namespace AldaVio.GlobalDataAccess
 	[System.Xml.Serialization.XmlType("ConnectorsCollection")]
 	public class ConnectorsCollection : esConnectorsCollection, IEnumerable<Connectors>
 	{
-		public ConnectorsCollection()
-		{
-
-		}
-
 		public ConnectorsCollection(esConnectionElement conn)
 		{
 			this.es.Connection.Name = conn.Name;

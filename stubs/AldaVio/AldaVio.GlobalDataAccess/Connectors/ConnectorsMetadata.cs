@@ -67,7 +67,7 @@ namespace AldaVio.GlobalDataAccess
 				return null;
 		}
 		
-		#region MAP esDefault, SQLITE, VISTADB
+		#region MAP esDefault, VISTADB
 		private static int RegisterDelegates()
 		{
 			lock (typeof(ConnectorsMetadata))
@@ -82,7 +82,7 @@ namespace AldaVio.GlobalDataAccess
 					ConnectorsMetadata.meta = new ConnectorsMetadata();
 				}
 				
-				foreach (string mapName in new string[] { "esDefault", "SQLITE", "VISTADB" })
+				foreach (string mapName in new string[] { "esDefault", "VISTADB" })
 				{
 					MapToMeta mapMethod = new MapToMeta(meta.esDefault);
 					mapDelegates.Add(mapName, mapMethod);

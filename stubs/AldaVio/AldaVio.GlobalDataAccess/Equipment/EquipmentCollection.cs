@@ -12,11 +12,6 @@ namespace AldaVio.GlobalDataAccess
 	[System.Xml.Serialization.XmlType("EquipmentCollection")]
 	public class EquipmentCollection : esEquipmentCollection, IEnumerable<Equipment>
 	{
-		public EquipmentCollection()
-		{
-
-		}
-
 		public EquipmentCollection(esConnectionElement conn)
 		{
 			this.es.Connection.Name = conn.Name;

@@ -12,11 +12,6 @@ namespace AldaVio.GlobalDataAccess
 	[System.Xml.Serialization.XmlType("InputsCollection")]
 	public class InputsCollection : esInputsCollection, IEnumerable<Inputs>
 	{
-		public InputsCollection()
-		{
-
-		}
-
 		public InputsCollection(esConnectionElement conn)
 		{
 			this.es.Connection.Name = conn.Name;

@@ -89,7 +89,7 @@ namespace AldaVio.GlobalDataAccess
 				return null;
 		}
 		
-		#region MAP esDefault, SQLITE, VISTADB
+		#region MAP esDefault, VISTADB
 		private static int RegisterDelegates()
 		{
 			lock (typeof(InputsMetadata))
@@ -104,7 +104,7 @@ namespace AldaVio.GlobalDataAccess
 					InputsMetadata.meta = new InputsMetadata();
 				}
 				
-				foreach (string mapName in new string[] { "esDefault", "SQLITE", "VISTADB" })
+				foreach (string mapName in new string[] { "esDefault", "VISTADB" })
 				{
 					MapToMeta mapMethod = new MapToMeta(meta.esDefault);
 					mapDelegates.Add(mapName, mapMethod);

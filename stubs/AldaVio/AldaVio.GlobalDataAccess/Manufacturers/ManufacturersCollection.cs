@@ -12,11 +12,6 @@ namespace AldaVio.GlobalDataAccess
 	[System.Xml.Serialization.XmlType("ManufacturersCollection")]
 	public class ManufacturersCollection : esManufacturersCollection, IEnumerable<Manufacturers>
 	{
-		public ManufacturersCollection()
-		{
-
-		}
-
 		public ManufacturersCollection(esConnectionElement conn)
 		{
 			this.es.Connection.Name = conn.Name;

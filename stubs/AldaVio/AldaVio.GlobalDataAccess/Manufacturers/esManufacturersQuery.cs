@@ -15,14 +15,6 @@ namespace AldaVio.GlobalDataAccess
 			}
 		}	
 		
-		public EntitySpaces.DynamicQuery.esQueryItem ManufacturerID
-		{
-			get
-			{
-				return new EntitySpaces.DynamicQuery.esQueryItem(this, "ManufacturerID", EntitySpaces.DynamicQuery.esSystemType.Guid);
-			}
-		}
-		
 		public EntitySpaces.DynamicQuery.esQueryItem DisplayInCableTypes
 		{
 			get

@@ -12,11 +12,6 @@ namespace AldaVio.GlobalDataAccess
 	[System.Xml.Serialization.XmlType("OutputsCollection")]
 	public class OutputsCollection : esOutputsCollection, IEnumerable<Outputs>
 	{
-		public OutputsCollection()
-		{
-
-		}
-
 		public OutputsCollection(esConnectionElement conn)
 		{
 			this.es.Connection.Name = conn.Name;

@@ -175,7 +175,7 @@ namespace AldaVio.GlobalDataAccess
 				return null;
 		}
 		
-		#region MAP esDefault, SQLITE, VISTADB
+		#region MAP esDefault, VISTADB
 		private static int RegisterDelegates()
 		{
 			lock (typeof(PinOutProfilesMetadata))
@@ -190,7 +190,7 @@ namespace AldaVio.GlobalDataAccess
 					PinOutProfilesMetadata.meta = new PinOutProfilesMetadata();
 				}
 				
-				foreach (string mapName in new string[] { "esDefault", "SQLITE", "VISTADB" })
+				foreach (string mapName in new string[] { "esDefault", "VISTADB" })
 				{
 					MapToMeta mapMethod = new MapToMeta(meta.esDefault);
 					mapDelegates.Add(mapName, mapMethod);

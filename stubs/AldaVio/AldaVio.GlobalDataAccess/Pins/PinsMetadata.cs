@@ -79,7 +79,7 @@ namespace AldaVio.GlobalDataAccess
 				return null;
 		}
 		
-		#region MAP esDefault, SQLITE, VISTADB
+		#region MAP esDefault, VISTADB
 		private static int RegisterDelegates()
 		{
 			lock (typeof(PinsMetadata))
@@ -94,7 +94,7 @@ namespace AldaVio.GlobalDataAccess
 					PinsMetadata.meta = new PinsMetadata();
 				}
 				
-				foreach (string mapName in new string[] { "esDefault", "SQLITE", "VISTADB" })
+				foreach (string mapName in new string[] { "esDefault", "VISTADB" })
 				{
 					MapToMeta mapMethod = new MapToMeta(meta.esDefault);
 					mapDelegates.Add(mapName, mapMethod);
