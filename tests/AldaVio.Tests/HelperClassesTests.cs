@@ -141,5 +141,27 @@ namespace AldaVio.Tests.HelperClasses
             Assert.Empty(Directory.GetFiles(trash));
             Assert.Null(Row(@"\Drawings\.trash\c.dwg"));
         }
+
+        [Fact]
+        public void MoveDrawingAndRenameFolder_TheRowsDrawingPathFollowsTheFile()
+        {
+            string a = WriteDrawing("x", "a.dwg", "a", DateTime.UtcNow);
+            WriteDrawing("x", "b.dwg", "b", DateTime.UtcNow);
+            WriteDrawing("xy", "c.dwg", "c", DateTime.UtcNow);
+            Sync.SyncDrawingsFolders(conn, projectPath);
+
+            string moved = Path.Combine(drawingsPath, "x", "sub", "a.dwg");
+            Directory.CreateDirectory(Path.GetDirectoryName(moved));
+            Sync.MoveDrawing(conn, a, moved);
+            Assert.True(File.Exists(moved));
+            Assert.NotNull(Row(@"\Drawings\x\sub\a.dwg"));
+            Assert.Null(Row(@"\Drawings\x\a.dwg"));
+
+            Assert.True(Sync.RenameFolder(conn, Path.Combine(drawingsPath, "x"), Path.Combine(drawingsPath, "z")));
+            Assert.True(File.Exists(Path.Combine(drawingsPath, "z", "sub", "a.dwg")));
+            Assert.Equal(@"\Drawings\x", Row(@"\Drawings\z\sub\a.dwg").OldPath);
+            Assert.NotNull(Row(@"\Drawings\z\b.dwg"));
+            Assert.NotNull(Row(@"\Drawings\xy\c.dwg"));
+        }
     }
 }

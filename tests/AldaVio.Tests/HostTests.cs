@@ -1,6 +1,7 @@
 // Tests of the AldaVio start (stubs/AldaVio): a typed command runs its registered method, the project open, the translations.
 using System.IO;
 using System.Linq;
+using DevExpress.XtraBars;
 using System.Windows.Forms;
 using AldaVio.ProjectFile.DAL;
 using AldaVio.Start;
@@ -22,6 +23,27 @@ namespace AldaVio.Tests.Host
             Form editor = Application.OpenForms.OfType<testBench.Form1>().Single();
             Assert.True(editor.Visible);
             editor.Close();
+        }
+
+        [Fact]
+        public void StartLoadsThePluginsOfItsPluginsFolder_TheFredButtonIsOnTheFilePage()
+        {
+            // the start looks in Plugins below the program's folder (here the test's own output, which holds 001's build)
+            string plugins = Path.Combine(Startup.ProgramFolder, "Plugins");
+            Assert.False(Directory.Exists(plugins));
+            Directory.CreateDirectory(plugins);
+            try
+            {
+                File.Copy(Path.Combine(Startup.ProgramFolder, "AddAButtonToAForm.Plugin.dll"), Path.Combine(plugins, "AddAButtonToAForm.Plugin.dll"));
+                form = Startup.Start(ws, new[] { Project });
+                form.Show();
+
+                Assert.Contains(form.RibbonControl.Pages["File"].Groups[0].ItemLinks.Cast<BarItemLink>(), l => l.Item.Caption == "FRED");
+            }
+            finally
+            {
+                Directory.Delete(plugins, true);
+            }
         }
 
         [Fact]

@@ -182,5 +182,32 @@ namespace AldaVio.Tests.Pinout
             Handler("butCopyToClip_Click", null, EventArgs.Empty);
             Assert.Contains("Serial 1", Clipboard.GetText());
         }
+
+        [Fact]
+        public void ProfilePlusButton_ListsTheConnectorsPinProfilesAndSavesAnEdit()
+        {
+            Field<DevExpress.XtraEditors.ComboBoxEdit>("cboConn1").SelectedItem = "DB9";
+            string[] listed = null;
+            using (new Answerer
+            {
+                Dialog = f =>
+                {
+                    T Of<T>(string name) => (T)typeof(testBench.XtraForm1).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
+                    DevExpress.XtraGrid.Views.Grid.GridView view = Of<DevExpress.XtraGrid.Views.Grid.GridView>("gridView1");
+                    listed = Enumerable.Range(0, view.RowCount).Select(r => (string)view.GetRowCellValue(r, Of<DevExpress.XtraGrid.Columns.GridColumn>("colFunction"))).ToArray();
+                    view.SetRowCellValue(2, Of<DevExpress.XtraGrid.Columns.GridColumn>("colFunction"), "Shield");
+                    Of<DevExpress.XtraEditors.SimpleButton>("butSave").PerformClick();
+                    Of<DevExpress.XtraEditors.SimpleButton>("butClose").PerformClick();
+                }
+            })
+                Handler("cboProfile1_ButtonClick", null,
+                    new DevExpress.XtraEditors.Controls.ButtonPressedEventArgs(new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Plus)));
+
+            Assert.Equal(new[] { "TX", "RX", "GND" }, listed);
+            PinsCollection saved = new PinsCollection(db.Conn);
+            saved.Query.Where(saved.Query.ConnectorName == "DB9");
+            saved.Query.Load();
+            Assert.Equal(new[] { "RX", "Shield", "TX" }, saved.Select(p => p.Function).OrderBy(x => x));
+        }
     }
 }

@@ -30,13 +30,17 @@ namespace AldaVio.Tests.ToC
         private void Start() => Start(new MyPlugin(), AppModes.Developer, cover);
 
         /// <summary>Clicks the dialog's ribbon buttons by name (Do It last): its message boxes are answered No.</summary>
-        private static Answerer Clicking(params string[] buttons)
+        private static Answerer Clicking(params string[] buttons) => Clicking(null, buttons);
+
+        /// <summary>The same, after first (given the dialog) has run.</summary>
+        private static Answerer Clicking(Action<frmToC> first, params string[] buttons)
         {
             return new Answerer
             {
                 MessageAnswer = DialogResult.No,
                 Dialog = f =>
                 {
+                    first?.Invoke((frmToC)f);
                     foreach (string b in buttons)
                         ((BarItem)typeof(frmToC).GetField(b, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f)).PerformClick();
                 }
@@ -71,6 +75,37 @@ namespace AldaVio.Tests.ToC
                 toc.PerformClick();
 
             Assert.Equal(new[] { "1", "Cover", "", "2", "Rack1", "", "3", "Rack1", "" }, Texts().Where(t => t != "Racks").Skip(3));
+        }
+
+        [Fact]
+        public void TableWrapsIntoANewColumnBlockEveryTableMaxRowsRows()
+        {
+            Start();
+
+            using (Clicking(f => f.TheCollection.Settings.TableMaxRows = 1, "bbiDoIt"))
+                form.CommandLine.PostExecuteCommand("toc");
+
+            // Cover fills the first block; Rack1 starts a second block, with its own header, one table width to the right
+            Assert.Equal(new[] { "Page", "Drawing", "Description", "1", "Cover", "", "Page", "Drawing", "Description", "Racks", "2", "Rack1", "" }, Texts());
+            vdText[] pages = ws.ActiveDrawing.ActiveLayOut.Entities.OfType<vdText>().Where(t => t.TextString == "Page").ToArray();
+            Assert.Equal(180, pages[1].InsertionPoint.x - pages[0].InsertionPoint.x, 6);
+        }
+
+        [Fact]
+        public void SavedToCFileOpensBackWithTheSameRowsAndSettings()
+        {
+            ToCDocument doc = new ToCDocument { TheCollection = new ToCItemCollection(), TheSettings = new ToCSettings { TableMaxRows = 12 } };
+            doc.TheCollection.Add(new ToCItem { Name = "Cover.dwg", Path = @"\Drawings\Cover.dwg", Description = "Cover", Order = 0 });
+            doc.TheCollection.Add(new ToCItem { Name = "Rack1.dwg", Path = @"\Drawings\Racks\Rack1.dwg", Layout = "Front", IncludeThis = false, Order = 1, User1 = "A" });
+            string file = Path.Combine(dir, "My ToC Settings.ToC");
+            doc.SaveToFile(file);
+
+            ToCItemCollection back = ToCDocument.LoadFromFile(file);
+
+            Func<ToCItem, string> row = i => string.Join("|", i.Name, i.Path, i.Layout, i.Description, i.IncludeThis, i.Order, i.User1);
+            Assert.Equal(doc.TheCollection.Select(row), back.Select(row));
+            Assert.Equal(12, back.Settings.TableMaxRows);
+            Assert.False(back.Modified);
         }
     }
 }

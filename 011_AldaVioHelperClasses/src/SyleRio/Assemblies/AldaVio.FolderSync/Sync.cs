@@ -895,7 +895,7 @@ namespace AldaVio.FolderSync
                 string relOldPath = RelativeDrawingPathHelpers.GetRelDrawingPathFromFullPath(oldName);
                 string relNewPath = RelativeDrawingPathHelpers.GetRelDrawingPathFromFullPath(newName);
                 DrawingsCollection tempColl = new DrawingsCollection(conn);
-                tempColl.Query.Where(tempColl.Query.DrawingPath.Like(relOldPath + "%"));
+                tempColl.Query.Where(tempColl.Query.DrawingPath.Like(relOldPath + "\\%"));
                 if (!tempColl.Query.Load())
                 {
                     return false;
