@@ -258,6 +258,7 @@ public class PluginsBasicTests : HostTestBase
         {
             f.ceBulk.Checked = true;
             f.bePath.Text = folder;
+            f.ceItoCM.Checked = true;
             f.ceAddWCAtts.Checked = false;
         });
 
@@ -266,6 +267,7 @@ public class PluginsBasicTests : HostTestBase
             Assert.Contains("Converted: " + file, History);
             vdRect r = Read(file).Model.Entities.OfType<vdRect>().Single();
             Assert.Equal(0, r.InsertionPoint.x, 6);
+            Assert.Equal(508, r.Width, 6);              // 200 inches in centimetres
         }
         Assert.DoesNotContain("notes.txt", History);
     }

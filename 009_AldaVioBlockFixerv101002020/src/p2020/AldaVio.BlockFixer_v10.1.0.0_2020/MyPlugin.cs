@@ -94,11 +94,11 @@ namespace AldaVio.BlockFixer
                 }
                 else if (f.ceItoCM.Checked)
                 {
-                    doc.CommandAction.CmdScale(sset, new gPoint(0.0, 0.0), 0.3937007874015748);
+                    doc.CommandAction.CmdScale(sset, new gPoint(0.0, 0.0), 2.54);
                 }
                 else if (f.ceCMtoI.Checked)
                 {
-                    doc.CommandAction.CmdScale(sset, new gPoint(0.0, 0.0), 2.54);
+                    doc.CommandAction.CmdScale(sset, new gPoint(0.0, 0.0), 0.3937007874015748);
                 }
             }
 
