@@ -15,6 +15,9 @@ using AldaVio.Interfaces;
 using AldaVio.ProjectFileFunctions;
 using AldaVio.Translation;
 
+// the product level (AppMode) is set by the tests' own calls only
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("AldaVio.Tests")]
+
 namespace AldaVio
 {
     public class Workspace : IWorkspace
@@ -39,9 +42,9 @@ namespace AldaVio
         public event WCGenericEventHandler ActiveDrawingQueryContextPopupMenuItems;
 
         /// <summary>
-        /// The product level (a purchase check). The start leaves it at the lowest level.
+        /// The product level (a purchase check). The start leaves it at the lowest level; only a test may set it.
         /// </summary>
-        public AppModes AppMode { get; set; }
+        public AppModes AppMode { get; internal set; }
 
         public Commands Commands { get; private set; }
         public MainForm MainForm { get; set; }
