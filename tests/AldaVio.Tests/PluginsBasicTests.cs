@@ -188,6 +188,16 @@ public class PluginsBasicTests : HostTestBase
     }
 
     [Fact]
+    public void DrawCableParamsManualDrawsTheCableThroughEveryPickedCorner()
+    {
+        DrawCableInfo dci = DrawCableParams("M", "0,0", "6,0", "6,4", "9,4", "");
+
+        Assert.True(dci.ManualDraw);
+        vdPolyline cable = ws.ActiveDrawing.Model.Entities.OfType<vdPolyline>().Single();
+        Assert.Equal(new[] { "0,0", "6,0", "6,4", "9,4" }, cable.VertexList.Select(p => p.x + "," + p.y));
+    }
+
+    [Fact]
     public void DrawCableParamsSettingsChangeTheHostsCableInfo()
     {
         DrawCableInfo dci = DrawCableParams("S", "P", "5", "W", "x", "30");

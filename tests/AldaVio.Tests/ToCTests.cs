@@ -42,9 +42,15 @@ namespace AldaVio.Tests.ToC
                 {
                     first?.Invoke((frmToC)f);
                     foreach (string b in buttons)
-                        ((BarItem)typeof(frmToC).GetField(b, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f)).PerformClick();
+                        Click((frmToC)f, b);
                 }
             };
+        }
+
+        /// <summary>Clicks the dialog's ribbon button of that field name.</summary>
+        private static void Click(frmToC f, string button)
+        {
+            ((BarItem)typeof(frmToC).GetField(button, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f)).PerformClick();
         }
 
         private List<string> Texts()
@@ -89,6 +95,46 @@ namespace AldaVio.Tests.ToC
             Assert.Equal(new[] { "Page", "Drawing", "Description", "1", "Cover", "", "Page", "Drawing", "Description", "Racks", "2", "Rack1", "" }, Texts());
             vdText[] pages = ws.ActiveDrawing.ActiveLayOut.Entities.OfType<vdText>().Where(t => t.TextString == "Page").ToArray();
             Assert.Equal(180, pages[1].InsertionPoint.x - pages[0].InsertionPoint.x, 6);
+        }
+
+        /// <summary>Selects the column's cells in those rows, the first one current, as a click and drag in the grid does.</summary>
+        private static void SelectCells(frmToC f, string field, params int[] rows)
+        {
+            DataGridView grid = (DataGridView)typeof(frmToC).GetField("gridControl1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+            int c = grid.Columns.Cast<DataGridViewColumn>().Single(col => col.DataPropertyName == field).Index;
+            grid.ClearSelection();
+            grid.CurrentCell = grid[c, rows[0]];
+            foreach (int r in rows)
+                grid[c, r].Selected = true;
+        }
+
+        [Fact]
+        public void MoveUpDownReorderTheRowsAndCopyAndIncrementDownFillTheCellsBelow()
+        {
+            Start();
+            frmToC dialog = null;
+
+            using (Clicking(f =>
+            {
+                dialog = f;
+                Click(f, "bbiScanLayouts");                 // Cover, Rack1 Front, Rack1 Back
+                SelectCells(f, "Name", 0);
+                Click(f, "bbiMoveDn");                      // Front, Cover, Back
+                SelectCells(f, "Name", 2);
+                Click(f, "bbiMoveUp");                      // Front, Back, Cover
+                f.TheCollection[0].Description = "Rack";
+                f.TheCollection[0].User1 = "R08";
+                SelectCells(f, "Description", 0, 1, 2);
+                Click(f, "bbiCopyDown");
+                SelectCells(f, "User1", 0, 1, 2);
+                Click(f, "bbiIncrementDn");
+            }, "bbiDoIt"))
+                form.CommandLine.PostExecuteCommand("toc");
+
+            Assert.Equal(new[] { "Rack1.dwg Front Rack R08 0", "Rack1.dwg Back Rack R09 1", "Cover.dwg Model Rack R10 2" },
+                dialog.TheCollection.Select(i => string.Join(" ", i.Name, i.Layout, i.Description, i.User1, i.Order)));
+            // the table follows the new order: the first row's folder (Racks) has no header, the cover's folder has one
+            Assert.Equal(new[] { "1", "Rack1", "Rack", "2", "Rack1", "Rack", @"\Drawings", "3", "Cover", "Rack" }, Texts().Skip(3));
         }
 
         [Fact]
