@@ -13,65 +13,6 @@ namespace AldaVio.ProjectFile.DAL
 		private static UnassignedCablesMetadata meta;
 		protected static Dictionary<string, esMetadata.MapToMeta> mapDelegates;
 
-		private static int RegisterDelegateSQLAZURE()
-		{
-			lock (typeof(UnassignedCablesMetadata))
-			{
-				if(UnassignedCablesMetadata.mapDelegates == null)
-				{
-					UnassignedCablesMetadata.mapDelegates = new Dictionary<string, esMetadata.MapToMeta>();
-				}
-				
-				if(UnassignedCablesMetadata.meta == null)
-				{
-					UnassignedCablesMetadata.meta = new UnassignedCablesMetadata();
-				}
-				
-				MapToMeta mapMethod = new MapToMeta(UnassignedCablesMetadata.meta.SQLAZURE);
-				mapDelegates.Add("SQLAZURE", mapMethod);
-				mapMethod("SQLAZURE");
-			}
-			return 0;
-		}
-		
-		private esProviderSpecificMetadata SQLAZURE(string mapName)
-		{
-			if(!m_providerMetadataMaps.ContainsKey(mapName))
-			{
-				esProviderSpecificMetadata meta = new esProviderSpecificMetadata();
-
-				meta.AddTypeMap("CableGUID", new esTypeMap("uniqueidentifier", "System.Guid"));
-				meta.AddTypeMap("FKDrawing", new esTypeMap("uniqueidentifier", "System.Guid"));
-				meta.AddTypeMap("Handle", new esTypeMap("nvarchar", "System.String"));
-				meta.AddTypeMap("SRCSys", new esTypeMap("nvarchar", "System.String"));
-				meta.AddTypeMap("DestSys", new esTypeMap("nvarchar", "System.String"));
-				meta.AddTypeMap("SRCPin", new esTypeMap("nvarchar", "System.String"));
-				meta.AddTypeMap("DestPin", new esTypeMap("nvarchar", "System.String"));
-				meta.AddTypeMap("SRCConn", new esTypeMap("nvarchar", "System.String"));
-				meta.AddTypeMap("DestConn", new esTypeMap("nvarchar", "System.String"));
-				meta.AddTypeMap("SignalType", new esTypeMap("nvarchar", "System.String"));
-				meta.AddTypeMap("ProjectRevision", new esTypeMap("nvarchar", "System.String"));
-				meta.AddTypeMap("CreatedBy", new esTypeMap("nvarchar", "System.String"));
-				meta.AddTypeMap("CreatedOn", new esTypeMap("datetime", "System.DateTime"));
-				meta.AddTypeMap("ModifiedOn", new esTypeMap("datetime", "System.DateTime"));
-				meta.AddTypeMap("SrcSysLoc", new esTypeMap("nvarchar", "System.String"));
-				meta.AddTypeMap("DestSysLoc", new esTypeMap("nvarchar", "System.String"));
-
-				meta.Source = "UnassignedCables";
-				meta.Destination = "UnassignedCables";
-				
-				meta.spInsert = "proc_UnassignedCablesInsert";
-				meta.spUpdate = "proc_UnassignedCablesUpdate";
-				meta.spDelete = "proc_UnassignedCablesDelete";
-				meta.spLoadAll = "proc_UnassignedCablesLoadAll";
-				meta.spLoadByPrimaryKey = "proc_UnassignedCablesLoadByPrimaryKey";
-				
-				this.m_providerMetadataMaps["SQLAZURE"] = meta;
-			}
-
-			return this.m_providerMetadataMaps["SQLAZURE"];
-		}
-
 		private static int RegisterDelegateesDefault()
 		{
 			lock (typeof(UnassignedCablesMetadata))
@@ -129,65 +70,6 @@ namespace AldaVio.ProjectFile.DAL
 			}
 
 			return this.m_providerMetadataMaps["esDefault"];
-		}
-
-		private static int RegisterDelegateSQLITE()
-		{
-			lock (typeof(UnassignedCablesMetadata))
-			{
-				if(UnassignedCablesMetadata.mapDelegates == null)
-				{
-					UnassignedCablesMetadata.mapDelegates = new Dictionary<string, esMetadata.MapToMeta>();
-				}
-				
-				if(UnassignedCablesMetadata.meta == null)
-				{
-					UnassignedCablesMetadata.meta = new UnassignedCablesMetadata();
-				}
-				
-				MapToMeta mapMethod = new MapToMeta(UnassignedCablesMetadata.meta.SQLITE);
-				mapDelegates.Add("SQLITE", mapMethod);
-				mapMethod("SQLITE");
-			}
-			return 0;
-		}
-		
-		private esProviderSpecificMetadata SQLITE(string mapName)
-		{
-			if(!m_providerMetadataMaps.ContainsKey(mapName))
-			{
-				esProviderSpecificMetadata meta = new esProviderSpecificMetadata();
-
-				meta.AddTypeMap("CableGUID", new esTypeMap("guid", "System.Guid"));
-				meta.AddTypeMap("FKDrawing", new esTypeMap("guid", "System.Guid"));
-				meta.AddTypeMap("Handle", new esTypeMap("nvarchar", "System.String"));
-				meta.AddTypeMap("SRCSys", new esTypeMap("nvarchar", "System.String"));
-				meta.AddTypeMap("DestSys", new esTypeMap("nvarchar", "System.String"));
-				meta.AddTypeMap("SRCPin", new esTypeMap("nvarchar", "System.String"));
-				meta.AddTypeMap("DestPin", new esTypeMap("nvarchar", "System.String"));
-				meta.AddTypeMap("SRCConn", new esTypeMap("nvarchar", "System.String"));
-				meta.AddTypeMap("DestConn", new esTypeMap("nvarchar", "System.String"));
-				meta.AddTypeMap("SignalType", new esTypeMap("nvarchar", "System.String"));
-				meta.AddTypeMap("ProjectRevision", new esTypeMap("nvarchar", "System.String"));
-				meta.AddTypeMap("CreatedBy", new esTypeMap("nvarchar", "System.String"));
-				meta.AddTypeMap("CreatedOn", new esTypeMap("datetime", "System.DateTime"));
-				meta.AddTypeMap("ModifiedOn", new esTypeMap("datetime", "System.DateTime"));
-				meta.AddTypeMap("SrcSysLoc", new esTypeMap("nvarchar", "System.String"));
-				meta.AddTypeMap("DestSysLoc", new esTypeMap("nvarchar", "System.String"));
-
-				meta.Source = "UnassignedCables";
-				meta.Destination = "UnassignedCables";
-				
-				meta.spInsert = "proc_UnassignedCablesInsert";
-				meta.spUpdate = "proc_UnassignedCablesUpdate";
-				meta.spDelete = "proc_UnassignedCablesDelete";
-				meta.spLoadAll = "proc_UnassignedCablesLoadAll";
-				meta.spLoadByPrimaryKey = "proc_UnassignedCablesLoadByPrimaryKey";
-				
-				this.m_providerMetadataMaps["SQLITE"] = meta;
-			}
-
-			return this.m_providerMetadataMaps["SQLITE"];
 		}
 
 		private static int RegisterDelegateVISTADB()
@@ -249,9 +131,7 @@ namespace AldaVio.ProjectFile.DAL
 			return this.m_providerMetadataMaps["VISTADB"];
 		}
 
-		private static int _SQLAZURE = RegisterDelegateSQLAZURE();
 		private static int _esDefault = RegisterDelegateesDefault();
-		private static int _SQLITE = RegisterDelegateSQLITE();
 		private static int _VISTADB = RegisterDelegateVISTADB();
 		
 		protected UnassignedCablesMetadata()
