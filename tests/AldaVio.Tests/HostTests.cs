@@ -1,11 +1,9 @@
-// Tests of the AldaVio start (stubs/AldaVio): a typed command runs its registered method, the project open, the translations.
+// Tests of the AldaVio start (stubs/AldaVio): a typed command runs its registered method, the plug-ins of the Plugins folder, the project open.
 using System.IO;
 using System.Linq;
-using DevExpress.XtraBars;
 using System.Windows.Forms;
 using AldaVio.ProjectFile.DAL;
 using AldaVio.Start;
-using AldaVio.Translation;
 using Xunit;
 
 namespace AldaVio.Tests.Host
@@ -26,7 +24,7 @@ namespace AldaVio.Tests.Host
         }
 
         [Fact]
-        public void StartLoadsThePluginsOfItsPluginsFolder_TheFredButtonIsOnTheFilePage()
+        public void StartLoadsThePluginsOfItsPluginsFolderThatMayRun()
         {
             // the start looks in Plugins below the program's folder (here the test's own output, which holds 001's build)
             string plugins = Path.Combine(Startup.ProgramFolder, "Plugins");
@@ -34,11 +32,12 @@ namespace AldaVio.Tests.Host
             Directory.CreateDirectory(plugins);
             try
             {
-                File.Copy(Path.Combine(Startup.ProgramFolder, "AddAButtonToAForm.Plugin.dll"), Path.Combine(plugins, "AddAButtonToAForm.Plugin.dll"));
+                foreach (string dll in new[] { "AldaVio.AllBlockExtractor.dll", "AldaVio.Archiver1.Plugin.dll" })
+                    File.Copy(Path.Combine(Startup.ProgramFolder, dll), Path.Combine(plugins, dll));
                 form = Startup.Start(ws, new[] { Project });
-                form.Show();
 
-                Assert.Contains(form.RibbonControl.Pages["File"].Groups[0].ItemLinks.Cast<BarItemLink>(), l => l.Item.Caption == "FRED");
+                Assert.NotNull(ws.Commands.FindCommand("ExtractAllInserts"));
+                Assert.Contains("AldaVio.Archiver1.MyPlugin does not run at this product level", History);
             }
             finally
             {
@@ -64,40 +63,6 @@ namespace AldaVio.Tests.Host
             DrawingsCollection drawings = new DrawingsCollection(ws.CurrentProjectConnection);
             Assert.True(drawings.LoadAll());
             Assert.Equal(@"\Drawings\Racks\Rack1.dwg", drawings.Single().DrawingPath);
-        }
-
-        [Fact]
-        public void TranslatesFromTheStringTableAndFallsBackToTheKey()
-        {
-            using (var db = new SchemaDatabase("StringTable"))
-            {
-                AldaVio.Languages.StringTableCollection col = db.Named(new AldaVio.Languages.StringTableCollection());
-                AldaVio.Languages.StringTable row = col.AddNew();
-                row.KeyString = "Open Drawing";
-                row.En = "Open Drawing";
-                row.De = "Zeichnung öffnen";
-                row = col.AddNew();
-                row.KeyString = "Delete";
-                row.En = "Remove";
-                col.Save();
-
-                string oldConn = xlate.ConnectionName, oldLang = xlate.Language;
-                try
-                {
-                    xlate.ConnectionName = db.Conn.Name;
-                    xlate.Language = "de";
-                    xlate.Reset();
-                    Assert.Equal("Zeichnung öffnen", xlate.TR("Open Drawing"));
-                    Assert.Equal("Remove", xlate.TR("Delete"));
-                    Assert.Equal("Not in the table", xlate.TR("Not in the table"));
-                }
-                finally
-                {
-                    xlate.ConnectionName = oldConn;
-                    xlate.Language = oldLang;
-                    xlate.Reset();
-                }
-            }
         }
     }
 }

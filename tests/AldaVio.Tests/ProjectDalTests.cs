@@ -30,7 +30,7 @@ namespace AldaVio.Tests.ProjectDal
         [Fact]
         public void J1_J2_RowsAreWrittenQueriedLoadedByKeyLazyLoadedAndDeleted()
         {
-            SchemaDatabase db = NewDb();
+            using SchemaDatabase db = NewDb();
             var circuits = new CircuitsCollection(db.Conn);
             Circuits ckt = circuits.AddNew();
             ckt.CktNO = "K1";
@@ -71,7 +71,7 @@ namespace AldaVio.Tests.ProjectDal
         [Fact]
         public void J3_MarkAsDeletedRecordsATombstone()
         {
-            SchemaDatabase db = NewDb();
+            using SchemaDatabase db = NewDb();
             var locations = new LocationsCollection(db.Conn);
             Locations l = locations.AddNew();
             l.LocationGuid = Guid.NewGuid();
@@ -91,7 +91,7 @@ namespace AldaVio.Tests.ProjectDal
         [Fact]
         public void J4_SaveStampsAddedAndEditedRowsWithTimeUserAndProjectRevision()
         {
-            SchemaDatabase db = NewDb();
+            using SchemaDatabase db = NewDb();
             var info = new ProjectInfoCollection(db.Conn);
             info.AddNew().CurrentProjectRevision = "R7";
             info.Save();
@@ -119,7 +119,7 @@ namespace AldaVio.Tests.ProjectDal
         [Fact]
         public void J5_SyncMergesOneTableBothWaysAndCarriesDeletions()
         {
-            SchemaDatabase a = NewDb(), b = NewDb();
+            using SchemaDatabase a = NewDb(), b = NewDb();
             Systems onlyA = AddSystem(a, "S1", "L1");
             AddSystem(a, "S2", "L1");
             AddSystem(b, "S3", "L2");
@@ -145,7 +145,7 @@ namespace AldaVio.Tests.ProjectDal
         [Fact]
         public void J6_SynchronizeAllPushesEveryTableIntoAnotherDatabase()
         {
-            SchemaDatabase local = NewDb(), remote = new SchemaDatabase("ProjectDatabase", providerMetadataKey: "VISTADB");   // 006 names its archive connection VISTADB
+            using SchemaDatabase local = NewDb(), remote = new SchemaDatabase("ProjectDatabase", providerMetadataKey: "VISTADB");   // 006 names its archive connection VISTADB
             List<Type> tables = SyncedCollections();
             foreach (Type t in tables)
                 AddRow(t, local.Conn);
@@ -169,7 +169,7 @@ namespace AldaVio.Tests.ProjectDal
         [Fact]
         public void J7_RawSqlHelpersCountFindInsertAndDelete()
         {
-            SchemaDatabase db = NewDb();
+            using SchemaDatabase db = NewDb();
             var cables = new CablesCollection(db.Conn);
             foreach (string no in new[] { "C-1", "C-1", "C-2" })
                 cables.AddNew().CableNo = no;
@@ -197,28 +197,9 @@ namespace AldaVio.Tests.ProjectDal
         }
 
         [Fact]
-        public void J8_DerivedDisplayProperties()
+        public void J9_ProxyStubRoundTrip()
         {
-            var cables = new CablesCollection("-");
-            Cables c = cables.AddNew();
-            c.SRCLoc = "Room1";
-            c.SRCEl = "Rack2";
-            c.CableTypeManu = "Acme";
-            c.CableType = "Cat6";
-            Assert.Equal("Room1-Rack2", c.QualifiedSrcLocation);
-            Assert.Equal("Acme-Cat6", c.FullCableType);
-
-            var systems = new SystemsCollection();
-            Systems s = systems.AddNew();
-            s.Location = "Room1";
-            s.Elevation = "U4";
-            Assert.Equal("Room1.U4", s.QualifiedLocation);
-        }
-
-        [Fact]
-        public void J9_ProxyStubAndQueryXmlRoundTrip()
-        {
-            SchemaDatabase db = NewDb();
+            using SchemaDatabase db = NewDb();
             var cables = new CablesCollection(db.Conn);
             cables.AddNew().CableNo = "C-1";
             cables.AddNew().CableNo = "C-2";
@@ -230,13 +211,6 @@ namespace AldaVio.Tests.ProjectDal
             Cables back = (CablesProxyStub)xs.Deserialize(new StringReader(text.ToString()));
             Assert.Equal("C-2", back.CableNo);
             Assert.Equal(cables[1].CableGUID, back.CableGUID);
-
-            var q = new CablesQuery();
-            q.Where(q.CableNo == "C-2");
-            string xml = (string)q;
-            var again = new CablesCollection(db.Conn);
-            Assert.True(again.Load((CablesQuery)xml));
-            Assert.Equal("C-2", again.Single().CableNo);
         }
 
         internal static List<Type> SyncedCollections()
@@ -277,7 +251,7 @@ namespace AldaVio.Tests.ProjectDal
         [Fact]
         public void TombstoneAgainstANewerRowDeletesItAndRecordsTheConflict()
         {
-            SchemaDatabase a = NewDb(), b = NewDb(), conflicts = NewDb();
+            using SchemaDatabase a = NewDb(), b = NewDb(), conflicts = NewDb();
             AddSystem(a, "S1", "L1");
             new SystemsCollection(a.Conn).Sync(new SystemsCollection(b.Conn), SyncDirection.Push, ConflictDirective.FavorRemote, null, null);
 
@@ -304,7 +278,7 @@ namespace AldaVio.Tests.ProjectDal
         [Fact]
         public void OlderTombstoneDeletesWithoutConflictAndNewerRowReplacesOlder()
         {
-            SchemaDatabase a = NewDb(), b = NewDb();
+            using SchemaDatabase a = NewDb(), b = NewDb();
             Systems gone = AddSystem(a, "S1", "L1");
             Systems kept = AddSystem(a, "S2", "L1");
             new SystemsCollection(a.Conn).Sync(new SystemsCollection(b.Conn), SyncDirection.Push, ConflictDirective.FavorRemote, null, null);

@@ -126,7 +126,6 @@ namespace AldaVio.Tests
 
         public virtual void Dispose()
         {
-            ws.UnloadPlugins();
             form?.Close();
             form?.Dispose();
             try { Directory.Delete(dir, true); } catch (IOException) { }

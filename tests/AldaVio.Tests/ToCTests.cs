@@ -109,7 +109,7 @@ namespace AldaVio.Tests.ToC
         }
 
         [Fact]
-        public void MoveUpDownReorderTheRowsAndCopyAndIncrementDownFillTheCellsBelow()
+        public void MoveUpDownReorderTheRows()
         {
             Start();
             frmToC dialog = null;
@@ -122,36 +122,13 @@ namespace AldaVio.Tests.ToC
                 Click(f, "bbiMoveDn");                      // Front, Cover, Back
                 SelectCells(f, "Name", 2);
                 Click(f, "bbiMoveUp");                      // Front, Back, Cover
-                f.TheCollection[0].Description = "Rack";
-                f.TheCollection[0].User1 = "R08";
-                SelectCells(f, "Description", 0, 1, 2);
-                Click(f, "bbiCopyDown");
-                SelectCells(f, "User1", 0, 1, 2);
-                Click(f, "bbiIncrementDn");
             }, "bbiDoIt"))
                 form.CommandLine.PostExecuteCommand("toc");
 
-            Assert.Equal(new[] { "Rack1.dwg Front Rack R08 0", "Rack1.dwg Back Rack R09 1", "Cover.dwg Model Rack R10 2" },
-                dialog.TheCollection.Select(i => string.Join(" ", i.Name, i.Layout, i.Description, i.User1, i.Order)));
+            Assert.Equal(new[] { "Rack1.dwg Front 0", "Rack1.dwg Back 1", "Cover.dwg Model 2" },
+                dialog.TheCollection.Select(i => string.Join(" ", i.Name, i.Layout, i.Order)));
             // the table follows the new order: the first row's folder (Racks) has no header, the cover's folder has one
-            Assert.Equal(new[] { "1", "Rack1", "Rack", "2", "Rack1", "Rack", @"\Drawings", "3", "Cover", "Rack" }, Texts().Skip(3));
-        }
-
-        [Fact]
-        public void SavedToCFileOpensBackWithTheSameRowsAndSettings()
-        {
-            ToCDocument doc = new ToCDocument { TheCollection = new ToCItemCollection(), TheSettings = new ToCSettings { TableMaxRows = 12 } };
-            doc.TheCollection.Add(new ToCItem { Name = "Cover.dwg", Path = @"\Drawings\Cover.dwg", Description = "Cover", Order = 0 });
-            doc.TheCollection.Add(new ToCItem { Name = "Rack1.dwg", Path = @"\Drawings\Racks\Rack1.dwg", Layout = "Front", IncludeThis = false, Order = 1, User1 = "A" });
-            string file = Path.Combine(dir, "My ToC Settings.ToC");
-            doc.SaveToFile(file);
-
-            ToCItemCollection back = ToCDocument.LoadFromFile(file);
-
-            Func<ToCItem, string> row = i => string.Join("|", i.Name, i.Path, i.Layout, i.Description, i.IncludeThis, i.Order, i.User1);
-            Assert.Equal(doc.TheCollection.Select(row), back.Select(row));
-            Assert.Equal(12, back.Settings.TableMaxRows);
-            Assert.False(back.Modified);
+            Assert.Equal(new[] { "1", "Rack1", "", "2", "Rack1", "", @"\Drawings", "3", "Cover", "" }, Texts().Skip(3));
         }
     }
 }

@@ -16,13 +16,9 @@ namespace AldaVio
         protected DevExpress.Utils.ImageCollection imageCollection2;
         protected RepositoryItemProgressBar repositoryItemProgressBar1;
         protected RibbonControl ribbonControl1;
-        protected RibbonStatusBar ribbonStatusBar1;
         protected BarManager barManager1;
-        protected RibbonPage ribbonPageHome;
-        protected RibbonPageGroup ribbonPageGroupFile;
         protected RibbonPageGroup ribbonPageGroupEdit;
         protected RibbonPageGroup ribbonPageGroupExport;
-        protected RibbonPageGroup ribbonPageGroupTools;
         protected BarButtonItem bbiNew;
         protected BarButtonItem bbiOpen;
         protected BarButtonItem bbSave;
@@ -47,11 +43,11 @@ namespace AldaVio
 
             ribbonControl1 = new RibbonControl();
             ribbonControl1.Dock = DockStyle.Top;
-            ribbonPageHome = new RibbonPage("Home");
-            ribbonPageGroupFile = new RibbonPageGroup("File");
+            RibbonPage ribbonPageHome = new RibbonPage("Home");
+            RibbonPageGroup ribbonPageGroupFile = new RibbonPageGroup("File");
             ribbonPageGroupEdit = new RibbonPageGroup("Edit");
             ribbonPageGroupExport = new RibbonPageGroup("Export");
-            ribbonPageGroupTools = new RibbonPageGroup("Tools");
+            RibbonPageGroup ribbonPageGroupTools = new RibbonPageGroup("Tools");
             ribbonPageHome.Groups.AddRange(new[] { ribbonPageGroupFile, ribbonPageGroupEdit, ribbonPageGroupExport, ribbonPageGroupTools });
             ribbonControl1.Pages.Add(ribbonPageHome);
 
@@ -69,7 +65,7 @@ namespace AldaVio
             bbiTool4 = AddItem(ribbonPageGroupTools, "Tool 4");
             bbiTool1.ItemClick += (s, e) => OnTool1Click(s, e);
 
-            ribbonStatusBar1 = new RibbonStatusBar();
+            RibbonStatusBar ribbonStatusBar1 = new RibbonStatusBar();
             ribbonStatusBar1.Ribbon = ribbonControl1;
             StatusBarText = new BarStaticItem();
             StatusBarText.Manager = barManager1;

@@ -51,9 +51,6 @@ namespace AldaVio
             projectPage.Groups.Add(ProjectGroup);
             ribbon.Pages.Add(filePage);
             ribbon.Pages.Add(projectPage);
-            BarButtonItem bbiOpen = new BarButtonItem(barManager1, xlate.TR("Open Drawing"));
-            bbiOpen.ItemClick += (s, e) => OpenDrawingDialog();
-            FileGroup.ItemLinks.Add(bbiOpen);
 
             commandLine = new vdCommandLine();
             commandLine.Dock = DockStyle.Bottom;
@@ -72,12 +69,6 @@ namespace AldaVio
             TheDockManager.Images = ilToolWindow;
 
             tvDrawings = new TreeView { Dock = DockStyle.Fill };
-            tvDrawings.NodeMouseDoubleClick += (s, e) =>
-            {
-                string file = e.Node.Tag as string;
-                if (file != null && File.Exists(file))
-                    OpenDrawing(file);
-            };
             DockPanel explorer = TheDockManager.AddPanel(DockingStyle.Left);
             explorer.Name = "ProjectExplorer";
             explorer.Text = xlate.TR("Project Explorer");
@@ -176,19 +167,7 @@ namespace AldaVio
                 AddFolder(node.Nodes.Add(Path.GetFileName(dir)), dir);
             }
             foreach (string file in Directory.GetFiles(folder).OrderBy(f => f))
-                node.Nodes.Add(new TreeNode(Path.GetFileName(file)) { Tag = file });
-        }
-
-        private void OpenDrawingDialog()
-        {
-            using (OpenFileDialog dlg = new OpenFileDialog())
-            {
-                dlg.Filter = "Drawings (*.dwg)|*.dwg|All files (*.*)|*.*";
-                if (workSpace.CurrentProjectLocation != null)
-                    dlg.InitialDirectory = Path.Combine(workSpace.CurrentProjectLocation.ProjectPath, "Drawings");
-                if (dlg.ShowDialog(this) == DialogResult.OK)
-                    OpenDrawing(dlg.FileName);
-            }
+                node.Nodes.Add(Path.GetFileName(file));
         }
 
         /// <summary>

@@ -22,7 +22,6 @@ namespace AldaVio
 {
     public class Workspace : IWorkspace
     {
-        private readonly List<IPluginCore> plugins = new List<IPluginCore>();
         private frmDraw activeDrawingForm;
 
         public Workspace()
@@ -129,15 +128,7 @@ namespace AldaVio
                 return false;
             }
             plugin.Load(this);
-            plugins.Add(plugin);
             return true;
-        }
-
-        public void UnloadPlugins()
-        {
-            foreach (IPluginCore p in plugins)
-                p.Unload(this);
-            plugins.Clear();
         }
 
         /// <summary>

@@ -9,7 +9,6 @@ using MiviTro.Professional.vdCollections;
 using MiviTro.Professional.vdObjects;
 using MiviTro.Professional.vdPrimaries;
 using AldaVio.ProjectFile.DAL;
-using AldaVio.Translation;
 
 namespace AldaVio.DrawingForm
 {
@@ -113,21 +112,12 @@ namespace AldaVio.DrawingForm
         }
 
         /// <summary>
-        /// The drawing's context menu: the host's items, then the plug-ins' (ActiveDrawingQueryContextPopupMenuItems).
+        /// The drawing's context menu with the plug-ins' items (ActiveDrawingQueryContextPopupMenuItems).
         /// </summary>
         public PopupMenu ShowContextMenu(Point screenPoint)
         {
             if (contextMenu == null)
-            {
                 contextMenu = new PopupMenu(workSpace.MainForm.barManager1);
-                BarButtonItem zoom = new BarButtonItem(workSpace.MainForm.barManager1, xlate.TR("Zoom Extents"));
-                zoom.ItemClick += (s, ev) =>
-                {
-                    Document.CommandAction.Zoom("E", null, null);
-                    Document.Redraw(true);
-                };
-                contextMenu.ItemLinks.Add(zoom);
-            }
             workSpace.RaiseActiveDrawingQueryContextPopupMenuItems(contextMenu);
             contextMenu.ShowPopup(screenPoint);
             return contextMenu;

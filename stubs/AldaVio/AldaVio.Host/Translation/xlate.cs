@@ -60,14 +60,5 @@ namespace AldaVio.Translation
                 return null;
             }
         }
-
-        /// <summary>
-        /// Forgets the texts read so far (after the string table or the language changed).
-        /// </summary>
-        public static void Reset()
-        {
-            lock (cache)
-                cache.Clear();
-        }
     }
 }
