@@ -8,8 +8,8 @@ using System.Windows.Forms;
 using AldaVio.Archiver1;
 using AldaVio.ProjectFile.DAL;
 using AldaVio.ProjectFileFunctions;
-using AldaVio.SettingsForm;
 using AldaVio.Start;
+using DevExpress.XtraBars;
 using Xunit;
 
 namespace AldaVio.Tests.Archiver
@@ -105,27 +105,38 @@ namespace AldaVio.Tests.Archiver
         }
 
         [Fact]
-        public void ArchiveSettingsPageSavesTheProjectsSettings()
+        public void SettingsButtonOpensTheArchiveSettingsPage_ItsSaveIsWhatApUses()
         {
             Start();
-            SettingsPanelItem item = SettingsPanelItemsContainer.SettingsPanelItems.Single(i => i.Caption == "Archive Settings");
-            Assert.NotNull(item.Image);
-
-            using (UserControl page = (UserControl)Activator.CreateInstance(item.ControlType, ws))
+            BarButtonItem settings = (BarButtonItem)form.RibbonControl.Pages["File"].Groups[0].ItemLinks.Cast<BarItemLink>().Single(l => l.Item.Caption == "Settings").Item;
+            string shown = null;
+            using (new Answerer
             {
-                Assert.Equal(@"{0}\Archived Projects", page.Controls["txtArchivePath"].Text);
-                page.Controls["txtArchivePath"].Text = @"{0}\Backups";
-                ((CheckBox)page.Controls["ceShowNewProjectRevision"]).Checked = false;
-                ((CheckBox)page.Controls["ceAlwaysAskName"]).Checked = true;
-                ((Button)page.Controls["btnSave"]).PerformClick();
+                Dialog = f =>
+                {
+                    TreeView pages = f.Controls.OfType<TreeView>().Single();
+                    pages.SelectedNode = pages.Nodes.Cast<TreeNode>().Single(n => n.Text == "Project").Nodes.Cast<TreeNode>().Single(n => n.Text == "Archive Settings");
+                    shown = f.Controls.Find("txtArchivePath", true).Single().Text;
+                    f.Controls.Find("txtArchivePath", true).Single().Text = @"{0}\Backups";
+                    f.Controls.Find("txtArchiveNameFormatString", true).Single().Text = "{0}-saved";
+                    ((CheckBox)f.Controls.Find("ceShowNewProjectRevision", true).Single()).Checked = false;
+                    ((Button)f.Controls.Find("btnSave", true).Single()).PerformClick();
+                    f.Close();
+                }
+            })
+            {
+                settings.PerformClick();
             }
-
+            Assert.Equal(@"{0}\Archived Projects", shown);
             Assert.True(File.Exists(Path.Combine(Project, "ArchiveSettings.xml")));
-            ArchiveSettings.ArchiveProjectLevelSettings read = new ArchiveSettings(ws).ProjectLevelSettings;
-            Assert.Equal(@"{0}\Backups", read.ArchivePath);
-            Assert.False(read.ShowNewProjectRevision);
-            Assert.True(read.AlwaysAskName);
-            Assert.Equal("{0}-{1}", read.ArchiveNameFormatString);
+
+            using (Answerer answers = new Answerer())
+            {
+                form.CommandLine.PostExecuteCommand("ap");
+                Assert.Contains(answers.Messages, m => m.Contains("You have elected in your Settings to not set the"));
+            }
+            Assert.True(File.Exists(Path.Combine(Project, "Backups", "Plant-saved", "Drawings", "Racks", "Rack1.dwg")));
+            Assert.False(new ProjectRevisionsCollection(ws.CurrentProjectConnection).LoadAll());
         }
     }
 }

@@ -61,6 +61,7 @@ namespace AldaVio.Tests.Host
             Assert.True(File.Exists(Path.Combine(Project, "Plant.wc6plf")));
             Assert.True(File.Exists(Path.Combine(Project, "Project Databases", "Plant.vdb6")));
             Assert.Equal(Project, opened);
+            Assert.True(new AccountInfoCollection(ws.CurrentProjectConnection).LoadAll());
             DrawingsCollection drawings = new DrawingsCollection(ws.CurrentProjectConnection);
             Assert.True(drawings.LoadAll());
             Assert.Equal(@"\Drawings\Racks\Rack1.dwg", drawings.Single().DrawingPath);

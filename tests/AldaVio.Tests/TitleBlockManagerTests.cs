@@ -96,6 +96,18 @@ namespace AldaVio.Tests.TitleBlocks
         }
 
         [Fact]
+        public void ANewProjectsTitleBlockWithAClientValueIsFilledWhenADrawingOpens()
+        {
+            Definitions(Item("TITLE", AttributeValueVars.ProjectName), Item("COMPANY", AttributeValueVars.ClientAccountName));
+
+            StartAndOpenSheet1();
+
+            Dictionary<string, string> atts = Attributes(ws.ActiveDrawing);
+            Assert.Equal("Plant", atts["TITLE"]);
+            Assert.Equal("", atts["COMPANY"]);   // the new project's client has no name yet
+        }
+
+        [Fact]
         public void TitleBlockManagerDefinesThePickedPageBorder()
         {
             StartAndOpenSheet1();
@@ -130,7 +142,7 @@ namespace AldaVio.Tests.TitleBlocks
         public void OnChangeItemsAreSkippedOnOpenAndFilledInAllDrawingsOnDemand()
         {
             Definitions(Item("TITLE", AttributeValueVars.ProjectName, TitleBlockUpdateModes.OnChange),
-                Item("REV", AttributeValueVars.UseStringConstant, constant: "B"));
+                Item("REV", AttributeValueVars.UseStringConstant, constant: "B"), Item("COMPANY", AttributeValueVars.ClientAccountName));
             StartAndOpenSheet1();
             Assert.Equal("?", Attributes(ws.ActiveDrawing)["TITLE"]);
             Assert.Equal("B", Attributes(ws.ActiveDrawing)["REV"]);

@@ -54,6 +54,9 @@ namespace AldaVio
             BarButtonItem bbiOpen = new BarButtonItem(barManager1, xlate.TR("Open Drawing"));
             bbiOpen.ItemClick += (s, e) => OpenDrawingDialog();
             FileGroup.ItemLinks.Add(bbiOpen);
+            BarButtonItem bbiSettings = new BarButtonItem(barManager1, xlate.TR("Settings"));
+            bbiSettings.ItemClick += (s, e) => { using (SettingsForm.frmSettings frm = new SettingsForm.frmSettings(ws)) frm.ShowDialog(this); };
+            FileGroup.ItemLinks.Add(bbiSettings);
 
             commandLine = new vdCommandLine();
             commandLine.Dock = DockStyle.Bottom;

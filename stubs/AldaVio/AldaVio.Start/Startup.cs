@@ -170,6 +170,15 @@ namespace AldaVio.Start
                 pi.DateCreated = DateTime.Now;
                 info.Save();
             }
+            AccountInfoCollection account = new AccountInfoCollection(conn);
+            if (!account.LoadAll())
+            {
+                AccountInfo ai = account.AddNew();
+                ai.AccountInfoGUID = Guid.NewGuid();
+                ai.ProjectID = plf.GUID;
+                ai.CreatedOn = DateTime.Now;
+                account.Save();
+            }
             string drawingsFolder = Path.Combine(folder, "Drawings");
             Directory.CreateDirectory(drawingsFolder);
             Sync.SyncDrawingsFolders(conn, folder);
