@@ -51,6 +51,9 @@ namespace AldaVio
             projectPage.Groups.Add(ProjectGroup);
             ribbon.Pages.Add(filePage);
             ribbon.Pages.Add(projectPage);
+            BarButtonItem bbiSettings = new BarButtonItem(barManager1, xlate.TR("Settings"));
+            bbiSettings.ItemClick += (s, e) => { using (SettingsForm.frmSettings frm = new SettingsForm.frmSettings(ws)) frm.ShowDialog(this); };
+            FileGroup.ItemLinks.Add(bbiSettings);
 
             commandLine = new vdCommandLine();
             commandLine.Dock = DockStyle.Bottom;
