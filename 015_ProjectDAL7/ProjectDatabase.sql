@@ -1769,7 +1769,8 @@ CREATE TABLE "Systems" (
     "Narrative" text,
     "Vendor1" nvarchar,
     "Vendor2" nvarchar,
-    "Status" nvarchar
+    "Status" nvarchar,
+    "EntityType" nvarchar(50)
 );
 
 -- SystemsTombstones (SystemsTombstonesMetadata)

@@ -27,6 +27,7 @@ namespace Favorites
         private Guid panelGuid;
         private DockPanel favoritesPanel;
         private Workspace workSpace;
+        private CommandInfo ci = null;
         /// <summary>
         /// gets the newly created DockPanel
         /// </summary>
@@ -79,7 +80,8 @@ namespace Favorites
             ((Workspace)ws).CurrentProjectConnectionChanged += new WCCurrentProjectChangedDelegate(PluginCore_CurrentProjectConnectionChanged);
             ((Workspace)ws).MainForm.TheTabManager.SelectedPageChanged += new EventHandler(TheTabManager_SelectedPageChanged);
             myControl.InitializeControl();
-            ws.Commands.RegisterCommand(new CommandInfo { Assembly = "Favorites.dll", NameSpaceAndClass = "Favorites.PluginCore", MethodName = nameof(ShowFavorites), CommandLongName = nameof(ShowFavorites) });
+            ci = new CommandInfo { Assembly = "Favorites.dll", NameSpaceAndClass = "Favorites.PluginCore", MethodName = nameof(ShowFavorites), CommandLongName = nameof(ShowFavorites) };
+            ws.Commands.RegisterCommand(ci);
         }
         /// <summary>
         /// Unload our UI from AldaVio
@@ -91,6 +93,7 @@ namespace Favorites
             ((Workspace)ws).ActiveDrawingQueryContextPopupMenuItems -= new WCGenericEventHandler(PluginCore_ActiveDrawingQueryContextPopupMenuItems);
             ((Workspace)ws).MainForm.TheTabManager.SelectedPageChanged -= new EventHandler(TheTabManager_SelectedPageChanged);
             myControl.Hide(); myControl.Dispose();
+            ws.Commands.UnRegisterCommand(ci);
         }
         /// <summary>
         /// safely invoked by main thread

@@ -179,6 +179,9 @@ namespace AldaVio.Tests.ProjectDal
             var dup = new CablesCollection(db.Conn);
             Assert.True(dup.LoadDuplicateCableNos());
             Assert.Equal("C-1", dup.Single().CableNo);
+            cables[2].SignalType = "Audio";
+            Assert.Equal(1, new CablesCollection(db.Conn).UpdateACableByPrimaryKey(cables[2]));
+            Assert.Equal(1, db.Count("SELECT count(*) FROM Cables WHERE CableNo = 'C-2' AND SignalType = 'Audio'"));
 
             var drawings = new DrawingsCollection(db.Conn);
             Drawings d = drawings.AddNew();

@@ -1,7 +1,7 @@
 // 010 Title Block Manager as the host loads it: the start (Startup.Start) opens a project the test makes (its drawings are
 // written in the MiviTro stand-in's XML format, its TitleBlockManager.xml by the plug-in's own types), the test's own call
 // raises the product level, Workspace.LoadPlugin loads the (internal) plug-in class as the host finds it, then the drawing
-// is opened in the main window (AfterDrawingOpen) or the command "tbm" is typed.
+// is opened in the main window (AfterDrawingOpen) or the command "TitleBlockManager" is typed.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -116,7 +116,7 @@ namespace AldaVio.Tests.TitleBlocks
                 }
             })
             {
-                form.CommandLine.PostExecuteCommand("tbm");
+                form.CommandLine.PostExecuteCommand("TitleBlockManager");
             }
 
             Assert.Equal(2, shows);
@@ -151,7 +151,7 @@ namespace AldaVio.Tests.TitleBlocks
                 }
             })
             {
-                form.CommandLine.PostExecuteCommand("tbm");
+                form.CommandLine.PostExecuteCommand("TitleBlockManager");
             }
 
             Assert.Equal(new[] { "Success", "Success" }, statuses);

@@ -42,27 +42,18 @@ namespace AldaVio.ProjectFile.DAL
 			return new Systems();
 		}
 
-		static public void Delete(System.Guid sysNameGUID)
+		[DataMember(EmitDefaultValue = false)]
+		virtual public System.String EntityType
 		{
-			var obj = new Systems();
-			obj.SysNameGUID = sysNameGUID;
-			obj.AcceptChanges();
-			obj.MarkAsDeleted();
-			obj.Save();
-		}
-
-		static public void Delete(System.Guid sysNameGUID, esSqlAccessType sqlAccessType)
-		{
-			var obj = new Systems();
-			obj.SysNameGUID = sysNameGUID;
-			obj.AcceptChanges();
-			obj.MarkAsDeleted();
-			obj.Save(sqlAccessType);
-		}
-
-		public static implicit operator SystemsProxyStub(Systems entity)
-		{
-			return new SystemsProxyStub(entity);
+			get
+			{
+				return GetSystemString(SystemsMetadata.ColumnNames.EntityType);
+			}
+			set
+			{
+				if(SetSystemString(SystemsMetadata.ColumnNames.EntityType, value))
+					OnPropertyChanged(SystemsMetadata.PropertyNames.EntityType);
+			}
 		}
 
 		/// <summary>

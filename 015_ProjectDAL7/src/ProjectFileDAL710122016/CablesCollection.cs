@@ -137,7 +137,8 @@ namespace AldaVio.ProjectFile.DAL
 
             string sql = "UPDATE Cables Set CableTypeManu = @CableTypeManu, CableType = @CableType, CableMask = @CableMask, CableNo = @CableNo,"
                     + "SRCSys = @SRCSys, DestSys = @DestSys, SRCPin = @SRCPin, DestPin = @DestPin, SRCLoc = @SRCLoc, SRCel = @SRCel, DestLoc = @DestLoc,"
-                    + "DestEl  = @DestEl, SRCConn = @SRCConn,DestConn = @DestConn, Integrator = @Integrator, Sheet = @Sheet, SRCAlias = @SRCAlias, DSTAlias = @DSTAlias WHERE CableGUID = @CableGUID";
+                    + "DestEl  = @DestEl, SRCConn = @SRCConn,DestConn = @DestConn, Integrator = @Integrator, Sheet = @Sheet, SRCAlias = @SRCAlias, DSTAlias = @DSTAlias,"
+                    + "SignalType = @SignalType, Length = @Length, ProjectRevision = @ProjectRevision, User1 = @User1, User2 = @User2, User3 = @User3, User4 = @User4, NamedPath = @NamedPath WHERE CableGUID = @CableGUID";
             p.Add("CableGUID", c.CableGUID, esParameterDirection.Input, DbType.Guid, 0);
             p.Add("CableTypeManu", string.IsNullOrEmpty(c.CableTypeManu) ? string.Empty : c.CableTypeManu);
             p.Add("CableType", string.IsNullOrEmpty(c.CableType) ? string.Empty : c.CableType);

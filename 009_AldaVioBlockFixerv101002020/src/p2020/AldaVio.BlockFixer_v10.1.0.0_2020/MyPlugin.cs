@@ -25,6 +25,7 @@ namespace AldaVio.BlockFixer
         private static AldaVio.Workspace workSpace;
         private static string lastErr;
         private static int downElevator;
+        private CommandInfo ci = null;
         public bool HasPermissionToRun(IWorkspace ws, Identity id)
         {
             return true;
@@ -32,11 +33,13 @@ namespace AldaVio.BlockFixer
 
         public void Load(IWorkspace ws)
         {
-            ws.Commands.RegisterCommand(new CommandInfo { Assembly = "AldaVio.BlockFixer.dll", NameSpaceAndClass = "AldaVio.BlockFixer.MyPlugin", MethodName = nameof(BlockFixer), CommandLongName = nameof(BlockFixer) });
+            ci = new CommandInfo { Assembly = "AldaVio.BlockFixer.dll", NameSpaceAndClass = "AldaVio.BlockFixer.MyPlugin", MethodName = nameof(BlockFixer), CommandLongName = nameof(BlockFixer) };
+            ws.Commands.RegisterCommand(ci);
         }
 
         public void Unload(IWorkspace ws)
         {
+            ws.Commands.UnRegisterCommand(ci);
         }
 
         public static void BlockFixer(AldaVio.Workspace ws)

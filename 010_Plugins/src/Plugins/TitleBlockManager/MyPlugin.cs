@@ -15,6 +15,7 @@ namespace AldaVio.TitleBlockManager.Plugin
     class MyPlugin : IPluginCore
     {
         private Workspace workspace;
+        private CommandInfo ci = null;
 
         public MyPlugin()
         {
@@ -32,7 +33,8 @@ namespace AldaVio.TitleBlockManager.Plugin
             workspace.ProjectOpened += Workspace_ProjectOpened;
             workspace.AfterDrawingOpen += Workspace_AfterDrawingOpen;
             workspace.ActiveDrawingChanged += Workspace_ActiveDrawingChanged;
-            ws.Commands.RegisterCommand(new CommandInfo { Assembly = "AldaVio.TitleBlockManager.Plugin.dll", NameSpaceAndClass = "AldaVio.TitleBlockManager.Plugin.MyPlugin", MethodName = nameof(TitleBlockManager), CommandLongName = nameof(TitleBlockManager), ShortCut = "tbm" });
+            ci = new CommandInfo { Assembly = "AldaVio.TitleBlockManager.Plugin.dll", NameSpaceAndClass = "AldaVio.TitleBlockManager.Plugin.MyPlugin", MethodName = nameof(TitleBlockManager), CommandLongName = nameof(TitleBlockManager) };
+            ws.Commands.RegisterCommand(ci);
         }
 
         private void Workspace_ActiveDrawingChanged(object sender, WCActiveDrawingChangedEventArgs e)
@@ -95,6 +97,7 @@ namespace AldaVio.TitleBlockManager.Plugin
             workspace.ProjectOpened -= Workspace_ProjectOpened;
             workspace.AfterDrawingOpen -= Workspace_AfterDrawingOpen;
             workspace.ActiveDrawingChanged -= Workspace_ActiveDrawingChanged;
+            ws.Commands.UnRegisterCommand(ci);
         }
 
         public static void TitleBlockManager(Workspace ws)

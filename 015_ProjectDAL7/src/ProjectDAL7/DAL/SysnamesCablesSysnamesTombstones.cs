@@ -41,51 +41,6 @@ namespace AldaVio.ProjectFile.DAL
 		
 		#endregion
 
-		#region StoredProcedure For Delete(enumKeyPropertyName)
-		
-		/// <summary>
-		/// Deletes a row from the 'SysNames_Cables_SysNames_Tombstones' table. 
-		/// </summary>
-		/// <param name="id"></param>
-		public static void Delete(System.Guid id)
-		{
-			SysnamesCablesSysnamesTombstones entity = new SysnamesCablesSysnamesTombstones();
-							   
-			entity.Id = id;
-		
-			entity.AcceptChanges();
-			entity.MarkAsDeleted();
-			entity.Save();
-		}
-		
-		/// <summary>
-		/// Deletes a row from the 'SysNames_Cables_SysNames_Tombstones' table. 
-		/// </summary>
-		/// <param name="sqlAccessType">EntitySpaces.Interfaces.esSqlAccessType.StoredProcedure or esSqlAccessType.DynamicSQL,</param>	
-		/// <param name="id"></param>
-		public static void Delete(System.Guid id, EntitySpaces.Interfaces.esSqlAccessType sqlAccessType)	
-		{
-			SysnamesCablesSysnamesTombstones entity = new SysnamesCablesSysnamesTombstones();
-							   
-			entity.Id = id;
-		
-			entity.AcceptChanges();
-			entity.MarkAsDeleted();
-			entity.Save(sqlAccessType);
-		}
-		
-		#endregion
-		
-		#region Implicit Conversion To Proxy Stub Method
-		
-		public static implicit operator SysnamesCablesSysnamesTombstonesProxyStub(SysnamesCablesSysnamesTombstones entity)
-		{
-			SysnamesCablesSysnamesTombstonesProxyStub stub = new SysnamesCablesSysnamesTombstonesProxyStub(entity);			
-			return stub;
-		}	
-			
-		#endregion
-			
 		#region Constructors
 		public SysnamesCablesSysnamesTombstones() : base()
 		{
@@ -102,58 +57,11 @@ namespace AldaVio.ProjectFile.DAL
 	[System.Runtime.Serialization.CollectionDataContract]
 	public class SysnamesCablesSysnamesTombstonesCollection : esSysnamesCablesSysnamesTombstonesCollection, IEnumerable<SysnamesCablesSysnamesTombstones>
 	{
-		/// <summary>
-		/// Finds an entity in the collection with the matching primary key. If no match is found,
-		/// returns null.
-		/// </summary>
-		public SysnamesCablesSysnamesTombstones FindByPrimaryKey(System.Guid id)
-		{
-			return (from e in this
-					where (
-						(e.Id == id)
-						)
-					select e).SingleOrDefault();
-		}
-
-		#region Implicit Conversion To Proxy Stub Method
-		
-		public static implicit operator SysnamesCablesSysnamesTombstonesCollectionProxyStub(SysnamesCablesSysnamesTombstonesCollection coll)
-		{
-			SysnamesCablesSysnamesTombstonesCollectionProxyStub stub = new SysnamesCablesSysnamesTombstonesCollectionProxyStub(coll);			
-			return stub;
-		}	
-			
-		#endregion
-			
 		#region Constructors
 		public SysnamesCablesSysnamesTombstonesCollection() : base()
 		{
 		}
 		#endregion
-
-		#region WCF Packet
-
-        /// <summary>
-        /// Data Transfer Object to traverse WCF DataContractSerializer.
-        /// This Type is generally created by its counterpart esCollectionWCFPacket,
-        /// that manages the result of a WCF service call, see the ToPacket() method
-        /// of esCollectionWCFPacket objects (e.g. esCustomerCollectionWCFPacket.ToPacket()).
-        /// </summary>
-	    [System.Runtime.Serialization.DataContract]
-	    [System.Runtime.Serialization.KnownType(typeof(SysnamesCablesSysnamesTombstones))]
-        public class SysnamesCablesSysnamesTombstonesCollectionWCFPacket : esCollectionWCFPacket<SysnamesCablesSysnamesTombstonesCollection>
-        {         
-			public static implicit operator SysnamesCablesSysnamesTombstonesCollection(SysnamesCablesSysnamesTombstonesCollection.SysnamesCablesSysnamesTombstonesCollectionWCFPacket packet)
-			{
-				return packet.Collection;
-			}
-
-			public static implicit operator SysnamesCablesSysnamesTombstonesCollection.SysnamesCablesSysnamesTombstonesCollectionWCFPacket(SysnamesCablesSysnamesTombstonesCollection collection)
-			{
-				return new SysnamesCablesSysnamesTombstonesCollection.SysnamesCablesSysnamesTombstonesCollectionWCFPacket() { Collection = collection };
-			}
-        }
-        #endregion
     }
     #endregion
     
@@ -166,74 +74,6 @@ namespace AldaVio.ProjectFile.DAL
 	[System.Runtime.Serialization.DataContract]
 	public abstract class esSysnamesCablesSysnamesTombstones : EntityBase
 	{
-		#region LoadByPrimaryKey
-		
-		/// <summary>
-		/// Loads a single row via SqlClientAccessType.Default (Auto-generated).
-		/// </summary>
-		/// <param name="id"></param> 
-		/// <returns>Returns true upon success, false upon failure.</returns>
-		public virtual bool LoadByPrimaryKey(System.Guid id)
-		{		    
-			if(this.es.Connection.SqlAccessType == EntitySpaces.Interfaces.esSqlAccessType.DynamicSQL)
-				return LoadByPrimaryKeyDynamic(id);
-			else
-				return LoadByPrimaryKeyStoredProcedure(id);
-		}
-
-		/// <summary>
-		/// Loads a single row via SqlClientAccessType.Default (Auto-generated) or via a custom specified Sql Access Type.
-		/// </summary>
-		/// <param name="sqlAccessType"></param>	
-		/// <param name="id"></param> 
-		/// <returns>Returns true upon success, false upon failure.</returns>
-		public virtual bool LoadByPrimaryKey(EntitySpaces.Interfaces.esSqlAccessType sqlAccessType, System.Guid id)
-		{
-			if(sqlAccessType == EntitySpaces.Interfaces.esSqlAccessType.DynamicSQL)
-				return LoadByPrimaryKeyDynamic(id); 
-			else
-				return LoadByPrimaryKeyStoredProcedure(id);
-		}
-
-		#endregion		
-		
-		#region LoadByPrimaryKeyDynamic
-			
-		/// <summary>
-		/// Loads a single row of via the query. 
-		/// </summary>
-		/// <remarks>
-		/// If the query does not retrieve a record, then this object's properties are not modified
-		/// </remarks>
-		/// <param name="id"></param>
-		/// <returns>Returns true upon success, false upon failure.</returns>
-		private bool LoadByPrimaryKeyDynamic(System.Guid id)
-		{
-			SysnamesCablesSysnamesTombstonesQuery query = new SysnamesCablesSysnamesTombstonesQuery();	
-			query.Where(query.Id == id);		
-			return Load(query);
-		}
-	
-		#endregion
-	
-		#region LoadByPrimaryKeyStoredProcedure
-		
-		/// <summary>
-		/// Loads a single row of via the stored procedure spSysnamesCablesSysnamesTombstonesLoadByPrimaryKey. 
-		/// </summary>	
-		/// <remarks>
-		/// If the stored procedure does not retrieve a record, then this object's properties are not modified
-		/// </remarks>
-		/// <returns>Returns true upon success, false upon failure.</returns>
-		private bool LoadByPrimaryKeyStoredProcedure(System.Guid id)
-		{
-			EntitySpaces.Interfaces.esParameters parms = new EntitySpaces.Interfaces.esParameters(); 
-			parms.Add("Id",id);
-			return this.Load(EntitySpaces.DynamicQuery.esQueryType.StoredProcedure, this.es.spLoadByPrimaryKey, parms);
-		}
-			
-		#endregion
-		
 		#region Properties
 			
 		/// <summary>
@@ -288,148 +128,6 @@ namespace AldaVio.ProjectFile.DAL
 		}
 		#endregion
 		
-		#region class esStrings
-
-		/// <summary>
-		/// Provides direct access to the columns as a string
-		/// </summary>
-		public sealed class esStrings
-		{
-			public esStrings(esSysnamesCablesSysnamesTombstones entity)
-			{
-				this.entity = entity;
-
-			}
-			public System.String Id
-			{
-				get
-				{
-					System.Guid? data = entity.Id;
-					return (data != null) ? System.Convert.ToString(data) : string.Empty;
-				}
-				set
-				{
-					if( value == null || value.Length == 0 )
-					    entity.Id = null;
-					else
-						entity.Id = new System.Guid(value);
-				}
-			}
-
-			public System.String DeletedPK
-			{
-				get
-				{
-					System.Guid? data = entity.DeletedPK;
-					return (data != null) ? System.Convert.ToString(data) : string.Empty;
-				}
-				set
-				{
-					if( value == null || value.Length == 0 )
-					    entity.DeletedPK = null;
-					else
-						entity.DeletedPK = new System.Guid(value);
-				}
-			}
-
-			public System.String DeletedDate
-			{
-				get
-				{
-					System.DateTime? data = entity.DeletedDate;
-					return (data != null) ? System.Convert.ToString(data) : string.Empty;
-				}
-				set
-				{
-					if( value == null || value.Length == 0 )
-					    entity.DeletedDate = null;
-					else
-						entity.DeletedDate = System.Convert.ToDateTime(value);
-				}
-			}
-			private esSysnamesCablesSysnamesTombstones entity;
-		}
-		#endregion
-		
-		#region String Properties
-		
-		public override void SetProperties(System.Collections.IDictionary values)
-		{
-			foreach (string propertyName in values.Keys)
-			{
-				this.SetProperty(propertyName, values[propertyName]);
-			}
-		}
-		
-		public override void SetProperty(string name, object value)
-		{
-			if (this.Meta.Columns.FindByPropertyName(name) != null)
-			{
-				if (value == null || value is System.String)
-				{
-					switch (name)
-					{
-					case "Id":
-						this.str().Id = (string)value; break;
-					
-					case "DeletedPK":
-						this.str().DeletedPK = (string)value; break;
-					
-					case "DeletedDate":
-						this.str().DeletedDate = (string)value; break;
-					
-						default: break;
-					}
-				}
-				else
-				{
-					switch (name)
-					{
-						case "Id":
-							
-							if (value == null || value is System.Guid)
-								this.Id = (System.Guid?)value;
-							OnPropertyChanged("Id");
-							break;
-						case "DeletedPK":
-							
-							if (value == null || value is System.Guid)
-								this.DeletedPK = (System.Guid?)value;
-							OnPropertyChanged("DeletedPK");
-							break;
-						case "DeletedDate":
-							
-							if (value == null || value is System.DateTime)
-								this.DeletedDate = (System.DateTime?)value;
-							OnPropertyChanged("DeletedDate");
-							break;
-
-						default: break;
-					}
-				}
-			}
-			else if (this.ContainsColumn(name))
-			{
-				base.SetColumn(name, value);
-			}
-			else
-			{
-				throw new Exception("SetProperty Error: '" + name + "' not found");
-			}
-		}
-
-		public esStrings str() 
-		{
-			if (esstrings == null)
-				esstrings = new esStrings(this);
-
-			return esstrings;
-		}
-
-		[System.NonSerialized]
-        private esStrings esstrings = null;
-		#endregion	
-		
 		#region Connections
 		
 		protected override EntitySpaces.Interfaces.IMetadata Meta
@@ -442,55 +140,10 @@ namespace AldaVio.ProjectFile.DAL
 		
 		#endregion
 		
-		[System.Runtime.Serialization.IgnoreDataMember]
-		private SysnamesCablesSysnamesTombstonesQuery query;
-		
 		#region Constructors
 		public esSysnamesCablesSysnamesTombstones()
 		{
 			
-		}
-		#endregion
-
-		#region Query
-		/// <summary>
-		/// Used to dynamically build queries.
-		/// </summary>
-		public SysnamesCablesSysnamesTombstonesQuery Query
-		{
-			get
-			{
-				if (query == null)
-				{
-					query = new SysnamesCablesSysnamesTombstonesQuery();
-					InitQuery(query);				
-				}
-			
-				return query;
-			}
-		}
-		
-		/// <summary>
-		/// Loads a DataTable thru the query that is passed in. 
-		/// The 'query' parameter is null safe.
-		/// </summary>
-		/// <param name="query">The current query.</param>
-		/// <returns>Returns true upon success, false upon failure.</returns>
-		public bool Load(SysnamesCablesSysnamesTombstonesQuery query)
-		{
-			this.query = query;
-			
-			InitQuery(this.query);
-						
-			return Query.Load();
-		}
-		
-		protected void InitQuery(SysnamesCablesSysnamesTombstonesQuery query)
-		{
-			query.OnLoadDelegate = this.OnQueryLoaded;
-			
-			if (!query.es2.HasConnection)
-				query.es2.Connection = ((IEntity)this).Connection;
 		}
 		#endregion
 	}

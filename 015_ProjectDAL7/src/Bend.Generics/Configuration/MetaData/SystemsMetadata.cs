@@ -567,6 +567,12 @@ namespace AldaVio.ProjectFile.DAL
 			c.CharacterMaxLength = 1073741823;
 			c.IsNullable = true;
 			m_columns.Add(c);
+				
+			c = new esColumnMetadata(ColumnNames.EntityType, 75, typeof(System.String), esSystemType.String);
+			c.PropertyName = PropertyNames.EntityType;
+			c.CharacterMaxLength = 50;
+			c.IsNullable = true;
+			m_columns.Add(c);
 		}
 		
 		static public SystemsMetadata Meta()
@@ -669,6 +675,7 @@ namespace AldaVio.ProjectFile.DAL
 			public const string Vendor1 = "Vendor1";
 			public const string Vendor2 = "Vendor2";
 			public const string Status = "Status";
+			public const string EntityType = "EntityType";
 		}
 		#endregion
 		
@@ -750,6 +757,7 @@ namespace AldaVio.ProjectFile.DAL
 			public const string Vendor1 = "Vendor1";
 			public const string Vendor2 = "Vendor2";
 			public const string Status = "Status";
+			public const string EntityType = "EntityType";
 		}
 		#endregion
 		
@@ -867,6 +875,7 @@ namespace AldaVio.ProjectFile.DAL
 				meta.AddTypeMap("Vendor1", new esTypeMap("nvarchar", "System.String"));
 				meta.AddTypeMap("Vendor2", new esTypeMap("nvarchar", "System.String"));
 				meta.AddTypeMap("Status", new esTypeMap("nvarchar", "System.String"));			
+				meta.AddTypeMap("EntityType", new esTypeMap("nvarchar", "System.String"));
 				
 				
 				meta.Source = "Systems";

@@ -523,7 +523,7 @@ namespace AldaVio.ProjectFile.DAL
 			strSql += " @Manufacturer,";
 			strSql += " @SysNameGUID";
 			strSql += " )";
-			esParams.Add("EntityType", null);
+			esParams.Add("EntityType", sys.EntityType);
 			esParams.Add("EquipmentName", sys.EquipmentName);
 			esParams.Add("FigureHandle", figureHandle);
 			esParams.Add("FKDrawing", drawingGUId);
