@@ -37,7 +37,7 @@ namespace AldaVio.Tests.Archiver
                 }
             })
             {
-                form.CommandLine.PostExecuteCommand("ap");
+                form.CommandLine.Run("ap");
             }
             Assert.Contains("Archive Complete", History);
             return Directory.GetDirectories(Path.Combine(Project, "Archived Projects")).Single();

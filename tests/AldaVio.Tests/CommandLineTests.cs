@@ -136,12 +136,41 @@ namespace AldaVio.Tests.CommandLine
         [InlineData(Keys.Enter, "Archive name: ")]
         public void EscapeOrEmptyLineCancelsAPrompt(Keys key, string historyLine)
         {
-            WhilePromptWaits(() => Key(key));
             cl.PostExecuteCommand("Archive");
+            WhilePromptWaits(() => Key(key));
+            Application.DoEvents();
             Then();
             Assert.Equal(new string[] { null }, answers);
             Assert.Null(vdDocument.WaitingDocument);
             Assert.Equal(historyLine, cl.History.Lines[1]);
+        }
+
+        /// <summary>Mouse messages to the control, at (5,5): its first row.</summary>
+        private static void Mouse(Control c, params int[] messages)
+        {
+            foreach (int msg in messages)
+                typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { Message.Create(c.Handle, msg, (IntPtr)1, (IntPtr)0x50005) });
+        }
+
+        [Fact]
+        public void ADoubleClickInThePopupRunsTheCommandOnceAndALaterClickIsNoAnswer()
+        {
+            Type("arc");
+            Timer answer = new Timer { Interval = 20 };
+            answer.Tick += delegate
+            {
+                if (vdDocument.WaitingDocument == null) return;
+                answer.Stop();
+                Mouse(List, 0x201, 0x202);   // a click in the list while the prompt waits
+                Type("Backup 2");
+                Key(Keys.Enter);
+            };
+            answer.Start();
+            Mouse(List, 0x201, 0x202, 0x203, 0x202);   // down, up, double-click, up
+            Application.DoEvents();
+            answer.Dispose();
+            Assert.Equal(new[] { "Archive" }, ran);
+            Assert.Equal(new[] { "Backup 2" }, answers);
         }
 
         [Fact]

@@ -94,7 +94,7 @@ namespace AldaVio.Tests.Favorites
             Assert.Equal(new[] { "TB" }, tree.Nodes.Cast<TreeNode>().Single(n => n.Text == "Project").Nodes.Cast<TreeNode>().Select(n => n.Text));
 
             form.TheDockManager.Panels["Favorites"].Visibility = DockVisibility.Hidden;
-            form.CommandLine.PostExecuteCommand("ShowFavorites");
+            form.CommandLine.Run("ShowFavorites");
             Assert.Equal(DockVisibility.Visible, form.TheDockManager.Panels["Favorites"].Visibility);
         }
 

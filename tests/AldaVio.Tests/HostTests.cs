@@ -18,7 +18,7 @@ namespace AldaVio.Tests.Host
             form = Startup.Start(ws, new[] { Project });
             Assert.Equal(AppModes.MajorUpgrade, ws.AppMode);   // the start answers the lowest level
 
-            form.CommandLine.PostExecuteCommand("PO");
+            form.CommandLine.Run("PO");
 
             Form editor = Application.OpenForms.OfType<testBench.Form1>().Single();
             Assert.True(editor.Visible);

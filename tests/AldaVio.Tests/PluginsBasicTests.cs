@@ -102,7 +102,7 @@ public class PluginsBasicTests : HostTestBase
     {
         Load(new AldaVio.AllBlockExtractor.MyPlugin());
         using (new Answerer { Dialog = f => ChooseFolder(f, folder) })
-            form.CommandLine.PostExecuteCommand("ExtractAllInserts");
+            form.CommandLine.Run("ExtractAllInserts");
     }
 
     [Fact]
@@ -153,7 +153,7 @@ public class PluginsBasicTests : HostTestBase
         OpenDrawing(Drawing("panel.dwg", "<Layout Name=\"Model\"/>"));
         using (Answerer answers = new Answerer(typed))
         {
-            form.CommandLine.PostExecuteCommand("DCP");
+            form.CommandLine.Run("DCP");
             Assert.Empty(answers.Lines);
         }
         return form.TheDrawCablesToolPanel.CableDrawInfo;
@@ -215,7 +215,7 @@ public class PluginsBasicTests : HostTestBase
     {
         Load(new AldaVio.BlockFixer.MyPlugin());
         using (new Answerer { Dialog = f => { options((AldaVio.BlockFixer.Form1)f); f.DialogResult = DialogResult.OK; } })
-            form.CommandLine.PostExecuteCommand("BlockFixer");
+            form.CommandLine.Run("BlockFixer");
     }
 
     [Fact]

@@ -35,8 +35,8 @@ namespace AldaVio.Tests.ScrollableControl
             File.WriteAllText(file, Drawing);
             form = new Form { Width = 800, Height = 600 };
             sc = new wcScrollableControl { Dock = DockStyle.Fill };
-            form.Controls.Add(sc);
             form.Show();
+            form.Controls.Add(sc);
             Application.DoEvents();
             doc = sc.BaseControl.ActiveDocument;
             Assert.True(doc.Open(file));
@@ -114,6 +114,17 @@ namespace AldaVio.Tests.ScrollableControl
             view.Refresh();
             Bitmap ruler = Private<Bitmap>("mRullerBitmap");
             Assert.True(Count(ruler, new Rectangle(sc.RulerObject.Width, 0, 300, sc.RulerObject.Width), doc.Palette.Forground) > 50);
+        }
+
+        [Fact]
+        public void TheEndOfAScrollKeepsEachBarsValue()
+        {
+            foreach (ScrollBarBase bar in new ScrollBarBase[] { Layouts.hScrollBar1, VScroll.vScrollBar1 })
+            {
+                ScrollEventArgs end = new ScrollEventArgs(ScrollEventType.EndScroll, bar.Value);   // as Mono sends it: OldValue -1
+                typeof(ScrollBarBase).GetMethod("OnScroll", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(bar, new object[] { end });
+                Assert.Equal(bar.Value, end.NewValue);
+            }
         }
 
         [Fact]

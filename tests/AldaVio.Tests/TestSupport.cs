@@ -11,6 +11,7 @@ using AldaVio.Interfaces;
 using AldaVio.Start;
 using EntitySpaces.Interfaces;
 using Microsoft.Data.Sqlite;
+using MiviTro.Professional.vdCommandLine;
 using MiviTro.Professional.vdObjects;
 using Xunit;
 
@@ -130,6 +131,16 @@ namespace AldaVio.Tests
             form?.Close();
             form?.Dispose();
             try { Directory.Delete(dir, true); } catch (IOException) { }
+        }
+    }
+
+    internal static class CommandLineRun
+    {
+        /// <summary>Posts the line (PostExecuteCommand runs it once the caller's message is handled) and lets it run.</summary>
+        public static void Run(this vdCommandLine commandLine, string line)
+        {
+            commandLine.PostExecuteCommand(line);
+            Application.DoEvents();
         }
     }
 

@@ -116,7 +116,7 @@ namespace AldaVio.Tests.TitleBlocks
                 }
             })
             {
-                form.CommandLine.PostExecuteCommand("tbm");
+                form.CommandLine.Run("tbm");
             }
 
             Assert.Equal(2, shows);
@@ -151,7 +151,7 @@ namespace AldaVio.Tests.TitleBlocks
                 }
             })
             {
-                form.CommandLine.PostExecuteCommand("tbm");
+                form.CommandLine.Run("tbm");
             }
 
             Assert.Equal(new[] { "Success", "Success" }, statuses);

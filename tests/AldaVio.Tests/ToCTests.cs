@@ -64,7 +64,7 @@ namespace AldaVio.Tests.ToC
             Start();
 
             using (Clicking("bbiDoIt"))
-                form.CommandLine.PostExecuteCommand("toc");
+                form.CommandLine.Run("toc");
 
             // header, the cover (\Drawings), the folder header "Racks", then Rack1
             Assert.Equal(new[] { "Page", "Drawing", "Description", "1", "Cover", "", "Racks", "2", "Rack1", "" }, Texts());
@@ -89,7 +89,7 @@ namespace AldaVio.Tests.ToC
             Start();
 
             using (Clicking(f => f.TheCollection.Settings.TableMaxRows = 1, "bbiDoIt"))
-                form.CommandLine.PostExecuteCommand("toc");
+                form.CommandLine.Run("toc");
 
             // Cover fills the first block; Rack1 starts a second block, with its own header, one table width to the right
             Assert.Equal(new[] { "Page", "Drawing", "Description", "1", "Cover", "", "Page", "Drawing", "Description", "Racks", "2", "Rack1", "" }, Texts());
@@ -129,7 +129,7 @@ namespace AldaVio.Tests.ToC
                 SelectCells(f, "User1", 0, 1, 2);
                 Click(f, "bbiIncrementDn");
             }, "bbiDoIt"))
-                form.CommandLine.PostExecuteCommand("toc");
+                form.CommandLine.Run("toc");
 
             Assert.Equal(new[] { "Rack1.dwg Front Rack R08 0", "Rack1.dwg Back Rack R09 1", "Cover.dwg Model Rack R10 2" },
                 dialog.TheCollection.Select(i => string.Join(" ", i.Name, i.Layout, i.Description, i.User1, i.Order)));

@@ -18,17 +18,6 @@ namespace wcControls
             imageList1.Images.Add("Layout", LayoutImage(true));
         }
 
-        /// <summary>The drawing view of the parent leaves room for this strip only while it shows.</summary>
-        protected override void OnVisibleChanged(EventArgs e)
-        {
-            base.OnVisibleChanged(e);
-            wcScrollableControl parent = Parent as wcScrollableControl;
-            if (parent != null)
-            {
-                parent.ResizeBaseControl();
-            }
-        }
-
         private static Image LayoutImage(bool paper)
         {
             Bitmap bmp = new Bitmap(16, 16);

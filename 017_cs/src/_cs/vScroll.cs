@@ -15,16 +15,5 @@ namespace wcControls
         {
             InitializeComponent();
         }
-
-        /// <summary>The drawing view of the parent leaves room for this strip only while it shows.</summary>
-        protected override void OnVisibleChanged(EventArgs e)
-        {
-            base.OnVisibleChanged(e);
-            wcScrollableControl parent = Parent as wcScrollableControl;
-            if (parent != null)
-            {
-                parent.ResizeBaseControl();
-            }
-        }
     }
 }

@@ -251,7 +251,7 @@ namespace wcControls
                         diff = sc.SmallChange;
                     break;
                 default:
-                    e.NewValue = e.OldValue;
+                    e.NewValue = sc.Value;
                     return;
             }
             if (diff == 0)

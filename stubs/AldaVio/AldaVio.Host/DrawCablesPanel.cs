@@ -26,6 +26,9 @@ namespace AldaVio
             workSpace = ws;
             CableDrawInfo = new DrawCableInfo();
             PropertyGrid grid = new PropertyGrid { Dock = DockStyle.Fill, SelectedObject = CableDrawInfo, ToolbarVisible = false };
+            PromptEventHandler refresh = (d, p) => grid.Refresh();   // 005 asks each setting by a prompt: show the answered values
+            vdDocument.PromptChanged += refresh;
+            Disposed += (s, e) => vdDocument.PromptChanged -= refresh;
             txtPtoTFilter = new TextBox { Dock = DockStyle.Top };
             txtTtoPFilter = new TextBox { Dock = DockStyle.Top };
             Button draw = new Button { Text = xlate.TR("Draw Cable"), Dock = DockStyle.Top };

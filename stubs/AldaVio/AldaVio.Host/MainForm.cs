@@ -199,10 +199,13 @@ namespace AldaVio
             frmDraw frm = new frmDraw(workSpace);
             frm.MdiParent = this;
             frm.WindowState = FormWindowState.Maximized;
-            frm.OpenFile(Path.GetFullPath(fileName));
+            frm.Load += delegate   // once 017's view has loaded: it hooks the document's open event there
+            {
+                frm.OpenFile(Path.GetFullPath(fileName));
+                workSpace.ActiveDrawingForm = frm;
+                workSpace.RaiseAfterDrawingOpen(frm.Document);
+            };
             frm.Show();
-            workSpace.ActiveDrawingForm = frm;
-            workSpace.RaiseAfterDrawingOpen(frm.Document);
             return frm;
         }
 

@@ -132,8 +132,13 @@ namespace MiviTro.Professional.vdCommandLine
             History.ScrollToCaret();
         }
 
-        /// <summary>Posts a line as if the user typed it and pressed Enter.</summary>
+        /// <summary>Posts a line as if the user typed it and pressed Enter: it runs once the caller's message has been handled.</summary>
         public void PostExecuteCommand(string command)
+        {
+            BeginInvoke(new MethodInvoker(delegate { ExecuteCommand(command); }));
+        }
+
+        private void ExecuteCommand(string command)
         {
             mPopUp.HidePopupNow();
             string line = (command ?? "").Trim();
@@ -214,7 +219,7 @@ namespace MiviTro.Professional.vdCommandLine
                 case Keys.Enter:
                     e.Handled = true;
                     e.SuppressKeyPress = true;
-                    PostExecuteCommand(UserText.Text);
+                    ExecuteCommand(UserText.Text);
                     break;
                 case Keys.Escape:
                     e.Handled = true;
@@ -227,6 +232,7 @@ namespace MiviTro.Professional.vdCommandLine
                     {
                         AppendHistory(PromptLabel.Text + " " + GlobalizedDictionary.Dictionary["Cancel"]);
                         vdDocument.WaitingDocument.ActionUtility.CancelUserInput();
+                        PromptLabel.Text = GlobalizedDictionary.Dictionary["Command"];
                     }
                     break;
             }
