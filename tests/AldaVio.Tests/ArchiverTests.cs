@@ -37,7 +37,7 @@ namespace AldaVio.Tests.Archiver
                 }
             })
             {
-                form.CommandLine.PostExecuteCommand("ap");
+                form.CommandLine.Run("ap");
             }
             Assert.Contains("Archive Complete", History);
             return Directory.GetDirectories(Path.Combine(Project, "Archived Projects")).Single();
@@ -132,7 +132,7 @@ namespace AldaVio.Tests.Archiver
 
             using (Answerer answers = new Answerer())
             {
-                form.CommandLine.PostExecuteCommand("ap");
+                form.CommandLine.Run("ap");
                 Assert.Contains(answers.Messages, m => m.Contains("You have elected in your Settings to not set the"));
             }
             Assert.True(File.Exists(Path.Combine(Project, "Backups", "Plant-saved", "Drawings", "Racks", "Rack1.dwg")));

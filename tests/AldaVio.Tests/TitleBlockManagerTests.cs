@@ -128,7 +128,7 @@ namespace AldaVio.Tests.TitleBlocks
                 }
             })
             {
-                form.CommandLine.PostExecuteCommand("TitleBlockManager");
+                form.CommandLine.Run("TitleBlockManager");
             }
 
             Assert.Equal(2, shows);
@@ -163,7 +163,7 @@ namespace AldaVio.Tests.TitleBlocks
                 }
             })
             {
-                form.CommandLine.PostExecuteCommand("TitleBlockManager");
+                form.CommandLine.Run("TitleBlockManager");
             }
 
             Assert.Equal(new[] { "Success", "Success" }, statuses);
