@@ -45,6 +45,8 @@ namespace Favorites
             // 
             this.beValue.Location = new System.Drawing.Point(12, 50);
             this.beValue.Name = "beValue";
+            this.beValue.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton()});
             this.beValue.Size = new System.Drawing.Size(496, 22);
             this.beValue.TabIndex = 1;
             this.beValue.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.beValue_ButtonClick);

@@ -53,6 +53,8 @@ namespace Favorites
             // 
             this.beGlobal.Location = new System.Drawing.Point(128, 12);
             this.beGlobal.Name = "beGlobal";
+            this.beGlobal.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton()});
             this.beGlobal.Size = new System.Drawing.Size(380, 22);
             this.beGlobal.TabIndex = 1;
             this.beGlobal.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.beFolder_ButtonClick);
@@ -70,6 +72,8 @@ namespace Favorites
             // 
             this.beUser.Location = new System.Drawing.Point(128, 42);
             this.beUser.Name = "beUser";
+            this.beUser.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton()});
             this.beUser.Size = new System.Drawing.Size(380, 22);
             this.beUser.TabIndex = 3;
             this.beUser.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.beFolder_ButtonClick);
@@ -86,6 +90,8 @@ namespace Favorites
             // 
             this.beProject.Location = new System.Drawing.Point(128, 72);
             this.beProject.Name = "beProject";
+            this.beProject.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton()});
             this.beProject.Size = new System.Drawing.Size(380, 22);
             this.beProject.TabIndex = 5;
             this.beProject.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.beFolder_ButtonClick);
@@ -97,7 +103,6 @@ namespace Favorites
             this.ceSel.Size = new System.Drawing.Size(300, 22);
             this.ceSel.TabIndex = 6;
             this.ceSel.Text = "Save the whole selection as one favorite named:";
-            this.ceSel.CheckedChanged += new System.EventHandler(this.ceSel_CheckedChanged);
             // 
             // txtFileName
             // 
@@ -117,12 +122,12 @@ namespace Favorites
             // 
             // btnOK
             // 
+            this.btnOK.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.btnOK.Location = new System.Drawing.Point(352, 180);
             this.btnOK.Name = "btnOK";
             this.btnOK.Size = new System.Drawing.Size(75, 26);
             this.btnOK.TabIndex = 9;
             this.btnOK.Text = "OK";
-            this.btnOK.Click += new System.EventHandler(this.btnOK_Click);
             // 
             // btnCancel
             // 

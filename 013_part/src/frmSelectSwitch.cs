@@ -16,18 +16,7 @@ namespace Favorites
             InitializeComponent();
             beGlobal.Text = ucFavorites.GlobalFavoritesPath;
             beUser.Text = ucFavorites.UserFavoritesPath;
-            bool hasProject = Commands.IsActiveProject(ws, false);
-            beProject.Text = hasProject ? ucFavorites.ProjectFavoritesPath(ws) : "";
-            beProject.Enabled = ceProject.Enabled = hasProject;
-            ceSel_CheckedChanged(this, EventArgs.Empty);
-        }
-        /// <summary>
-        /// the file name and the stripping apply to the whole selection only
-        /// </summary>
-        private void ceSel_CheckedChanged(object sender, EventArgs e)
-        {
-            txtFileName.Enabled = ceSel.Checked;
-            ceStripProjectData.Enabled = ceSel.Checked;
+            beProject.Text = Commands.IsActiveProject(ws, false) ? ucFavorites.ProjectFavoritesPath(ws) : "";
         }
         /// <summary>
         /// [...] picks the folder
@@ -40,20 +29,6 @@ namespace Favorites
                 dlg.SelectedPath = be.Text;
                 if (dlg.ShowDialog(this) == DialogResult.OK) be.Text = dlg.SelectedPath;
             }
-        }
-        private void btnOK_Click(object sender, EventArgs e)
-        {
-            if (!ceGlobal.Checked && !ceUser.Checked && !(ceProject.Enabled && ceProject.Checked))
-            {
-                XtraMessageBox.Show("Select at least one Favorites folder.");
-                return;
-            }
-            if (ceSel.Checked && txtFileName.Text.Trim().Length == 0)
-            {
-                XtraMessageBox.Show("Enter the name of the new favorite.");
-                return;
-            }
-            DialogResult = DialogResult.OK;
         }
     }
 }

@@ -29,7 +29,6 @@ namespace Favorites
         private void InitializeComponent()
         {
             this.tvFavorites = new System.Windows.Forms.TreeView();
-            this.bbiRefresh = new DevExpress.XtraEditors.SimpleButton();
             this.SuspendLayout();
             // 
             // tvFavorites
@@ -38,20 +37,10 @@ namespace Favorites
             this.tvFavorites.Name = "tvFavorites";
             this.tvFavorites.ShowNodeToolTips = true;
             this.tvFavorites.TabIndex = 0;
-            this.tvFavorites.NodeMouseDoubleClick += new System.Windows.Forms.TreeNodeMouseClickEventHandler(this.tvFavorites_NodeMouseDoubleClick);
-            // 
-            // bbiRefresh
-            // 
-            this.bbiRefresh.Dock = System.Windows.Forms.DockStyle.Top;
-            this.bbiRefresh.Name = "bbiRefresh";
-            this.bbiRefresh.TabIndex = 1;
-            this.bbiRefresh.Text = "Refresh";
-            this.bbiRefresh.Click += new System.EventHandler(this.bbiRefresh_Click);
             // 
             // ucFavorites
             // 
             this.Controls.Add(this.tvFavorites);
-            this.Controls.Add(this.bbiRefresh);
             this.Name = "ucFavorites";
             this.Size = new System.Drawing.Size(250, 400);
             this.ResumeLayout(false);
@@ -60,6 +49,5 @@ namespace Favorites
         #endregion
 
         private System.Windows.Forms.TreeView tvFavorites;
-        private DevExpress.XtraEditors.SimpleButton bbiRefresh;
     }
 }

@@ -76,18 +76,5 @@ namespace Favorites
             foreach (string file in Directory.GetFiles(folder, "*.dwg").OrderBy(f => f, StringComparer.OrdinalIgnoreCase))
                 node.Nodes.Add(new TreeNode(Path.GetFileNameWithoutExtension(file)) { Tag = file, ToolTipText = file });
         }
-        /// <summary>
-        /// a double-click on a favorite opens its drawing
-        /// </summary>
-        private void tvFavorites_NodeMouseDoubleClick(object sender, TreeNodeMouseClickEventArgs e)
-        {
-            string file = e.Node.Tag as string;
-            if (file == null || !File.Exists(file)) return;
-            WorkSpace.MainForm.OpenDrawing(file);
-        }
-        private void bbiRefresh_Click(object sender, EventArgs e)
-        {
-            UpdateTree();
-        }
     }
 }

@@ -150,7 +150,7 @@ namespace DevExpress.XtraEditors.Controls
             foreach (Button b in buttons)
             {
                 if (!((EditorButton)b.Tag).Visible) continue;
-                b.SetBounds(x, bounds.Y, ButtonWidth, Math.Max(bounds.Height, 20));
+                b.SetBounds(x, bounds.Y, ButtonWidth, Math.Max(bounds.Height, 22));   // Mono draws no glyph on a lower button
                 x += ButtonWidth;
             }
             return new Rectangle(bounds.X, bounds.Y, Math.Max(bounds.Width - w, 10), bounds.Height);

@@ -149,7 +149,7 @@ namespace DevExpress.XtraEditors
         private readonly RepositoryItemLookUpEdit properties = new RepositoryItemLookUpEdit();
         private readonly EditorButtonStrip strip;
         private object editValue;
-        private bool selecting;
+        private bool selecting, keying;
 
         public LookUpEdit()
         {
@@ -157,7 +157,8 @@ namespace DevExpress.XtraEditors
             strip = new EditorButtonStrip(this, properties, b => b.Kind == ButtonPredefines.Combo);
             properties.DataChanged += delegate { Bind(); };
             SelectionChangeCommitted += delegate { TakeSelection(); };
-            SelectedIndexChanged += delegate { if (!selecting) KeepValue(); };
+            // Mono raises this before SelectionChangeCommitted for a pick in the list, and only this for a key
+            SelectedIndexChanged += delegate { if (DroppedDown || keying) TakeSelection(); else if (!selecting) KeepValue(); };
         }
 
         public event EventHandler EditValueChanged;
@@ -230,6 +231,13 @@ namespace DevExpress.XtraEditors
         {
             base.OnBindingContextChanged(e);
             KeepValue();
+        }
+
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            keying = true;
+            try { base.OnKeyDown(e); }
+            finally { keying = false; }
         }
 
         protected virtual void OnEditValueChanged(EventArgs e)

@@ -249,6 +249,32 @@ namespace DevExpress.XtraGrid
             AllowUserToAddRows = false;
         }
 
+        /// <summary>
+        /// Mono's DataGridView adds a blank record to the bound list whenever the append row is entered (a spurious one
+        /// besides) and throws once a value is typed there: the record is added only when the person starts to edit the
+        /// append row, and the edit goes on in the record's row. (The list's position, which cannot reach the append
+        /// row, may have pulled the current cell back: it is put on the append row again.)
+        /// </summary>
+        protected override void OnUserAddedRow(DataGridViewRowEventArgs e)
+        {
+            if (Manager() == null)
+                base.OnUserAddedRow(e);
+            else if (CurrentCell != null && CurrentCell.RowIndex != e.Row.Index)
+                CurrentCell = e.Row.Cells[CurrentCell.ColumnIndex];
+        }
+
+        protected override void OnCellBeginEdit(DataGridViewCellCancelEventArgs e)
+        {
+            if (e.RowIndex != NewRowIndex || Manager() == null)
+                base.OnCellBeginEdit(e);
+            else
+            {
+                e.Cancel = true;
+                Manager().AddNew();
+                BeginEdit(true);
+            }
+        }
+
         protected override void OnResize(EventArgs e)
         {
             base.OnResize(e);
@@ -290,9 +316,9 @@ namespace DevExpress.XtraGrid
     {
         public override Type EditType { get { return typeof(ComboEditingControl); } }
 
+        /// <summary>Fills the combo box (not through the base: Mono's text box cell would put its own text box in its place).</summary>
         public override void InitializeEditingControl(int rowIndex, object initialFormattedValue, DataGridViewCellStyle dataGridViewCellStyle)
         {
-            base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
             ComboEditingControl combo = DataGridView.EditingControl as ComboEditingControl;
             if (combo == null) return;
             combo.Items.Clear();

@@ -135,7 +135,8 @@ namespace DevExpress.XtraVerticalGrid
             public EventDescriptorCollection GetEvents() { return TypeDescriptor.GetEvents(target); }
             public EventDescriptorCollection GetEvents(Attribute[] attributes) { return TypeDescriptor.GetEvents(target, attributes); }
             public PropertyDescriptorCollection GetProperties() { return GetProperties(null); }
-            public object GetPropertyOwner(PropertyDescriptor pd) { return target; }
+            // the rows themselves: Mono's grid writes the owner over its selected object, whose rows would then lose their editors
+            public object GetPropertyOwner(PropertyDescriptor pd) { return this; }
 
             internal object Target { get { return target; } }
 
