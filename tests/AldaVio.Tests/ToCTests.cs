@@ -130,5 +130,48 @@ namespace AldaVio.Tests.ToC
             // the table follows the new order: the first row's folder (Racks) has no header, the cover's folder has one
             Assert.Equal(new[] { "1", "Rack1", "", "2", "Rack1", "", @"\Drawings", "3", "Cover", "" }, Texts().Skip(3));
         }
+
+        /// <summary>Types the full path into Mono's file dialog and clicks its Open/Save button.</summary>
+        private static void Choose(Form fileDialog, string file)
+        {
+            fileDialog.Controls.OfType<ComboBox>().Single(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;   // the file name box
+            ((Button)fileDialog.AcceptButton).PerformClick();
+        }
+
+        [Fact]
+        public void SavedToCFileOpensBackWithItsRowsAndSettings()
+        {
+            Start();
+            string file = Path.Combine(Project, "Mine.ToC");
+            List<string> opened = null;
+
+            using (new Answerer
+            {
+                MessageAnswer = DialogResult.No,
+                Dialog = f =>
+                {
+                    frmToC toc = f as frmToC;
+                    if (toc == null)
+                    {
+                        Choose(f, file);
+                        return;
+                    }
+                    Click(toc, "bbiScanLayouts");
+                    toc.TheCollection[0].Description = "Front cover";
+                    toc.TheCollection.Settings.TableMaxRows = 7;
+                    Click(toc, "bbiSave");
+                    toc.TheCollection[0].Description = "changed after the save";
+                    toc.TheCollection.Settings.TableMaxRows = 9;
+                    Click(toc, "bbiOpen");
+                    opened = toc.TheCollection.Select(i => string.Join(" ", i.Name, i.Layout, i.Description)).ToList();
+                    opened.Add(toc.TheCollection.Settings.TableMaxRows.ToString());
+                    Click(toc, "bbiDoIt");
+                }
+            })
+                form.CommandLine.Run("toc");
+
+            Assert.True(File.Exists(file));
+            Assert.Equal(new[] { "Cover.dwg Model Front cover", "Rack1.dwg Front ", "Rack1.dwg Back ", "7" }, opened);
+        }
     }
 }
