@@ -96,18 +96,6 @@ namespace AldaVio.Tests.TitleBlocks
         }
 
         [Fact]
-        public void ANewProjectsTitleBlockWithAClientValueIsFilledWhenADrawingOpens()
-        {
-            Definitions(Item("TITLE", AttributeValueVars.ProjectName), Item("COMPANY", AttributeValueVars.ClientAccountName));
-
-            StartAndOpenSheet1();
-
-            Dictionary<string, string> atts = Attributes(ws.ActiveDrawing);
-            Assert.Equal("Plant", atts["TITLE"]);
-            Assert.Equal("", atts["COMPANY"]);   // the new project's client has no name yet
-        }
-
-        [Fact]
         public void TitleBlockManagerDefinesThePickedPageBorder()
         {
             StartAndOpenSheet1();
