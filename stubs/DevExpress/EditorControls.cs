@@ -103,7 +103,7 @@ namespace DevExpress.XtraEditors.Controls
 
         public object this[int index] { get { return inner[index]; } set { inner[index] = value; } }
 
-        public int Add(object item) { return inner.Add(item); }
+        public int Add(object item) { return inner.Add(item ?? string.Empty); }   // the suite takes a null item; Mono's combo box does not: an empty entry
         public void Clear() { inner.Clear(); }
         public IEnumerator GetEnumerator() { return inner.GetEnumerator(); }
     }

@@ -327,20 +327,28 @@ namespace DevExpress.XtraEditors
     public abstract class ScrollBarBase : Control
     {
         private readonly ScrollBar bar;
+        private int current;   // the bar's value as the suite's bar holds it: Mono's bar moves its thumb before it raises Scroll
 
         protected ScrollBarBase(ScrollBar bar)
         {
             this.bar = bar;
             bar.Dock = DockStyle.Fill;
-            bar.Scroll += (s, e) => OnScroll(e);
+            bar.Scroll += (s, e) =>
+            {
+                // as the suite's bar: the handlers see the value before the scroll (Value and OldValue); the bar takes NewValue after them
+                ScrollEventArgs args = new ScrollEventArgs(e.Type, current, e.NewValue, e.ScrollOrientation);
+                OnScroll(args);
+                e.NewValue = args.NewValue;
+                Value = args.NewValue;
+            };
             Controls.Add(bar);
         }
 
         public event ScrollEventHandler Scroll;
 
-        public int Value { get { return bar.Value; } set { bar.Value = Math.Max(bar.Minimum, Math.Min(bar.Maximum, value)); } }
-        public int Minimum { get { return bar.Minimum; } set { bar.Minimum = value; } }
-        public int Maximum { get { return bar.Maximum; } set { bar.Maximum = value; } }
+        public int Value { get { return current; } set { bar.Value = Math.Max(bar.Minimum, Math.Min(bar.Maximum, value)); current = bar.Value; } }
+        public int Minimum { get { return bar.Minimum; } set { bar.Minimum = value; current = bar.Value; } }
+        public int Maximum { get { return bar.Maximum; } set { bar.Maximum = value; current = bar.Value; } }
         public int SmallChange { get { return bar.SmallChange; } set { bar.SmallChange = value; } }
         public int LargeChange { get { return bar.LargeChange; } set { bar.LargeChange = value; } }
 

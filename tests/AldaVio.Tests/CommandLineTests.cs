@@ -39,6 +39,7 @@ namespace AldaVio.Tests.CommandLine
                 {
                     doc.Prompt("Archive name:");
                     answers.Add(doc.ActionUtility.getUserString());
+                    if (answers.Last() == null) return;   // ends at its prompt, as 005's early returns do
                     doc.Prompt("");
                 }
             };
@@ -143,6 +144,7 @@ namespace AldaVio.Tests.CommandLine
             Assert.Equal(new string[] { null }, answers);
             Assert.Null(vdDocument.WaitingDocument);
             Assert.Equal(historyLine, cl.History.Lines[1]);
+            Assert.Equal("Command:", cl.Controls.Find("PromptLabel", true)[0].Text);
         }
 
         /// <summary>Mouse messages to the control, at (5,5): its first row.</summary>

@@ -116,14 +116,33 @@ namespace AldaVio.Tests.ScrollableControl
             Assert.True(Count(ruler, new Rectangle(sc.RulerObject.Width, 0, 300, sc.RulerObject.Width), doc.Palette.Forground) > 50);
         }
 
-        [Fact]
-        public void TheEndOfAScrollKeepsEachBarsValue()
+        /// <summary>Drags the thumb of the bar's WinForms bar by the given pixels, through its own mouse handlers.</summary>
+        private static void DragThumb(ScrollBarBase bar, int pixels)
         {
-            foreach (ScrollBarBase bar in new ScrollBarBase[] { Layouts.hScrollBar1, VScroll.vScrollBar1 })
+            ScrollBar inner = bar.Controls.OfType<ScrollBar>().Single();
+            Rectangle thumb = (Rectangle)typeof(ScrollBar).GetProperty("ThumbPos", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(inner);
+            Point from = new Point(thumb.Left + thumb.Width / 2, thumb.Top + thumb.Height / 2);
+            Point to = inner is System.Windows.Forms.HScrollBar ? new Point(from.X + pixels, from.Y) : new Point(from.X, from.Y + pixels);
+            foreach (var step in new[] { Tuple.Create("OnMouseDown", from), Tuple.Create("OnMouseMove", to), Tuple.Create("OnMouseUp", to) })
+                typeof(Control).GetMethod(step.Item1, BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(inner, new object[] { new MouseEventArgs(MouseButtons.Left, 1, step.Item2.X, step.Item2.Y, 0) });
+            Application.DoEvents();
+        }
+
+        [Fact]
+        public void DraggingAThumbEitherWayScrollsTheViewThatWay()
+        {
+            var render = doc.ActiveRender;
+            VScroll.sbMinus.PerformClick();   // zoomed out: room for each thumb to move both ways
+            Application.DoEvents();
+            foreach (int way in new[] { 1, -1 })
             {
-                ScrollEventArgs end = new ScrollEventArgs(ScrollEventType.EndScroll, bar.Value);   // as Mono sends it: OldValue -1
-                typeof(ScrollBarBase).GetMethod("OnScroll", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(bar, new object[] { end });
-                Assert.Equal(bar.Value, end.NewValue);
+                var center = render.ViewCenter;
+                DragThumb(Layouts.hScrollBar1, 10 * way);
+                Assert.Equal(way, Math.Sign(render.ViewCenter.x - center.x));
+                center = render.ViewCenter;
+                DragThumb(VScroll.vScrollBar1, 10 * way);
+                Assert.Equal(-way, Math.Sign(render.ViewCenter.y - center.y));   // down the bar is down the drawing
             }
         }
 

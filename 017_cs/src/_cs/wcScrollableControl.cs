@@ -251,7 +251,7 @@ namespace wcControls
                         diff = sc.SmallChange;
                     break;
                 default:
-                    e.NewValue = sc.Value;
+                    e.NewValue = e.OldValue;
                     return;
             }
             if (diff == 0)

@@ -167,6 +167,10 @@ namespace MiviTro.Professional.vdCommandLine
             {
                 AppendHistory(string.Format(GlobalizedDictionary.Dictionary["UnknownCommand"], line));
             }
+            if (!IsPromptWaiting())
+            {
+                PromptLabel.Text = GlobalizedDictionary.Dictionary["Command"];   // the command has ended, whatever prompt it showed last
+            }
         }
 
         #region prompt of the waiting document
