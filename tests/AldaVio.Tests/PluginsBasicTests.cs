@@ -110,7 +110,7 @@ public class PluginsBasicTests : HostTestBase
     {
         OpenDrawing(Drawing("blocks.dwg",
             "<Blocks><Block Name=\"JACK\"><Rect Insertion=\"0,0\" Width=\"4\" Height=\"2\"/></Block>" +
-            "<Block Name=\"PLUG\"><Polyline Vertexes=\"0,0;6,0;6,2\"/></Block></Blocks>"));
+            "<Block Name=\"PLUG\"><Polyline Vertexes=\"10,10;16,10;16,12\"/></Block></Blocks>"));
         string output = Path.Combine(dir, "out");
         Directory.CreateDirectory(output);
 
@@ -120,6 +120,9 @@ public class PluginsBasicTests : HostTestBase
         vdRect jack = Read(Path.Combine(output, "JACK.dwg")).Model.Entities.OfType<vdRect>().Single();
         Assert.Equal(-2, jack.InsertionPoint.x, 6);   // the block's centre is the new drawing's origin
         Assert.Equal(-1, jack.InsertionPoint.y, 6);
+        MiviTro.Geometry.gPoint plug = Read(Path.Combine(output, "PLUG.dwg")).Model.Entities.OfType<vdPolyline>().Single().VertexList[0];
+        Assert.Equal(-3, plug.x, 6);                 // also for a block drawn away from the origin
+        Assert.Equal(-1, plug.y, 6);
         Assert.Contains("Writing Block: JACK - there are 1 blocks left to convert", History);
         Assert.Contains("Writing Block: PLUG - there are 0 blocks left to convert", History);
     }

@@ -84,7 +84,7 @@ namespace AldaVio.AllBlockExtractor
                     if (block.Name.ToLower().StartsWith("vdclip")) continue;
 
                     Box box = block.Entities.GetBoundingBox(true, false);
-                    var inspos = new gPoint(box.Width / 2.0, box.Height / 2.0);
+                    var inspos = new gPoint(box.Min.x + box.Width / 2.0, box.Min.y + box.Height / 2.0);
 
                     ws.ActiveDrawing.CommandAction.CmdWriteBlock(block.Name, inspos, Path.Combine(pathToSaveTo, block.Name + ".dwg"));
                 }
