@@ -382,7 +382,7 @@ namespace testBench
                     kk[n].MarkAsDeleted();
                 }
                 kk.Save();
-                poCol.LoadAll();
+                luePinout_EditValueChanged(null, null);
                 pinOutProfilesCollectionBindingSource.ResetBindings(false);
                 BindSearchCol();
                 return;
