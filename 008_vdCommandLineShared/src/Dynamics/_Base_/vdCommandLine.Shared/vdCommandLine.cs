@@ -350,6 +350,10 @@ namespace MiviTro.Professional.vdCommandLine
         private void list_SelectedIndexChanged(object sender, EventArgs e)
         {
             string str = this.list.SelectedItem as string;
+            if (str == null)
+            {
+                return;
+            }
             str = str.Trim();
             if (str != "")
             {
