@@ -246,6 +246,7 @@ public class PluginsBasicTests : HostTestBase
             Assert.Equal("WC_EQUIPMENT", atts["WC_TYPE"]);
             Assert.Contains("SysName", atts.Keys);
             Assert.Contains("USER4", atts.Keys);
+            Assert.Contains("Read Only EquipID", atts.Keys);
             Assert.Equal(File.ReadAllText(file), File.ReadAllText(copy));
             Assert.Contains("Converted: " + file, History);
         }

@@ -586,6 +586,8 @@ namespace AldaVio.BlockFixer
             attDef8 = CreateAttrib(true, "Read Only EquipID", string.Empty, Insertionpt, textHeight, "0", doc);
             attDef8.HorJustify = horJustify;
             attDef8.VerJustify = VdConstVerJust.vdAlignTop;
+            attDef8.Invalidate();
+            doc.ActiveLayOut.Entities.AddItem((vdFigure)attDef8);
 
 
             Insertionpt = new gPoint(blockBB.Left, blockBB.Bottom - downElevator++ * voffset);
