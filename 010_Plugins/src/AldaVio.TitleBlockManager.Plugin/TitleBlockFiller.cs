@@ -162,34 +162,34 @@ namespace AldaVio.TitleBlockManager.Plugin
                                                 val = workSpace.CurrentProjectLocation.ProjectName;
                                                 break;
                                             case AttributeValueVars.ProjectDescription:
-                                                val = prjInfo.Description;
+                                                val = prjInfo?.Description;
                                                 break;
                                             case AttributeValueVars.ProjectLeadPerson:
-                                                val = prjInfo.ProjectLeadPerson;
+                                                val = prjInfo?.ProjectLeadPerson;
                                                 break;
                                             case AttributeValueVars.ProjectInfoUser1:
-                                                val = prjInfo.User1;
+                                                val = prjInfo?.User1;
                                                 break;
                                             case AttributeValueVars.ProjectInfoUser2:
-                                                val = prjInfo.User2;
+                                                val = prjInfo?.User2;
                                                 break;
                                             case AttributeValueVars.ProjectInfoUser3:
-                                                val = prjInfo.User3;
+                                                val = prjInfo?.User3;
                                                 break;
                                             case AttributeValueVars.ProjectInfoUser4:
-                                                val = prjInfo.User4;
+                                                val = prjInfo?.User4;
                                                 break;
                                             case AttributeValueVars.ProjectPath:
                                                 val = workSpace.CurrentProjectLocation.ProjectPath;
                                                 break;
                                             case AttributeValueVars.ProjectCreationDate:
-                                                val = prjInfo.DateCreated == null ? null : prjInfo.DateCreated.Value.ToShortDateString();
+                                                val = prjInfo?.DateCreated == null ? null : prjInfo.DateCreated.Value.ToShortDateString();
                                                 break;
                                             case AttributeValueVars.ProjectModifiedDate:
-                                                val = prjInfo.ModifiedOn == null ? null : prjInfo.ModifiedOn.Value.ToShortDateString();
+                                                val = prjInfo?.ModifiedOn == null ? null : prjInfo.ModifiedOn.Value.ToShortDateString();
                                                 break;
                                             case AttributeValueVars.CurrentProjectRevision:
-                                                val = prjInfo.CurrentProjectRevision;
+                                                val = prjInfo?.CurrentProjectRevision;
                                                 break;
                                             case AttributeValueVars.DrawingName:
                                                 val = Path.GetFileNameWithoutExtension(TheDocument.FileName);
@@ -204,10 +204,10 @@ namespace AldaVio.TitleBlockManager.Plugin
                                                 val = layout.Name;
                                                 break;
                                             case AttributeValueVars.DrawingCreationDate:
-                                                val = dwgsItem.CreatedOn.Value.ToShortDateString();
+                                                val = dwgsItem.CreatedOn == null ? null : dwgsItem.CreatedOn.Value.ToShortDateString();
                                                 break;
                                             case AttributeValueVars.DrawingModifiedDate:
-                                                val = dwgsItem.ModifiedOn.Value.ToShortDateString();
+                                                val = dwgsItem.ModifiedOn == null ? null : dwgsItem.ModifiedOn.Value.ToShortDateString();
                                                 break;
                                             case AttributeValueVars.DrawingUser1:
                                                 val = dwgsItem.User1;
@@ -300,49 +300,49 @@ namespace AldaVio.TitleBlockManager.Plugin
                                                 val = workSpace.Settings.ApplicationSettings.Country;
                                                 break;
                                             case AttributeValueVars.ClientAccountName:
-                                                val = acctInfo.AccountName;
+                                                val = acctInfo?.AccountName;
                                                 break;
                                             case AttributeValueVars.ClientContactName:
-                                                val = acctInfo.ContactName;
+                                                val = acctInfo?.ContactName;
                                                 break;
                                             case AttributeValueVars.ClientAddress1:
-                                                val = acctInfo.AccountAddress1;
+                                                val = acctInfo?.AccountAddress1;
                                                 break;
                                             case AttributeValueVars.ClientAddress2:
-                                                val = acctInfo.AccountAddress2;
+                                                val = acctInfo?.AccountAddress2;
                                                 break;
                                             case AttributeValueVars.ClientCity:
-                                                val = acctInfo.AccountCity;
+                                                val = acctInfo?.AccountCity;
                                                 break;
                                             case AttributeValueVars.ClientState:
-                                                val = acctInfo.AccountState;
+                                                val = acctInfo?.AccountState;
                                                 break;
                                             case AttributeValueVars.ClientPostalCode:
-                                                val = acctInfo.AccountPostalCode;
+                                                val = acctInfo?.AccountPostalCode;
                                                 break;
                                             case AttributeValueVars.ClientPhone:
-                                                val = acctInfo.ContactPhone;
+                                                val = acctInfo?.ContactPhone;
                                                 break;
                                             case AttributeValueVars.ClientFax:
-                                                val = acctInfo.ContactFax;
+                                                val = acctInfo?.ContactFax;
                                                 break;
                                             case AttributeValueVars.ClientWebsite:
-                                                val = acctInfo.AccountWebsite;
+                                                val = acctInfo?.AccountWebsite;
                                                 break;
                                             case AttributeValueVars.ClientEmail:
-                                                val = acctInfo.ContactEmail;
+                                                val = acctInfo?.ContactEmail;
                                                 break;
                                             case AttributeValueVars.ClientInfoUser1:
-                                                val = acctInfo.User1;
+                                                val = acctInfo?.User1;
                                                 break;
                                             case AttributeValueVars.ClientInfoUser2:
-                                                val = acctInfo.User2;
+                                                val = acctInfo?.User2;
                                                 break;
                                             case AttributeValueVars.ClientInfoUser3:
-                                                val = acctInfo.User3;
+                                                val = acctInfo?.User3;
                                                 break;
                                             case AttributeValueVars.ClientInfoUser4:
-                                                val = acctInfo.User4;
+                                                val = acctInfo?.User4;
                                                 break;
                                             default:
                                                 break;
@@ -431,34 +431,34 @@ namespace AldaVio.TitleBlockManager.Plugin
                                             val = workSpace.CurrentProjectLocation.ProjectName;
                                             break;
                                         case AttributeValueVars.ProjectDescription:
-                                            val = prjInfo.Description;
+                                            val = prjInfo?.Description;
                                             break;
                                         case AttributeValueVars.ProjectLeadPerson:
-                                            val = prjInfo.ProjectLeadPerson;
+                                            val = prjInfo?.ProjectLeadPerson;
                                             break;
                                         case AttributeValueVars.ProjectInfoUser1:
-                                            val = prjInfo.User1;
+                                            val = prjInfo?.User1;
                                             break;
                                         case AttributeValueVars.ProjectInfoUser2:
-                                            val = prjInfo.User2;
+                                            val = prjInfo?.User2;
                                             break;
                                         case AttributeValueVars.ProjectInfoUser3:
-                                            val = prjInfo.User3;
+                                            val = prjInfo?.User3;
                                             break;
                                         case AttributeValueVars.ProjectInfoUser4:
-                                            val = prjInfo.User4;
+                                            val = prjInfo?.User4;
                                             break;
                                         case AttributeValueVars.ProjectPath:
                                             val = workSpace.CurrentProjectLocation.ProjectPath;
                                             break;
                                         case AttributeValueVars.ProjectCreationDate:
-                                            val = prjInfo.DateCreated == null ? null : prjInfo.DateCreated.Value.ToShortDateString();
+                                            val = prjInfo?.DateCreated == null ? null : prjInfo.DateCreated.Value.ToShortDateString();
                                             break;
                                         case AttributeValueVars.ProjectModifiedDate:
-                                            val = prjInfo.ModifiedOn == null ? null : prjInfo.ModifiedOn.Value.ToShortDateString();
+                                            val = prjInfo?.ModifiedOn == null ? null : prjInfo.ModifiedOn.Value.ToShortDateString();
                                             break;
                                         case AttributeValueVars.CurrentProjectRevision:
-                                            val = prjInfo.CurrentProjectRevision;
+                                            val = prjInfo?.CurrentProjectRevision;
                                             break;
                                         case AttributeValueVars.DrawingName:
                                             val = Path.GetFileNameWithoutExtension(drawingsItem.DrawingName);
@@ -473,10 +473,10 @@ namespace AldaVio.TitleBlockManager.Plugin
                                             val = layout.Name;
                                             break;
                                         case AttributeValueVars.DrawingCreationDate:
-                                            val = dwgsItem.CreatedOn.Value.ToShortDateString();
+                                            val = dwgsItem.CreatedOn == null ? null : dwgsItem.CreatedOn.Value.ToShortDateString();
                                             break;
                                         case AttributeValueVars.DrawingModifiedDate:
-                                            val = dwgsItem.ModifiedOn.Value.ToShortDateString();
+                                            val = dwgsItem.ModifiedOn == null ? null : dwgsItem.ModifiedOn.Value.ToShortDateString();
                                             break;
                                         case AttributeValueVars.DrawingUser1:
                                             val = dwgsItem.User1;
@@ -569,49 +569,49 @@ namespace AldaVio.TitleBlockManager.Plugin
                                             val = workSpace.Settings.ApplicationSettings.Country;
                                             break;
                                         case AttributeValueVars.ClientAccountName:
-                                            val = acctInfo.AccountName;
+                                            val = acctInfo?.AccountName;
                                             break;
                                         case AttributeValueVars.ClientContactName:
-                                            val = acctInfo.ContactName;
+                                            val = acctInfo?.ContactName;
                                             break;
                                         case AttributeValueVars.ClientAddress1:
-                                            val = acctInfo.AccountAddress1;
+                                            val = acctInfo?.AccountAddress1;
                                             break;
                                         case AttributeValueVars.ClientAddress2:
-                                            val = acctInfo.AccountAddress2;
+                                            val = acctInfo?.AccountAddress2;
                                             break;
                                         case AttributeValueVars.ClientCity:
-                                            val = acctInfo.AccountCity;
+                                            val = acctInfo?.AccountCity;
                                             break;
                                         case AttributeValueVars.ClientState:
-                                            val = acctInfo.AccountState;
+                                            val = acctInfo?.AccountState;
                                             break;
                                         case AttributeValueVars.ClientPostalCode:
-                                            val = acctInfo.AccountPostalCode;
+                                            val = acctInfo?.AccountPostalCode;
                                             break;
                                         case AttributeValueVars.ClientPhone:
-                                            val = acctInfo.ContactPhone;
+                                            val = acctInfo?.ContactPhone;
                                             break;
                                         case AttributeValueVars.ClientFax:
-                                            val = acctInfo.ContactFax;
+                                            val = acctInfo?.ContactFax;
                                             break;
                                         case AttributeValueVars.ClientWebsite:
-                                            val = acctInfo.AccountWebsite;
+                                            val = acctInfo?.AccountWebsite;
                                             break;
                                         case AttributeValueVars.ClientEmail:
-                                            val = acctInfo.ContactEmail;
+                                            val = acctInfo?.ContactEmail;
                                             break;
                                         case AttributeValueVars.ClientInfoUser1:
-                                            val = acctInfo.User1;
+                                            val = acctInfo?.User1;
                                             break;
                                         case AttributeValueVars.ClientInfoUser2:
-                                            val = acctInfo.User2;
+                                            val = acctInfo?.User2;
                                             break;
                                         case AttributeValueVars.ClientInfoUser3:
-                                            val = acctInfo.User3;
+                                            val = acctInfo?.User3;
                                             break;
                                         case AttributeValueVars.ClientInfoUser4:
-                                            val = acctInfo.User4;
+                                            val = acctInfo?.User4;
                                             break;
                                         default:
                                             break;
