@@ -68,7 +68,7 @@ namespace AldaVio.HelperClasses
         {
             try
             {
-                using (FileStream fs = new FileStream(fileNameAndPath, FileMode.Open))
+                using (FileStream fs = new FileStream(fileNameAndPath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
                 {
                     using (SHA256 sha256 = new SHA256CryptoServiceProvider())
                     {
@@ -90,7 +90,7 @@ namespace AldaVio.HelperClasses
 
         internal static string GetMD5Hash(string fileNameAndPath)
         {
-            using (FileStream fs = new FileStream(fileNameAndPath, FileMode.Open))
+            using (FileStream fs = new FileStream(fileNameAndPath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
             {
                 using (SHA256 sha256 = new SHA256CryptoServiceProvider())
                 {
