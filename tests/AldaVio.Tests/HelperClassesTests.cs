@@ -108,6 +108,15 @@ namespace AldaVio.Tests.HelperClasses
             Sync.SyncDrawingsFolders(conn, projectPath);
             Assert.False(File.Exists(a));
             Assert.Equal("second a", File.ReadAllText(Path.Combine(drawingsPath, "c.dwg")));
+
+            // a new drawing whose name only ends another's old name is a drawing of its own
+            renamed = Row(@"\Drawings\c.dwg");
+            renamed.OldFileName += ";Main Panel.dwg";
+            renamed.GetCollection().Save();
+            string panel = WriteDrawing("", "Panel.dwg", "panel", DateTime.UtcNow);
+            Sync.SyncDrawingsFolders(conn, projectPath);
+            Assert.Equal("panel", File.ReadAllText(panel));
+            Assert.NotNull(Row(@"\Drawings\Panel.dwg"));
         }
 
         [Fact]

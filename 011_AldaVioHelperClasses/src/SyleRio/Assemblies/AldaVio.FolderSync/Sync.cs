@@ -774,7 +774,7 @@ namespace AldaVio.FolderSync
             {
                 if (!string.IsNullOrEmpty(drawingItem.OldFileName))
                 {
-                    if (drawingItem.OldFileName.ToLower().Contains(name.ToLower()))
+                    if (Array.Exists(drawingItem.OldFileName.Split(';'), oldName => oldName.Equals(name, StringComparison.InvariantCultureIgnoreCase)))
                     {
                         return drawingItem;
                     }
