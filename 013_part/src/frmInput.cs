@@ -30,8 +30,12 @@ namespace Favorites
                 dlg.OverwritePrompt = false;
                 if (beValue.Text.Length > 0)
                 {
-                    dlg.InitialDirectory = Path.GetDirectoryName(beValue.Text);
-                    dlg.FileName = Path.GetFileName(beValue.Text);
+                    try
+                    {
+                        dlg.InitialDirectory = Path.GetDirectoryName(beValue.Text);
+                        dlg.FileName = Path.GetFileName(beValue.Text);
+                    }
+                    catch (ArgumentException) { }
                 }
                 if (dlg.ShowDialog(this) == DialogResult.OK) beValue.Text = dlg.FileName;
             }
