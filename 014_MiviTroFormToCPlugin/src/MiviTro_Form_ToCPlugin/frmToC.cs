@@ -80,7 +80,7 @@ namespace PelsaLin
             double ipx = TheCollection.Settings.InsertionPoint.x;
             if (WorkSpace != null) if (!Commands.IsActiveDrawing(WorkSpace, bEcho: true)) return;            
             if (TheDoc == null) throw new NullReferenceException("TheDoc is null");            
-            if (TheCollection.Count == 0) { XtraMessageBox.Show("Please click [Refresh] on the toolbar and try again."); return; }
+            if (TheCollection.Count == 0) { if (render == null) XtraMessageBox.Show("Please click [Refresh] on the toolbar and try again."); return; }
             
             vdTextstyle normalStyle   = TheDoc.TextStyles.FindName(TheCollection.Settings.TextStyle);
             vdTextstyle headingStyle  = TheDoc.TextStyles.FindName(TheCollection.Settings.HeadingTextStyle);
@@ -934,11 +934,12 @@ namespace PelsaLin
                 return;
             }
 
-            TheCollection = ToCDocument.LoadFromFile(openFileDialog.FileName);
-            if (TheCollection == null)
+            ToCItemCollection loaded = ToCDocument.LoadFromFile(openFileDialog.FileName);
+            if (loaded == null)
             {
                 return;
             }
+            TheCollection = loaded;
 
             TheCollection.SetWorkspace(WorkSpace);
             TheCollection.Settings.Parent = TheCollection;
