@@ -63,9 +63,9 @@ namespace AldaVio.ProjectFile.DAL
 		{
 			query.OnLoadDelegate = this.OnQueryLoaded;
 
-			if (!this.query.es2.HasConnection)
+			if (!query.es2.HasConnection)
 			{
-                this.query.es2.Connection = ((IEntityCollection)this).Connection;
+                query.es2.Connection = ((IEntityCollection)this).Connection;
 			}
 		}
 		
