@@ -1129,6 +1129,8 @@ namespace AldaVio.ProjectFile.DAL
                 if (string.IsNullOrEmpty(LocationDelimeter))
                     throw new NullReferenceException("Set the LocationDelimiter property before calling this function");
 
+                if (this.SRCLoc == null) return null;
+
                 string[] tuple = this.SRCLoc.Split(LocationDelimeter.ToCharArray()[0]);
 
                 //if 4 then its C-B-F-R, else campus by default
@@ -1154,6 +1156,8 @@ namespace AldaVio.ProjectFile.DAL
             {
                 if (string.IsNullOrEmpty(LocationDelimeter))
                     throw new NullReferenceException("Set the LocationDelimiter property before calling this function");
+
+                if (this.DestLoc == null) return null;
 
                 string[] tuple = this.DestLoc.Split(LocationDelimeter.ToCharArray()[0]);
 
@@ -1290,10 +1294,14 @@ namespace AldaVio.ProjectFile.DAL
             this.SRCSys = cable.DestSys;
             this.SRCLoc = cable.DestLoc;
             this.SRCPin = cable.DestPin;
+            this.SRCEl = cable.DestEl;
+            this.SRCConn = cable.DestConn;
 
             this.DestSys = cable.SRCSys;
             this.DestLoc = cable.SRCLoc;
             this.DestPin = cable.SRCPin;
+            this.DestEl = cable.SRCEl;
+            this.DestConn = cable.SRCConn;
         }
 
         public string Str
