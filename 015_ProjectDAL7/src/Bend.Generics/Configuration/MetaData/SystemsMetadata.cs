@@ -107,7 +107,16 @@ namespace AldaVio.ProjectFile.DAL
 				meta.AddTypeMap("GPSLon", new esTypeMap("decimal", "System.Decimal"));
 				meta.AddTypeMap("GPSElevation", new esTypeMap("decimal", "System.Decimal"));
 				meta.AddTypeMap("GPSLocation", new esTypeMap("text", "System.String"));
-				meta.AddTypeMap("Status", new esTypeMap("text", "System.String"));			
+				meta.AddTypeMap("Btu", new esTypeMap("decimal", "System.Decimal"));
+				meta.AddTypeMap("Deleted", new esTypeMap("bit", "System.Boolean"));
+				meta.AddTypeMap("ModifiedBy", new esTypeMap("text", "System.String"));
+				meta.AddTypeMap("CreatedBy", new esTypeMap("text", "System.String"));
+				meta.AddTypeMap("EndOfLife", new esTypeMap("bit", "System.Boolean"));
+				meta.AddTypeMap("Narrative", new esTypeMap("text", "System.String"));
+				meta.AddTypeMap("Vendor1", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("Vendor2", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("Status", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("EntityType", new esTypeMap("nvarchar", "System.String"));
 				
 				
 				meta.Source = "Systems";
@@ -951,7 +960,53 @@ namespace AldaVio.ProjectFile.DAL
 				meta.AddTypeMap("PowerConsumption", new esTypeMap("nvarchar", "System.String"));
 				meta.AddTypeMap("PowerConsumptionUnit", new esTypeMap("nvarchar", "System.String"));
 				meta.AddTypeMap("Weight", new esTypeMap("nvarchar", "System.String"));
-				meta.AddTypeMap("WeightUnit", new esTypeMap("nvarchar", "System.String"));				
+				meta.AddTypeMap("WeightUnit", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("User5", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("User6", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("User7", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("User8", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("User9", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("User10", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("User11", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("User12", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("UserInt1", new esTypeMap("integer", "System.Int32"));
+				meta.AddTypeMap("UserInt2", new esTypeMap("integer", "System.Int32"));
+				meta.AddTypeMap("UserInt3", new esTypeMap("integer", "System.Int32"));
+				meta.AddTypeMap("UserInt4", new esTypeMap("integer", "System.Int32"));
+				meta.AddTypeMap("UserInt5", new esTypeMap("integer", "System.Int32"));
+				meta.AddTypeMap("UserInt6", new esTypeMap("integer", "System.Int32"));
+				meta.AddTypeMap("UserInt7", new esTypeMap("integer", "System.Int32"));
+				meta.AddTypeMap("UserInt8", new esTypeMap("integer", "System.Int32"));
+				meta.AddTypeMap("UserInt9", new esTypeMap("integer", "System.Int32"));
+				meta.AddTypeMap("UserInt10", new esTypeMap("integer", "System.Int32"));
+				meta.AddTypeMap("UserInt11", new esTypeMap("integer", "System.Int32"));
+				meta.AddTypeMap("UserInt12", new esTypeMap("integer", "System.Int32"));
+				meta.AddTypeMap("UserBool1", new esTypeMap("bit", "System.Boolean"));
+				meta.AddTypeMap("UserBool2", new esTypeMap("bit", "System.Boolean"));
+				meta.AddTypeMap("UserBool3", new esTypeMap("bit", "System.Boolean"));
+				meta.AddTypeMap("UserBool4", new esTypeMap("bit", "System.Boolean"));
+				meta.AddTypeMap("UserBool5", new esTypeMap("bit", "System.Boolean"));
+				meta.AddTypeMap("UserBool6", new esTypeMap("bit", "System.Boolean"));
+				meta.AddTypeMap("UserBool7", new esTypeMap("bit", "System.Boolean"));
+				meta.AddTypeMap("UserBool8", new esTypeMap("bit", "System.Boolean"));
+				meta.AddTypeMap("UserBool9", new esTypeMap("bit", "System.Boolean"));
+				meta.AddTypeMap("UserBool10", new esTypeMap("bit", "System.Boolean"));
+				meta.AddTypeMap("UserBool11", new esTypeMap("bit", "System.Boolean"));
+				meta.AddTypeMap("UserBool12", new esTypeMap("bit", "System.Boolean"));
+				meta.AddTypeMap("GPSLat", new esTypeMap("decimal", "System.Decimal"));
+				meta.AddTypeMap("GPSLon", new esTypeMap("decimal", "System.Decimal"));
+				meta.AddTypeMap("GPSElevation", new esTypeMap("decimal", "System.Decimal"));
+				meta.AddTypeMap("GPSLocation", new esTypeMap("text", "System.String"));
+				meta.AddTypeMap("Btu", new esTypeMap("decimal", "System.Decimal"));
+				meta.AddTypeMap("Deleted", new esTypeMap("bit", "System.Boolean"));
+				meta.AddTypeMap("ModifiedBy", new esTypeMap("text", "System.String"));
+				meta.AddTypeMap("CreatedBy", new esTypeMap("text", "System.String"));
+				meta.AddTypeMap("EndOfLife", new esTypeMap("bit", "System.Boolean"));
+				meta.AddTypeMap("Narrative", new esTypeMap("text", "System.String"));
+				meta.AddTypeMap("Vendor1", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("Vendor2", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("Status", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("EntityType", new esTypeMap("nvarchar", "System.String"));
 				
 				meta.Source = "Systems";
 				meta.Destination = "Systems";
@@ -1070,6 +1125,7 @@ namespace AldaVio.ProjectFile.DAL
 				meta.AddTypeMap("Vendor1", new esTypeMap("NText", "Unknown"));
 				meta.AddTypeMap("Vendor2", new esTypeMap("NText", "Unknown"));
 				meta.AddTypeMap("Status", new esTypeMap("NText", "Unknown"));
+				meta.AddTypeMap("EntityType", new esTypeMap("NVarChar", "Unknown"));
 				
 								
 				meta.Source = "Systems";
