@@ -178,7 +178,7 @@ namespace AldaVio.ProjectFile.DAL
 				
 				for (int i = 0; i < value.Length; i++)
 				{
-					list.Add((string)value[i].Key, (int)value[i].Value);
+					list.Add((string)value[i].Key, value[i].Value);
 				}
 				Entity.SetExtraColumns(list);
 			}
