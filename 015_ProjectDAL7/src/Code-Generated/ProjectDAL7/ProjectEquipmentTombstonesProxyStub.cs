@@ -185,7 +185,7 @@ namespace AldaVio.ProjectFile.DAL
 					var dict = new System.Collections.Generic.Dictionary<string,object>();
 					for(int i = 0; i < value.Length; i++)
 					{
-						dict.Add((string)value[i].Key, (int)value[i].Value);
+						dict.Add((string)value[i].Key, value[i].Value);
 					}
 				    this.Entity.SetExtraColumns(dict);
 		    }
