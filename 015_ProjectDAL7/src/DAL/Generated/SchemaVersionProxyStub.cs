@@ -142,7 +142,7 @@ namespace AldaVio.ProjectFile.DAL
 				Dictionary<string, object> temp = new Dictionary<string, object>();
 				for(int i = 0; i < value.Length; ++i)
 				{
-					temp.Add((string)value[i].Key, (int)value[i].Value);
+					temp.Add((string)value[i].Key, value[i].Value);
 				}
 				this.Entity.SetExtraColumns(temp);
 			}
