@@ -92,7 +92,7 @@ namespace AldaVio.ProjectFile.DAL
 		{
 			esParameters parms = new esParameters();
 			parms.Add("Id", id);
-			return this.Load(esQueryType.Text, this.es.spLoadByPrimaryKey, parms);
+			return this.Load(esQueryType.StoredProcedure, this.es.spLoadByPrimaryKey, parms);
 		}
 		
 		#endregion
