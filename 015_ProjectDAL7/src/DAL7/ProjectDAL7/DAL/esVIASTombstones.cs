@@ -611,7 +611,7 @@ namespace AldaVio.ProjectFile.DAL
 
 				for(int i = 0; i < value.Length; i++)
 				{
-					extra.Add((string)value[i].Key, (int)value[i].Value);
+					extra.Add((string)value[i].Key, value[i].Value);
 				}
 				
 				this.Entity.SetExtraColumns( extra );
