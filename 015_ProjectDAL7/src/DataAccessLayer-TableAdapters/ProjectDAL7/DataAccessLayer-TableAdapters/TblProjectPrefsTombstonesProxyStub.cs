@@ -129,7 +129,7 @@ namespace AldaVio.ProjectFile.DAL
 
 				for(int i = 0; i < value.Length; i++)
 				{
-					extraColumns.Add((String)value[i].Key, (int)value[i].Value);
+					extraColumns.Add((String)value[i].Key, value[i].Value);
 				}
 
 				this.Entity.SetExtraColumns(extraColumns); 
