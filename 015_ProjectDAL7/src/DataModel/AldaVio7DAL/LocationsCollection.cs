@@ -615,6 +615,8 @@ namespace AldaVio.ProjectFile.DAL
                         locQuery.Where(locQuery.Room == pieces[3]);
                         locQuery.Where(locQuery.Rack == pieces[4]);
                         break;
+                    default:
+                        return false;
                 }
                 return this.Load(locQuery);
             }
@@ -659,6 +661,8 @@ namespace AldaVio.ProjectFile.DAL
                         locQuery.Where(locQuery.Room == pieces[3]);
                         locQuery.Where(locQuery.Rack == pieces[4]);
                         break;
+                    default:
+                        return false;
                 }
                 return this.Load(locQuery);
             }
