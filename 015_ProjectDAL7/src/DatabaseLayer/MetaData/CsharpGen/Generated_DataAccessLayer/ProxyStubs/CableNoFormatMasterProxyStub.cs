@@ -362,7 +362,7 @@ namespace AldaVio.ProjectFile.DAL
 				
 				for(int i = 0; i < value.Length; i++)
 				{
-					newValue.Add((string)value[i].Key, (int)value[i].Value);					
+					newValue.Add((string)value[i].Key, value[i].Value);					
 				}
 				
 				Entity.SetExtraColumns(newValue);
