@@ -140,7 +140,7 @@ namespace AldaVio.ProjectFile.DAL
 				Dictionary<string, object> x = new Dictionary<string, object>();
 				for (int i = 0; i < value.Length; i++)
 				{
-					x.Add((string)value[i].Key, (int)value[i].Value);
+					x.Add((string)value[i].Key, value[i].Value);
 				}
 				Entity.SetExtraColumns(x);
 			}
