@@ -723,7 +723,7 @@ namespace AldaVio.ProjectFile.DAL
 
                 for (int i = 0; i < value.Length; i++)
                 {
-                    dictionary.Add((string)value[i].Key, (int)value[i].Value);
+                    dictionary.Add((string)value[i].Key, value[i].Value);
                 }
 
                 Entity.SetExtraColumns(dictionary);
