@@ -406,7 +406,7 @@ namespace AldaVio.ProjectFile.DAL
 
 				for (int i = 0; i < value.Length; i++)
 				{
-					newDict.Add((string)value[i].Key, (int)value[i].Value);
+					newDict.Add((string)value[i].Key, value[i].Value);
 				}
 
 				this.Entity.SetExtraColumns(newDict);
