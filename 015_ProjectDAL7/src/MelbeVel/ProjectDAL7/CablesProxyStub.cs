@@ -1857,7 +1857,7 @@ namespace AldaVio.ProjectFile.DAL
 			}
 			set
 			{
-				this.entity = value; 
+				this.theEntity = this.entity = value; 
 			}
 		}
 		
