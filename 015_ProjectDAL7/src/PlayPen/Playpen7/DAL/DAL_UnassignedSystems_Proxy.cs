@@ -254,7 +254,7 @@ namespace AldaVio.ProjectFile.DAL
 				
 				for (int i = 0; i < value.Length; i++)
 				{
-					extras.Add( ( string )value[i].Key, ( int )value[i].Value );
+					extras.Add( ( string )value[i].Key, value[i].Value );
 				}
 				
 				this.Entity.SetExtraColumns(extras);
