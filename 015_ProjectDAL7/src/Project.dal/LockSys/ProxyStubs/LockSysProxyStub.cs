@@ -212,7 +212,7 @@ namespace AldaVio.ProjectFile.DAL
 				{
 					dict.Add
 					(
-						(string)value[i].Key, (int)value[i].Value
+						(string)value[i].Key, value[i].Value
 					);
 				}
 				
