@@ -116,7 +116,7 @@ namespace AldaVio.ProjectFile.DAL {
 				Dictionary<string, object> dict = new Dictionary<string, object>();
 
 				for(int i = 0; i < value.Length; i++) {
-					dict.Add((string)value[i].Key, (int)value[i].Value);
+					dict.Add((string)value[i].Key, value[i].Value);
 				}
 				Entity.SetExtraColumns(dict);
 			}
@@ -137,7 +137,7 @@ namespace AldaVio.ProjectFile.DAL {
 
 				return this.entity;
 			}
-			set { this.entity = value; }
+			set { theEntity = this.entity = value; }
 		}
 		
 		protected string TheRowState {
