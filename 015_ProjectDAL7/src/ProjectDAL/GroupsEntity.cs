@@ -684,7 +684,7 @@ namespace AldaVio.ProjectFile.DAL
             {
 				Dictionary<string, object> extraColumns = new Dictionary<string, object>();
                 foreach (DictionaryEntry entry in value)
-                    extraColumns.Add((string)entry.Key, (int)entry.Value);
+                    extraColumns.Add((string)entry.Key, entry.Value);
 				Entity.SetExtraColumns(extraColumns);
             }
         }
