@@ -172,7 +172,7 @@ public class RelatedProjectsTombstonesProxyStub
 				Dictionary<String, Object> extraCols = new Dictionary<string, object>();
 				for (int i = 0; i < value.Length; i++)
 				{
-					extraCols.Add((String)value[i].Key, (int)value[i].Value);
+					extraCols.Add((String)value[i].Key, value[i].Value);
 				}
 				this.Entity.SetExtraColumns(extraCols);
 			}
