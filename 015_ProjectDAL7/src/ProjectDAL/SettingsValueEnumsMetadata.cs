@@ -219,7 +219,8 @@ namespace AldaVio.ProjectFile.DAL
 			{
 				esProviderSpecificMetadata meta = new esProviderSpecificMetadata();
 				meta.AddTypeMap("Id", new esTypeMap("guid", "System.Guid"));
-				meta.AddTypeMap("ValueEnum", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("Key", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("Value", new esTypeMap("nvarchar", "System.String"));
 				meta.AddTypeMap("CreatedOn", new esTypeMap("datetime", "System.DateTime"));
 				meta.AddTypeMap("ModifiedOn", new esTypeMap("datetime", "System.DateTime"));
 				meta.AddTypeMap("RepGUID", new esTypeMap("guid", "System.Guid"));			
