@@ -190,7 +190,7 @@ namespace AldaVio.ProjectFile.DAL
                 System.Collections.Generic.Dictionary<string, object> dc = new System.Collections.Generic.Dictionary<string, object>();
                 for (int i = 0; i < value.Length; i++)
                 {
-                    dc.Add((string)value[i].Key, (int)value[i].Value);
+                    dc.Add((string)value[i].Key, value[i].Value);
                 }
                 this.Entity.SetExtraColumns(dc);
             }
