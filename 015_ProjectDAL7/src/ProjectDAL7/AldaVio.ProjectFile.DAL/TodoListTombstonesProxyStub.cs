@@ -175,7 +175,7 @@ namespace AldaVio.ProjectFile.DAL
 							
 				for (int i = 0; i < value.Length; i++)
 				{
-					temp.Add((string)value[i].Key, (int)value[i].Value);
+					temp.Add((string)value[i].Key, value[i].Value);
 				}			
 
 				this.Entity.SetExtraColumns(temp);
