@@ -159,7 +159,7 @@ namespace AldaVio.ProjectFile.DAL
 				Dictionary<string, object> realColl = new Dictionary<string, object>();
 				foreach (DictionaryEntry de in value)
 				{
-					realColl.Add((string)de.Key, (int)de.Value);
+					realColl.Add((string)de.Key, de.Value);
 				}
 				Entity.SetExtraColumns(realColl);
 			}
