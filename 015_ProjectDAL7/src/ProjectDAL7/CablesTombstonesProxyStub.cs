@@ -176,7 +176,7 @@ namespace AldaVio.ProjectFile.DAL
 				Dictionary<string, object> extraColumns = new Dictionary<string, object>();
 				for (int j = 0; j < value.Length; j++)
 				{
-					extraColumns.Add((string)value[j].Key, (int)value[j].Value);
+					extraColumns.Add((string)value[j].Key, value[j].Value);
 				}
 				this.Entity.SetExtraColumns(extraColumns);
 			}
@@ -227,7 +227,7 @@ namespace AldaVio.ProjectFile.DAL
 					theEntity = entity = new CablesTombstones();
 				return entity; 				
 			}
-			set { entity = value; }
+			set { theEntity = entity = value; }
 		}
 		#endregion
 		#endregion
