@@ -500,7 +500,7 @@ namespace AldaVio.ProjectFile.DAL
 				
 				for (int j = 0; j < value.Length; j++)
 				{			
-					extraColumns.Add((string)value[j].Key, (int)value[j].Value);
+					extraColumns.Add((string)value[j].Key, value[j].Value);
 				}
 				
 				this.Entity.SetExtraColumns(extraColumns);
