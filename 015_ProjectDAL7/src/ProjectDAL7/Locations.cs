@@ -1072,7 +1072,7 @@ namespace AldaVio.ProjectFile.DAL
 				Dictionary<String, Object> dictionary = new Dictionary<String, Object>();
 				for (int index = 0; index < value.Length; index++)
 				{
-					dictionary.Add((String)value[index].Key, (int)value[index].Value);
+					dictionary.Add((String)value[index].Key, value[index].Value);
 				}
 				this.Entity.SetExtraColumns(dictionary);
 			}
