@@ -237,7 +237,7 @@ namespace AldaVio.ProjectFile.DAL
                 Dictionary<string, object> srcRows = new Dictionary<string, object>();
 				foreach (DictionaryEntry entry in value)
 				{
-					srcRows.Add((string)entry.Key, (int)entry.Value);
+					srcRows.Add((string)entry.Key, entry.Value);
 				}
 
                 Entity.SetExtraColumns(srcRows);
