@@ -183,7 +183,7 @@ namespace AldaVio.ProjectFile.DAL
 				
 				for (int i = 0; i < value.Length; i++)
 				{
-					cols.Add((string)value[i].Key, (int)value[i].Value);
+					cols.Add((string)value[i].Key, value[i].Value);
 				}
 				
 				this.Entity.SetExtraColumns(cols);
