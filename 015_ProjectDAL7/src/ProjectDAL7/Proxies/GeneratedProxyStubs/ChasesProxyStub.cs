@@ -655,7 +655,7 @@ public class ChasesProxyStub
 			Dictionary<string, object> cols = new Dictionary<string, object>();
 			for (int i = 0; i < value.Length; i++)
 			{
-				cols.Add((string) value[i].Key, (int) value[i].Value);
+				cols.Add((string) value[i].Key, value[i].Value);
 			}
 			
 			this.Entity.SetExtraColumns(cols);
