@@ -117,7 +117,7 @@ namespace AldaVio.ProjectFile.DAL
 				System.Collections.Generic.Dictionary<string, object> coll = new System.Collections.Generic.Dictionary<string, object>();
 				for (int i = 0; i < value.Length; i++)
 				{
-					coll.Add((string)value[i].Key, (int)value[i].Value);
+					coll.Add((string)value[i].Key, value[i].Value);
 				}
 				this.Entity.SetExtraColumns(coll);
 			}
