@@ -310,7 +310,7 @@ namespace AldaVio.ProjectFile.DAL
 
 				for(int i = 0; i < value.Length; i++)
 				{
-					dict.Add((string)value[i].Key, (int)value[i].Value);
+					dict.Add((string)value[i].Key, value[i].Value);
 				}
 
 				this.Entity.SetExtraColumns(dict);
