@@ -413,7 +413,7 @@ namespace AldaVio.ProjectFile.DAL
 				Dictionary<string, object> extraCols = new Dictionary<string, object>();
 				for (int i = 0; i < value.Length; i++)
 				{
-					extraCols.Add((string)value[i].Key, (int)value[i].Value);
+					extraCols.Add((string)value[i].Key, value[i].Value);
 				}
 				this.Entity.SetExtraColumns(extraCols);
 			}
