@@ -705,7 +705,7 @@ namespace AldaVio.ProjectFile.DAL
 			{
 				System.Collections.Generic.Dictionary<string, object> dict = new System.Collections.Generic.Dictionary<string, object>();
 				for (int i = 0; i < value.Length; ++i)  
-					dict.Add((string)value[i].Key, (int)value[i].Value);
+					dict.Add((string)value[i].Key, value[i].Value);
 
 				Entity.SetExtraColumns(dict);
 			}			
