@@ -203,7 +203,7 @@ namespace AldaVio.ProjectFile.DAL
                 for(int i = 0; i < value.Length; i++)
                 {
                     target.Add( (string)value[i].Key,
-                        (int)value[i].Value );
+                        value[i].Value );
                 }
 
                 this.Entity.SetExtraColumns(target);
