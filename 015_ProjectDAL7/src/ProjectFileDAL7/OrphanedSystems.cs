@@ -345,7 +345,7 @@ namespace AldaVio.ProjectFile.DAL
 		public DictionaryEntry[] _x_ExtraColumns
 		{
 			get { Dictionary<string, object> d = this.Entity.GetExtraColumns(); DictionaryEntry[] entries = new DictionaryEntry[d.Count]; int i = 0; foreach(KeyValuePair<string, object> entry in d) {entries[i++] = new DictionaryEntry(entry.Key, entry.Value);}return entries;}
-			set { Dictionary<string, object> dd = new System.Collections.Generic.Dictionary<string, object>(); foreach (DictionaryEntry entry in value) {dd.Add((String)entry.Key, (Int32)entry.Value);} this.Entity.SetExtraColumns(dd); }
+			set { Dictionary<string, object> dd = new System.Collections.Generic.Dictionary<string, object>(); foreach (DictionaryEntry entry in value) {dd.Add((String)entry.Key, entry.Value);} this.Entity.SetExtraColumns(dd); }
 		}		
 		#endregion
 
