@@ -135,10 +135,11 @@ namespace AldaVio.ProjectFile.DAL
         {
             esParameters p = new esParameters();
 
-            string sql = "UPDATE Cables Set CableTypeManu = @CableTypeManu, CableType = @CableType, CableMask = @CableMask, CableNo = @CableNo,"
+            string userTableIdentifier = string.IsNullOrEmpty(this.es.Connection.Schema) ? string.Empty : this.es.Connection.Schema + ".";
+            string sql = string.Format("UPDATE {0}Cables Set CableTypeManu = @CableTypeManu, CableType = @CableType, CableMask = @CableMask, CableNo = @CableNo,"
                     + "SRCSys = @SRCSys, DestSys = @DestSys, SRCPin = @SRCPin, DestPin = @DestPin, SRCLoc = @SRCLoc, SRCel = @SRCel, DestLoc = @DestLoc,"
                     + "DestEl  = @DestEl, SRCConn = @SRCConn,DestConn = @DestConn, Integrator = @Integrator, Sheet = @Sheet, SRCAlias = @SRCAlias, DSTAlias = @DSTAlias,"
-                    + "SignalType = @SignalType, Length = @Length, ProjectRevision = @ProjectRevision, User1 = @User1, User2 = @User2, User3 = @User3, User4 = @User4, NamedPath = @NamedPath WHERE CableGUID = @CableGUID";
+                    + "SignalType = @SignalType, Length = @Length, ProjectRevision = @ProjectRevision, User1 = @User1, User2 = @User2, User3 = @User3, User4 = @User4, NamedPath = @NamedPath, ModifiedOn = @ModifiedOn WHERE CableGUID = @CableGUID", userTableIdentifier);
             p.Add("CableGUID", c.CableGUID, esParameterDirection.Input, DbType.Guid, 0);
             p.Add("CableTypeManu", string.IsNullOrEmpty(c.CableTypeManu) ? string.Empty : c.CableTypeManu);
             p.Add("CableType", string.IsNullOrEmpty(c.CableType) ? string.Empty : c.CableType);
@@ -166,6 +167,7 @@ namespace AldaVio.ProjectFile.DAL
             p.Add("User3", string.IsNullOrEmpty(c.User3) ? string.Empty : c.User3);
             p.Add("User4", string.IsNullOrEmpty(c.User4) ? string.Empty : c.User4);
             p.Add("NamedPath", string.IsNullOrEmpty(c.NamedPath) ? string.Empty : c.NamedPath);
+            p.Add("ModifiedOn", DateTime.Now);
             return ExecuteNonQuery(esQueryType.Text, sql, p);
         }
 
@@ -229,7 +231,8 @@ namespace AldaVio.ProjectFile.DAL
             esParameters sqlParams = new esParameters();
             sqlParams.Add("cableGUID", pk);
 
-            sql = "delete from Cables Where CableGUID = @cableGUID";
+            string userTableIdentifier = string.IsNullOrEmpty(this.es.Connection.Schema) ? string.Empty : this.es.Connection.Schema + ".";
+            sql = string.Format("delete from {0}Cables Where CableGUID = @cableGUID", userTableIdentifier);
             return ExecuteNonQuery(esQueryType.Text, sql, sqlParams);
         }
 
