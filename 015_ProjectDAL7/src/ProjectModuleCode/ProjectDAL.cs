@@ -366,7 +366,7 @@ namespace AldaVio.ProjectFile.DAL
                 Dictionary<string, object> d = new Dictionary<string, object>();
                 for (int i = 0; i < value.Length; i++)
                 {
-                    d.Add((string)value[i].Key, (int)value[i].Value);
+                    d.Add((string)value[i].Key, value[i].Value);
                 }
                 this.Entity.SetExtraColumns(d);
             }
