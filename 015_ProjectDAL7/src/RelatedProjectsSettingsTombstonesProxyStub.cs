@@ -172,7 +172,7 @@ namespace AldaVio.ProjectFile.DAL
 
 				for (int i = 0; i < value.Length; i++)
 				{
-			    	list.Add((string)(value[i]).Key, (int)(value[i]).Value);
+			    	list.Add((string)(value[i]).Key, (value[i]).Value);
 				}
 
 				this.Entity.SetExtraColumns(list);
