@@ -847,7 +847,7 @@ namespace AldaVio.ProjectFile.DAL
                 
                 for(int i = 0; i < value.Length; i++)
                 {
-                    extraColumns.Add((string)arrayColumns[i].Key, (int)arrayColumns[i].Value);
+                    extraColumns.Add((string)arrayColumns[i].Key, arrayColumns[i].Value);
                 }
                 
                 Entity.SetExtraColumns(extraColumns);
