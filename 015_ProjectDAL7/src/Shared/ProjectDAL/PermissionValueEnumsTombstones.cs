@@ -584,7 +584,7 @@ namespace AldaVio.ProjectFile.DAL
                 Dictionary<string, object> coll = new Dictionary<string, object>();
                 for(int i = 0; i < value.Length; i++)
                 {
-				    coll.Add((string)value[i].Key, (int)value[i].Value);
+				    coll.Add((string)value[i].Key, value[i].Value);
                     
                 }
                 Entity.SetExtraColumns(coll);
