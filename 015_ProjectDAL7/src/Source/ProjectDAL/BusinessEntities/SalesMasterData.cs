@@ -801,7 +801,7 @@ namespace AldaVio.ProjectFile.DAL
                 Dictionary<string, object> extras = new Dictionary<string, object>();
 				for (int i = 0; i < value.Length; i++)
 				{
-					extras.Add((string)value[i].Key, (int)value[i].Value);
+					extras.Add((string)value[i].Key, value[i].Value);
 				}
 
 				this.Entity.SetExtraColumns(extras);
