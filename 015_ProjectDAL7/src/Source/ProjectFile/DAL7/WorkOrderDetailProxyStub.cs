@@ -802,7 +802,7 @@ namespace AldaVio.ProjectFile.DAL
 				
 				for( int i = 0; i < value.Length; i += 1 )
 				{
-					extraColumns.Add( ( string )value[i].Key, ( int )value[i].Value );
+					extraColumns.Add( ( string )value[i].Key, value[i].Value );
 				}
 				
 				this.Entity.SetExtraColumns( extraColumns );
