@@ -149,7 +149,7 @@ namespace AldaVio.ProjectFile.DAL
 				int total = value.Length;
 				for(int i = 0; i < total; i++)
 				{
-					extraCols.Add((string)(value[i].Key), (Int32)(value[i].Value));				
+					extraCols.Add((string)(value[i].Key), value[i].Value);				
 				}
 				this.Entity.SetExtraColumns(extraCols);
 			}
