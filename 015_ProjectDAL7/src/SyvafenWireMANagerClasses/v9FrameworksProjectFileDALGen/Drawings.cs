@@ -2205,7 +2205,7 @@ namespace AldaVio.ProjectFile.DAL
 				
 				for (int i = 0; i < value.Length; i++)
 				{
-					dictObj.Add((string)value[i].Key, (int)value[i].Value);
+					dictObj.Add((string)value[i].Key, value[i].Value);
 				}
 
 				Entity.SetExtraColumns(dictObj);
