@@ -264,7 +264,7 @@ namespace AldaVio.ProjectFile.DAL
 
 				for (int i = 0; i < value.Length; i++)
 				{
-					dictionary.Add((string)value[i].Key, (int)value[i].Value);
+					dictionary.Add((string)value[i].Key, value[i].Value);
 				}
 
 				this.Entity.SetExtraColumns(dictionary);
