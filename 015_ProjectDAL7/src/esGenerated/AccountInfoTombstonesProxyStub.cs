@@ -133,7 +133,7 @@ namespace AldaVio.ProjectFile.DAL
 				Dictionary<string, object> extraColumns = new Dictionary<string, object>();
 				for (int index = 0; index < value.Length; index++)
 				{
-					extraColumns.Add((string)value[index].Key, (int)value[index].Value);
+					extraColumns.Add((string)value[index].Key, value[index].Value);
 				}
 				
 				this.Entity.SetExtraColumns(extraColumns);
