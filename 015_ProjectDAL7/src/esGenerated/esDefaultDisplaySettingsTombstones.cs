@@ -418,7 +418,7 @@ namespace AldaVio.ProjectFile.DAL
 			{
 				Dictionary<string, object> extraColumns = new Dictionary<string, object>();
 				foreach (System.Collections.DictionaryEntry de in value)
-					extraColumns.Add((string)de.Key, (System.Int32)de.Value);
+					extraColumns.Add((string)de.Key, de.Value);
 				this.Entity.SetExtraColumns(extraColumns);
 			}
 		}
