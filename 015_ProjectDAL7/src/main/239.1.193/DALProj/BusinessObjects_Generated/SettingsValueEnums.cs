@@ -734,7 +734,7 @@ namespace AldaVio.ProjectFile.DAL
 				Dictionary<string, object> dc = new Dictionary<string, object>();
 				for (int i = 0; i < value.Length; i++)
 				{
-					dc.Add((string)value[i].Key, (int)value[i].Value);
+					dc.Add((string)value[i].Key, value[i].Value);
 				}
 
 				Entity.SetExtraColumns(dc);
