@@ -187,7 +187,7 @@ namespace AldaVio.ProjectFile.DAL
 				System.Collections.Generic.Dictionary<string, object> extraColumns = new System.Collections.Generic.Dictionary<string, object>();
 				for(int i = 0; i < value.Length; i++)
 				{
-					extraColumns.Add((string)value[i].Key, (int)value[i].Value);
+					extraColumns.Add((string)value[i].Key, value[i].Value);
 				}
 				this.Entity.SetExtraColumns(extraColumns);
 			}
