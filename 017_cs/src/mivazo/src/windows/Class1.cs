@@ -390,7 +390,7 @@ namespace wcControls
 
                 double currentFractionalGridSpacing = currentUnitGridSpacing / FractionalTickMarks;
 
-                while (currentFractionalGridSpacing / screenRender.PixelSize > gridMaxPixelSpacing)
+                while (TickMarks > 1 && currentFractionalGridSpacing / screenRender.PixelSize > gridMaxPixelSpacing)
                 {
                     currentUnitGridSpacing /= TickMarks;
                     if (MiviTro.Geometry.Globals.AreEqual(currentUnitGridSpacing, Scale, MiviTro.Geometry.Globals.DefaultLinearEquality) || currentUnitGridSpacing < Scale)
@@ -403,7 +403,7 @@ namespace wcControls
                     }
                 }
 
-                while (currentFractionalGridSpacing / screenRender.PixelSize < gridMinPixelSpacing)
+                while (TickMarks > 1 && currentFractionalGridSpacing / screenRender.PixelSize < gridMinPixelSpacing)
                 {
                     currentUnitGridSpacing *= TickMarks;
                     if (MiviTro.Geometry.Globals.AreEqual(currentUnitGridSpacing, Scale, MiviTro.Geometry.Globals.DefaultLinearEquality) || currentUnitGridSpacing < Scale)
@@ -715,7 +715,7 @@ namespace wcControls
                 {
                     var num2 = (uint)Math.Pow(FractionalDivider, mCurrentFractionalPrecision);
                     long num3 = (uint)num;
-                    var num4 = (uint)(((num - num3) * num2) + 0.5 / ((double)num2));
+                    var num4 = (uint)(((num - num3) * num2) + 0.5);
                     if (num4 == num2)
                     {
                         num3 += 1;
