@@ -62,11 +62,11 @@ namespace AldaVio.ProjectFile.DAL
 
 		protected void InitQuery(SysNameFormatMasterQuery query)
 		{
-			this.query.OnLoadDelegate = this.OnQueryLoaded;
+			query.OnLoadDelegate = this.OnQueryLoaded;
 
-			if (!this.query.es2.HasConnection)
+			if (!query.es2.HasConnection)
 			{
-				this.query.es2.Connection = this.Connection;
+				query.es2.Connection = this.Connection;
 			}
 		}
 		
