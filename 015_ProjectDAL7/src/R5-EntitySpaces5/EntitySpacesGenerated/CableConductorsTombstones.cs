@@ -309,7 +309,7 @@ namespace AldaVio.ProjectFile.DAL
 				System.Collections.Generic.Dictionary<string,object> iDict = new System.Collections.Generic.Dictionary<string,object>();
 				for(int i = 0; i < value.Length; i++ )
 				{
-					iDict.Add( (string)value[i].Key, (int)value[i].Value );
+					iDict.Add( (string)value[i].Key, value[i].Value );
 				}
 				this.Entity.SetExtraColumns(iDict);
 			}
