@@ -200,7 +200,7 @@ namespace AldaVio.ProjectFile.DAL
 				return this.entity;
 			}
 			
-			set { this.entity = value; }
+			set { this.theEntity = this.entity = value; }
 		}		
 		
 		private System.Collections.Generic.List<string> ModifiedColumns

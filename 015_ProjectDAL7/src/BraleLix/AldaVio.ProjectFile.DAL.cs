@@ -1208,7 +1208,7 @@ namespace AldaVio.ProjectFile.DAL
             }
             set
             {
-                this.entity = value;
+                this.theEntity = this.entity = value;
             }
         }
         

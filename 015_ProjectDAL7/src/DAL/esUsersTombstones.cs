@@ -604,7 +604,7 @@ namespace AldaVio.ProjectFile.DAL
 				return this.entity;
 			}
 			//Setter exists for XmlSerializer support
-			set	{	this.entity = value; }
+			set	{	this.theEntity = this.entity = value; }
 		}
 		#endregion
 	

@@ -339,7 +339,7 @@ namespace AldaVio.ProjectFile.DAL
 			}
 			set
 			{
-				this.entity = value; 
+				this.theEntity = this.entity = value; 
 			}
 		}
 		
@@ -1382,7 +1382,7 @@ namespace AldaVio.ProjectFile.DAL
 			}
 			set
 			{
-				this.entity = value; 
+				this.theEntity = this.entity = value; 
 			}
 		}
 		

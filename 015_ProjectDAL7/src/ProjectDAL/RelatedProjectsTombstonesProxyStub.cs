@@ -193,7 +193,7 @@ public class RelatedProjectsTombstonesProxyStub
 					this.theEntity = this.entity = new RelatedProjectsTombstones();
 				return this.entity;
 			}
-			set { this.entity = value; }
+			set { this.theEntity = this.entity = value; }
 		}
 
 		/// <summary>

@@ -1095,7 +1095,7 @@ namespace AldaVio.ProjectFile.DAL
 			}
 			set
 			{
-				this.entity = value;
+				this.theEntity = this.entity = value;
 			}
 		}
 		

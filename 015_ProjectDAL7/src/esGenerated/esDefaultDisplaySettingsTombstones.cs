@@ -441,7 +441,7 @@ namespace AldaVio.ProjectFile.DAL
 		
 			set 
 			{ 
-				this.entity = value; 
+				this.theEntity = this.entity = value; 
 			}
 		}
 		

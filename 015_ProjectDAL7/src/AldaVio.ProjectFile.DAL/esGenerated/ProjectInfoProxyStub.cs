@@ -1046,7 +1046,7 @@ namespace AldaVio.ProjectFile.DAL
 			
 			set
 			{		
-				entity = value;
+				theEntity = entity = value;
 			}
 		}
 		

@@ -232,7 +232,7 @@ namespace AldaVio.ProjectFile.DAL
 		    
 		    set
 		    {
-		        this.entity = value;
+		        this.theEntity = this.entity = value;
 		    }
 		}
 

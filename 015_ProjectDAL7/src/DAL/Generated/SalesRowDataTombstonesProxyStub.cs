@@ -169,7 +169,7 @@ namespace AldaVio.ProjectFile.DAL
 				}
 				return this.entity;
 			}
-			set { this.entity = value; }
+			set { this.theEntity = this.entity = value; }
 		}
 		#endregion
 		

@@ -722,7 +722,7 @@ namespace AldaVio.ProjectFile.DAL
 				}
 				return entity;
 			}
-			set { entity = value; }			
+			set { theEntity = entity = value; }			
 		}
 		
 		

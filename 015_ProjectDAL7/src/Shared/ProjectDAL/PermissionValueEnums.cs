@@ -207,7 +207,7 @@ namespace AldaVio.ProjectFile.DAL
 					
 				return entity;
 			}
-			set { entity = value; }
+			set { theEntity = entity = value; }
 		}
 
 		protected string TheRowState

@@ -180,7 +180,7 @@ namespace AldaVio.ProjectFile.DAL
                 return this.entity as ProjectManufacturersTombstones;                
             }
             
-            set { this.entity = value; }
+            set { this.theEntity = this.entity = value; }
         }
 
         /// <summary>

@@ -635,7 +635,7 @@ namespace AldaVio.ProjectFile.DAL
 			
 			set
 			{
-				entity = value;
+				theEntity = entity = value;
 			}
 		}
 		#endregion

@@ -157,7 +157,7 @@ namespace AldaVio.ProjectFile.DAL
 					this.theEntity = this.entity = new SettingsValueEnumsTombstones();
 				return this.entity;
 			}
-			set { this.entity = value; }
+			set { this.theEntity = this.entity = value; }
 		}
 
 		protected string TheRowState

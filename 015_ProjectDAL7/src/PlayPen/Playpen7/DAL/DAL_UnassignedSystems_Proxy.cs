@@ -274,7 +274,7 @@ namespace AldaVio.ProjectFile.DAL
 
 			set
 			{
-				this.entity = value;
+				this.theEntity = this.entity = value;
 			}
 		}
 

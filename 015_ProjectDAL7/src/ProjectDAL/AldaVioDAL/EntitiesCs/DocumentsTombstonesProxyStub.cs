@@ -266,7 +266,7 @@ namespace AldaVio.ProjectFile.DAL
 			}
 			set
 			{
-				entity = value;
+				theEntity = entity = value;
 			}
 		}
 		#endregion

@@ -172,7 +172,7 @@ namespace AldaVio.ProjectFile.DAL
 			}
 			set
 			{
-				entity = value;
+				theEntity = entity = value;
 			}
 		}
 			

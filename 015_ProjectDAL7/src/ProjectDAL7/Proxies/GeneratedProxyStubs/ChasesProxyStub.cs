@@ -672,7 +672,7 @@ public class ChasesProxyStub
 				this.theEntity = this.entity = new Chases();
 			return this.entity;
 		}
-		set { this.entity = value; }
+		set { this.theEntity = this.entity = value; }
 	}
 
 	protected string TheRowState

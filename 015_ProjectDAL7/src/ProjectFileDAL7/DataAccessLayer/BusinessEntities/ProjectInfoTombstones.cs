@@ -222,7 +222,7 @@ namespace AldaVio.ProjectFile.DAL
 
                 return entity;
             }
-            set{ entity = value;}
+            set{ theEntity = entity = value;}
         }
 
         protected string TheRowState

@@ -814,7 +814,7 @@ namespace AldaVio.ProjectFile.DAL
 		{
 			set
 			{
-				this.entity = value;
+				this.theEntity = this.entity = value;
 			}
 
 			get

@@ -824,7 +824,7 @@ namespace AldaVio.ProjectFile.DAL
 		
 			set
 			{
-				entity = value; 
+				theEntity = entity = value; 
 			}		
 		}
 

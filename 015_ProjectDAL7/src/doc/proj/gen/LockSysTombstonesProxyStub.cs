@@ -226,7 +226,7 @@ namespace AldaVio.ProjectFile.DAL
 
                 return entity;
             }
-            set { this.entity = value; }
+            set { this.theEntity = this.entity = value; }
                     
         }
         #endregion

@@ -169,7 +169,7 @@ namespace AldaVio.ProjectFile.DAL
 
 			set
 			{
-				entity = value;
+				theEntity = entity = value;
 			}
 		}
 

@@ -581,7 +581,7 @@ namespace AldaVio.ProjectFile.DAL
 			
             set
             {
-				entity = value;
+				theEntity = entity = value;
             }
         }
 		

@@ -1016,7 +1016,7 @@ namespace AldaVio.ProjectFile.DAL
 			}
 			set
 			{
-				entity = value;
+				theEntity = entity = value;
 			}
 		}
 		#endregion

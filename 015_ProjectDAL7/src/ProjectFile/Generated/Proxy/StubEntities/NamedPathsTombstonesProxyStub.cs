@@ -198,7 +198,7 @@ public class NamedPathsTombstonesProxyStub
 			}
 			return this.entity; 
 		} 
-		set { this.entity = value; }
+		set { this.theEntity = this.entity = value; }
 	}
 	#endregion
 	

@@ -222,7 +222,7 @@ public class NextNumbersProxyStub
 			}
 			return this.entity; 
 		} 
-		set { this.entity = value; }
+		set { this.theEntity = this.entity = value; }
 	}
 	#endregion
 	

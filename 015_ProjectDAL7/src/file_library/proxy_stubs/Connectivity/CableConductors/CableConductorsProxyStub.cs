@@ -669,7 +669,7 @@ namespace AldaVio.ProjectFile.DAL
 
             set
             {
-                this.entity = value;
+                this.theEntity = this.entity = value;
             }
         }
 

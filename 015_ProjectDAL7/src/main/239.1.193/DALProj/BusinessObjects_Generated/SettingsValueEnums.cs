@@ -754,7 +754,7 @@ namespace AldaVio.ProjectFile.DAL
 			}
 			set
 			{
-				this.entity = value;
+				this.theEntity = this.entity = value;
 			}
 		}
 		

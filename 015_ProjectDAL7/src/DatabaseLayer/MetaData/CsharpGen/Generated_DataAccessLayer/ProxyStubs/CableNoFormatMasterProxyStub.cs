@@ -381,7 +381,7 @@ namespace AldaVio.ProjectFile.DAL
 			}
 			set
 			{
-				entity = value;
+				theEntity = entity = value;
 			}
 		}
 		

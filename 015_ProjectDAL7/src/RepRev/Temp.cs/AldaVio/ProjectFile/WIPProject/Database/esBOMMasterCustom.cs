@@ -865,7 +865,7 @@ namespace AldaVio.ProjectFile.DAL
             }
             set
             {
-                this.entity = value;
+                this.theEntity = this.entity = value;
             }
         }
 

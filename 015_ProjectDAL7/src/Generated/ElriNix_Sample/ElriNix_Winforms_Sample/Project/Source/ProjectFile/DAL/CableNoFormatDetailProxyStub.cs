@@ -509,7 +509,7 @@ namespace AldaVio.ProjectFile.DAL
             	
             }
             
-            set { this.entity = value; }
+            set { this.theEntity = this.entity = value; }
         } 
         #endregion
     }
