@@ -677,28 +677,28 @@ namespace wcControls
 
         private string FormatLength(double value)
         {
-            var num = value / Scale;
+            var units = value / Scale;
             var currentPrecision = 1 / Math.Pow(FractionalDivider, mCurrentFractionalPrecision);
-            if (MiviTro.Geometry.Globals.AreEqual(num, 0d, (currentPrecision * 0.5)))
+            if (MiviTro.Geometry.Globals.AreEqual(units, 0d, (currentPrecision * 0.5)))
             {
                 return "0";
             }
 
             var str = "";
-            string str1 = "";
-            var num1 = num < 0;
-            num = Math.Abs(num);
+            string format = "";
+            var negative = units < 0;
+            units = Math.Abs(units);
             switch (this.DecimalDisplayType)
             {
                 case wcRuler.DisplayType.Decimal:
                 {
-                    str1 = string.Format("0.{0}", new string('0', mCurrentFractionalPrecision));
-                    if (num > 100000)
+                    format = string.Format("0.{0}", new string('0', mCurrentFractionalPrecision));
+                    if (units > 100000)
                     {
-                        str1 = string.Format("e{0}", mCurrentFractionalPrecision);
+                        format = string.Format("e{0}", mCurrentFractionalPrecision);
                     }
 
-                    str = num.ToString(str1, MiviTro.Serialize.Activator.GetNumberFormat()).TrimStart('0');
+                    str = units.ToString(format, MiviTro.Serialize.Activator.GetNumberFormat()).TrimStart('0');
                     if (str.IndexOf(".", StringComparison.Ordinal) >= 0)
                     {
                         str = str.TrimEnd('0');
@@ -713,42 +713,42 @@ namespace wcControls
                 }
                 case wcRuler.DisplayType.Fractional:
                 {
-                    var num2 = (uint)Math.Pow(FractionalDivider, mCurrentFractionalPrecision);
-                    long num3 = (uint)num;
-                    var num4 = (uint)(((num - num3) * num2) + 0.5);
-                    if (num4 == num2)
+                    var denominator = (uint)Math.Pow(FractionalDivider, mCurrentFractionalPrecision);
+                    long whole = (uint)units;
+                    var numerator = (uint)(((units - whole) * denominator) + 0.5);
+                    if (numerator == denominator)
                     {
-                        num3 += 1;
-                        num4 = 0;
+                        whole += 1;
+                        numerator = 0;
                     }
 
-                    if (FractionalLimit > 0 && num4 > 0 && num2 > 0 && num2 > FractionalLimit)
+                    if (FractionalLimit > 0 && numerator > 0 && denominator > 0 && denominator > FractionalLimit)
                     {
-                        while (num4 >= FractionalDivider & num4 % FractionalDivider == 0 & num2 >= FractionalDivider & num2 % FractionalDivider == 0)
+                        while (numerator >= FractionalDivider & numerator % FractionalDivider == 0 & denominator >= FractionalDivider & denominator % FractionalDivider == 0)
                         {
-                            num4 /= FractionalDivider;
-                            num2 /= FractionalDivider;
+                            numerator /= FractionalDivider;
+                            denominator /= FractionalDivider;
                         }
 
-                        if ((long)num2 > FractionalLimit)
+                        if (denominator > FractionalLimit)
                             return "";
                     }
 
-                    var strCombine = num4 + @"/" + num2;
-                    if (num4 == 0)
+                    var strCombine = numerator + @"/" + denominator;
+                    if (numerator == 0)
                     {
                         strCombine = "";
                     }
 
-                    var strWhole = num3.ToString();
-                    if (num3 > 100000)
+                    var strWhole = whole.ToString();
+                    if (whole > 100000)
                     {
-                        strWhole = num3.ToString(string.Format("e{0}", mCurrentFractionalPrecision),
+                        strWhole = whole.ToString(string.Format("e{0}", mCurrentFractionalPrecision),
                             MiviTro.Serialize.Activator.GetNumberFormat());
                     }
 
                     strWhole += " ";
-                    if (num3 == 0)
+                    if (whole == 0)
                     {
                         strWhole = "";
                     }
@@ -763,7 +763,7 @@ namespace wcControls
                 }
             }
 
-            if (num1)
+            if (negative)
             {
                 str = "-" + str;
             }
