@@ -192,14 +192,14 @@ namespace MiviTro.Professional.vdCommandLine
                     mmargin = this.CalculateHeaderHeight();
                 }
                 int itemHeight = this.list.GetItemRectangle(0).Height;
-                int num5 = (this.mMaxNumberOfCommandsShown * itemHeight) + mmargin;
-                this.Height = System.Math.Min((this.mCommandCount * itemHeight) + mmargin, num5);
-                int num4 = this.mPopupFormWidth;
+                int maxHeight = (this.mMaxNumberOfCommandsShown * itemHeight) + mmargin;
+                this.Height = System.Math.Min((this.mCommandCount * itemHeight) + mmargin, maxHeight);
+                int width = this.mPopupFormWidth;
                 if (this.mPopupFormWidth < 1)
                 {
-                    num4 = this.CalculateWidth();
+                    width = this.CalculateWidth();
                 }
-                this.Width = num4;
+                this.Width = width;
                 this.CalculateFormInsertionPoint();
             }
         }
@@ -389,20 +389,18 @@ namespace MiviTro.Professional.vdCommandLine
             System.Drawing.Rectangle rectangle;
             if (this.mPopupFormShowIcons)
             {
-                System.Drawing.Rectangle bounds = e.Bounds;
-                rectangle = new System.Drawing.Rectangle(bounds.Left + 20, e.Bounds.Top + this.mMargin, e.Bounds.Width, e.Bounds.Height - (2 * this.mMargin));
+                rectangle = new System.Drawing.Rectangle(e.Bounds.Left + 20, e.Bounds.Top + this.mMargin, e.Bounds.Width, e.Bounds.Height - (2 * this.mMargin));
             }
             else
             {
-                System.Drawing.Rectangle rectangle5 = e.Bounds;
-                rectangle = new System.Drawing.Rectangle(rectangle5.Left, e.Bounds.Top + this.mMargin, e.Bounds.Width, e.Bounds.Height - (2 * this.mMargin));
+                rectangle = new System.Drawing.Rectangle(e.Bounds.Left, e.Bounds.Top + this.mMargin, e.Bounds.Width, e.Bounds.Height - (2 * this.mMargin));
             }
-            bool flag = e.Index == this.list.SelectedIndex;
-            System.Drawing.Brush black = System.Drawing.Brushes.Black;
-            if (flag)
+            bool selected = e.Index == this.list.SelectedIndex;
+            System.Drawing.Brush textBrush = System.Drawing.Brushes.Black;
+            if (selected)
             {
                 e.Graphics.FillRectangle(this.mPopuphighlightColor, new System.Drawing.Rectangle(e.Bounds.Location.X, e.Bounds.Location.Y, e.Bounds.Width, e.Bounds.Height));
-                black = System.Drawing.Brushes.White;
+                textBrush = System.Drawing.Brushes.White;
             }
             else
             {
@@ -417,7 +415,7 @@ namespace MiviTro.Professional.vdCommandLine
                     e.Graphics.DrawImage(this.mIcons.Images[index], new Point(e.Bounds.Location.X + 2, e.Bounds.Location.Y + this.mMargin + 1));
                 }
             }
-            e.Graphics.DrawString(str, this.mPopupFormFont, black, rectangle);
+            e.Graphics.DrawString(str, this.mPopupFormFont, textBrush, rectangle);
         }
 
         private void list_MeasureItem(object sender, System.Windows.Forms.MeasureItemEventArgs e)
