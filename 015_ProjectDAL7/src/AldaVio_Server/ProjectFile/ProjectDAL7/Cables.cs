@@ -1314,16 +1314,16 @@ namespace AldaVio.ProjectFile.DAL
 
         public bool EqualsByExample(Cables c, bool isSDReversed)
         {
-            var str1 = string.Format("{0}|{1}|{2}-{3}|{4}|{5}", this.SRCSys, this.SRCPin, this.SRCConn,
+            var thisEnds = string.Format("{0}|{1}|{2}-{3}|{4}|{5}", this.SRCSys, this.SRCPin, this.SRCConn,
                 this.DestSys, this.DestPin, this.DestConn);
-            var str2 = string.Format("{0}|{1}|{2}-{3}|{4}|{5}", c.SRCSys, c.SRCPin, c.SRCConn,
+            var otherEnds = string.Format("{0}|{1}|{2}-{3}|{4}|{5}", c.SRCSys, c.SRCPin, c.SRCConn,
                 c.DestSys, c.DestPin, c.DestConn);
 
             if (isSDReversed)
-                str2 = string.Format("{0}|{1}|{2}-{3}|{4}|{5}", c.DestSys, c.DestPin, c.DestConn,
+                otherEnds = string.Format("{0}|{1}|{2}-{3}|{4}|{5}", c.DestSys, c.DestPin, c.DestConn,
                 c.SRCSys, c.SRCPin, c.SRCConn);
 
-            return str1 == str2;
+            return thisEnds == otherEnds;
 
         }
 
