@@ -632,8 +632,6 @@ namespace AldaVio.BlockFixer
             double BlockBB_Height = BlockBB.Height;
             double BlockBB_Width = BlockBB.Width;
             gPoint retVal = null;
-            double varcmvar = BlockBB.Width;
-            double cmvar = BlockBB.Height;
 
             switch (Index)
             {
