@@ -205,6 +205,14 @@ public class PluginsBasicTests : HostTestBase
         Assert.Equal(30, dci.DestTerminalOffset);
     }
 
+    [Fact]
+    public void DrawCableParamsAuxTextVariableTakesTheOfferedLength()
+    {
+        DrawCableInfo dci = DrawCableParams("S", "P", "1", "A", "V", "L");
+
+        Assert.Equal(DrawCableInfo.AuxTextVariables.Length, dci.AuxTextVar);
+    }
+
     // ---- 009: BlockFixer ----
 
     private const string Symbol = "<Layout Name=\"Model\"><Rect Insertion=\"100,50\" Width=\"200\" Height=\"100\"/></Layout>";

@@ -450,6 +450,7 @@ namespace AldaVio10_1.DrawCables.Plugin
                     {
                         case "Circ": dci.AuxTextVar = DrawCableInfo.AuxTextVariables.CircNumber; break;
                         case "IP": dci.AuxTextVar = DrawCableInfo.AuxTextVariables.IPAddress; break;
+                        case "Len": dci.AuxTextVar = DrawCableInfo.AuxTextVariables.Length; break;
                         case "Type": dci.AuxTextVar = DrawCableInfo.AuxTextVariables.CableType; break;
                         case "1": dci.AuxTextVar = DrawCableInfo.AuxTextVariables.User1; break;
                         case "2": dci.AuxTextVar = DrawCableInfo.AuxTextVariables.User2; break;

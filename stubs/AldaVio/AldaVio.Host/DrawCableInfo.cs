@@ -11,7 +11,7 @@ namespace AldaVio
         public enum CableRelationships { OneToOne, OneToMany, ManyToOne, DevicesfromTerminalsLeft, DevicesfromTerminalsRight, ManyToMany }
         public enum CableTextPositions { Default, Left, Right, LeftIf, RightIf }
         public enum CableTextLocations { Over, Under, Bubble }
-        public enum AuxTextVariables { CircNumber, IPAddress, CableType, User1, User2, User3, User4 }
+        public enum AuxTextVariables { CircNumber, IPAddress, Length, CableType, User1, User2, User3, User4 }
         public enum YpointPositions { YPoint, feedersTop, FeedersBottom, FeedersAuto }
         public enum DatabaseEntryModes { OneTime, Multi }
 
