@@ -179,6 +179,7 @@ namespace AldaVio.ProjectFile.DAL
 				meta.AddTypeMap("CreatedOn", new esTypeMap("datetime", "System.DateTime"));
 				meta.AddTypeMap("ModifiedOn", new esTypeMap("datetime", "System.DateTime"));
 				meta.AddTypeMap("RepGUID", new esTypeMap("uniqueidentifier", "System.Guid"));
+				meta.AddTypeMap("OnLayer", new esTypeMap("nvarchar", "System.String"));
 			
 			
 				
@@ -307,6 +308,7 @@ namespace AldaVio.ProjectFile.DAL
 				meta.AddTypeMap("CreatedOn", new esTypeMap("datetime", "System.DateTime"));
 				meta.AddTypeMap("ModifiedOn", new esTypeMap("datetime", "System.DateTime"));
 				meta.AddTypeMap("RepGUID", new esTypeMap("guid", "System.Guid"));
+				meta.AddTypeMap("OnLayer", new esTypeMap("nvarchar", "System.String"));
 			
 			
 				
