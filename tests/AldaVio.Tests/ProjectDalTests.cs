@@ -303,5 +303,23 @@ namespace AldaVio.Tests.ProjectDal
             Assert.Equal(1, b.Count("SELECT count(*) FROM Systems WHERE Alias = 'newer'"));
             Assert.Equal(1, b.Count("SELECT count(*) FROM Systems"));
         }
+
+        [Fact]
+        public void OneWayDirectionsWriteTheSideTheirNamesSay()
+        {
+            foreach (var (type, direction, intoThat) in new[] {
+                (typeof(CableNoFormatMasterCollection), SyncDirection.ThisToThat, true), (typeof(ProjectSignalTypesCollection), SyncDirection.ThatToThis, false),
+                (typeof(ProjectInputsCollection), SyncDirection.OneWayMergeFromThatToHere, false) })
+            {
+                using SchemaDatabase a = NewDb(), b = NewDb();
+                AddRow(type, a.Conn);
+                AddRow(type, b.Conn);
+                object here = Activator.CreateInstance(type, a.Conn), there = Activator.CreateInstance(type, b.Conn);
+                type.GetMethod("Sync").Invoke(here, new[] { there, direction, ConflictDirective.FavorRemote, null, null });
+                string table = "SELECT count(*) FROM " + type.Name.Replace("Collection", "");
+                Assert.True((intoThat ? 1 : 2) == a.Count(table), type.Name + " here");
+                Assert.True((intoThat ? 2 : 1) == b.Count(table), type.Name + " there");
+            }
+        }
     }
 }

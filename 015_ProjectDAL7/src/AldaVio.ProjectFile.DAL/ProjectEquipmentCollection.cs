@@ -204,7 +204,7 @@ namespace AldaVio.ProjectFile.DAL
 
 			stats.CollectionName = this.es.Destination;
 			
-			if (syncDirection == SyncDirection.ThisToThat || syncDirection == SyncDirection.TwoWay)
+			if (syncDirection == SyncDirection.ThatToThis || syncDirection == SyncDirection.TwoWay)
 			{
 				stats.RecordsAddedHere = addToThisList.Count;
 				stats.RecordsConflictingHere = conflictsHere.Count;
@@ -212,7 +212,7 @@ namespace AldaVio.ProjectFile.DAL
 				stats.RecordsUpdatedHere = updateInThisList.Count;
 			}
 			
-			if (syncDirection == SyncDirection.ThatToThis || syncDirection == SyncDirection.TwoWay)
+			if (syncDirection == SyncDirection.ThisToThat || syncDirection == SyncDirection.TwoWay)
 			{
 				stats.RecordsAddedThere = addToThatList.Count;
 				stats.RecordsConflictingThere = conflictsThere.Count;
@@ -235,7 +235,7 @@ namespace AldaVio.ProjectFile.DAL
 			int i = 0;
 			int x = 0;
 			
-			if (syncDirection == SyncDirection.ThisToThat || syncDirection == SyncDirection.TwoWay)
+			if (syncDirection == SyncDirection.ThatToThis || syncDirection == SyncDirection.TwoWay)
 			{
 				for (i = thisTombstoneDeleteList.Count - 1; i >= 0; i--)
 				{
@@ -251,7 +251,7 @@ namespace AldaVio.ProjectFile.DAL
 			
 			x = 0;
 			
-			if (syncDirection == SyncDirection.ThatToThis || syncDirection == SyncDirection.TwoWay)
+			if (syncDirection == SyncDirection.ThisToThat || syncDirection == SyncDirection.TwoWay)
 			{
 				for (i = thatTombstoneDeleteList.Count - 1; i >= 0; i--)
 				{
@@ -267,7 +267,7 @@ namespace AldaVio.ProjectFile.DAL
 
 			i = 0;
 			
-			if (syncDirection == SyncDirection.ThisToThat || syncDirection == SyncDirection.TwoWay)
+			if (syncDirection == SyncDirection.ThatToThis || syncDirection == SyncDirection.TwoWay)
 			{
 		        foreach (ProjectEquipment emailAccount in addToThisList)
 		        {
@@ -285,7 +285,7 @@ namespace AldaVio.ProjectFile.DAL
 		        }
 			}
 			
-			if (syncDirection == SyncDirection.ThatToThis || syncDirection == SyncDirection.TwoWay)
+			if (syncDirection == SyncDirection.ThisToThat || syncDirection == SyncDirection.TwoWay)
 			{
 				i = 0;
 				
@@ -305,7 +305,7 @@ namespace AldaVio.ProjectFile.DAL
 		        }
 			}
 
-			if (syncDirection == SyncDirection.ThisToThat || syncDirection == SyncDirection.TwoWay)
+			if (syncDirection == SyncDirection.ThatToThis || syncDirection == SyncDirection.TwoWay)
 			{
 				i = 0;
 				
@@ -329,7 +329,7 @@ namespace AldaVio.ProjectFile.DAL
 		        }
         	}
 			
-			if (syncDirection == SyncDirection.ThatToThis || syncDirection == SyncDirection.TwoWay)
+			if (syncDirection == SyncDirection.ThisToThat || syncDirection == SyncDirection.TwoWay)
 			{
 				i = 0;
 				

@@ -201,14 +201,14 @@ namespace AldaVio.ProjectFile.DAL
 
             stats.CollectionName = this.es.Destination;
 
-            if (syncDirection == SyncDirection.MergeReplication || syncDirection == SyncDirection.TwoWayMerge)
+            if (syncDirection == SyncDirection.MergeReplication || syncDirection == SyncDirection.OneWayMergeFromThatToHere)
             {
                 stats.RecordsAddedHere = addToThisList.Count;
                 stats.RecordsConflictingHere = conflictsWithThisList.Count;
                 stats.RecordsDeletedHere = thisDeleteList.Count;
                 stats.RecordsUpdatedHere = replaceinThisList.Count;
             }
-            if (syncDirection == SyncDirection.MergeReplication || syncDirection == SyncDirection.OneWayMergeFromThatToHere)
+            if (syncDirection == SyncDirection.MergeReplication || syncDirection == SyncDirection.TwoWayMerge)
             {
                 stats.RecordsAddedThere = addToThatList.Count;
                 stats.RecordsConflictingThere = conflictsWithThatList.Count;
@@ -232,7 +232,7 @@ namespace AldaVio.ProjectFile.DAL
             int progress = 0;
 
             #region Deletes
-            if (syncDirection == SyncDirection.MergeReplication || syncDirection == SyncDirection.TwoWayMerge)
+            if (syncDirection == SyncDirection.MergeReplication || syncDirection == SyncDirection.OneWayMergeFromThatToHere)
             {
                 for (int i = thisDeleteList.Count - 1; i >= 0; i--)
                 {
@@ -246,7 +246,7 @@ namespace AldaVio.ProjectFile.DAL
             }
 
             progress = 0;
-            if (syncDirection == SyncDirection.MergeReplication || syncDirection == SyncDirection.OneWayMergeFromThatToHere)
+            if (syncDirection == SyncDirection.MergeReplication || syncDirection == SyncDirection.TwoWayMerge)
             {
                 for (int i = thatDeleteList.Count - 1; i >= 0; i--)
                 {
@@ -264,7 +264,7 @@ namespace AldaVio.ProjectFile.DAL
 
             #region Adds
             x = 0;
-            if (syncDirection == SyncDirection.MergeReplication || syncDirection == SyncDirection.TwoWayMerge)
+            if (syncDirection == SyncDirection.MergeReplication || syncDirection == SyncDirection.OneWayMergeFromThatToHere)
             {
                 foreach (ProjectInputs item in addToThisList)
                 {
@@ -282,7 +282,7 @@ namespace AldaVio.ProjectFile.DAL
                 }
             }
 
-            if (syncDirection == SyncDirection.MergeReplication || syncDirection == SyncDirection.OneWayMergeFromThatToHere)
+            if (syncDirection == SyncDirection.MergeReplication || syncDirection == SyncDirection.TwoWayMerge)
             {
                 x = 0;
                 foreach (ProjectInputs item in addToThatList)
@@ -303,7 +303,7 @@ namespace AldaVio.ProjectFile.DAL
             #endregion
 
             #region Replaces
-            if (syncDirection == SyncDirection.MergeReplication || syncDirection == SyncDirection.TwoWayMerge)
+            if (syncDirection == SyncDirection.MergeReplication || syncDirection == SyncDirection.OneWayMergeFromThatToHere)
             {
                 x = 0;
                 foreach (ProjectInputs incomingItem in replaceinThisList)
@@ -327,7 +327,7 @@ namespace AldaVio.ProjectFile.DAL
                 }
             }
 
-            if (syncDirection == SyncDirection.MergeReplication || syncDirection == SyncDirection.OneWayMergeFromThatToHere)
+            if (syncDirection == SyncDirection.MergeReplication || syncDirection == SyncDirection.TwoWayMerge)
             {
                 x = 0;
                 foreach (ProjectInputs incomingItem in replaceInThatList)

@@ -196,14 +196,14 @@ namespace AldaVio.ProjectFile.DAL {
             }
 
             stats.CollectionName = this.es.Destination;
-            if (syncDirection == SyncDirection.BothWays || syncDirection == SyncDirection.ThisToThat)
+            if (syncDirection == SyncDirection.BothWays || syncDirection == SyncDirection.ThatToThis)
             {
                 stats.RecordsAddedHere = AddToThisList.Count;
                 stats.RecordsConflictingHere = ConflictsThisList.Count;
                 stats.RecordsDeletedHere = ThisDeleteList.Count;
                 stats.RecordsUpdatedHere = ReplaceinThisList.Count;
             }
-            if (syncDirection == SyncDirection.BothWays || syncDirection == SyncDirection.ThatToThis)
+            if (syncDirection == SyncDirection.BothWays || syncDirection == SyncDirection.ThisToThat)
             {
                 stats.RecordsAddedThere = AddToThatList.Count;
                 stats.RecordsConflictingThere = ConflictsThatList.Count;
@@ -229,7 +229,7 @@ namespace AldaVio.ProjectFile.DAL {
             int cnt = 0;
             int cnt2 = 0;
             // Deletes First
-            if (syncDirection == SyncDirection.BothWays || syncDirection == SyncDirection.ThisToThat)
+            if (syncDirection == SyncDirection.BothWays || syncDirection == SyncDirection.ThatToThis)
             {
                 for (int i = ThisDeleteList.Count - 1; i >= 0; i--)
                 {
@@ -243,7 +243,7 @@ namespace AldaVio.ProjectFile.DAL {
             }
 
             cnt2 = 0;
-            if (syncDirection == SyncDirection.BothWays || syncDirection == SyncDirection.ThatToThis)
+            if (syncDirection == SyncDirection.BothWays || syncDirection == SyncDirection.ThisToThat)
             {
                 for (int i = ThatDeleteList.Count - 1; i >= 0; i--)
                 {
@@ -257,7 +257,7 @@ namespace AldaVio.ProjectFile.DAL {
                 }
             }
             cnt = 0;
-            if (syncDirection == SyncDirection.BothWays || syncDirection == SyncDirection.ThisToThat)
+            if (syncDirection == SyncDirection.BothWays || syncDirection == SyncDirection.ThatToThis)
             {
                 foreach (ProjectSignalTypes Project in AddToThisList)
                 {
@@ -279,7 +279,7 @@ namespace AldaVio.ProjectFile.DAL {
                 }
 
             }
-            if (syncDirection == SyncDirection.BothWays || syncDirection == SyncDirection.ThatToThis)
+            if (syncDirection == SyncDirection.BothWays || syncDirection == SyncDirection.ThisToThat)
             {
                 cnt = 0;
                 foreach (ProjectSignalTypes Project in AddToThatList)
@@ -303,7 +303,7 @@ namespace AldaVio.ProjectFile.DAL {
                 }
             }
 
-            if (syncDirection == SyncDirection.BothWays || syncDirection == SyncDirection.ThisToThat)
+            if (syncDirection == SyncDirection.BothWays || syncDirection == SyncDirection.ThatToThis)
             {
                 cnt = 0;
                 foreach (ProjectSignalTypes Project in ReplaceinThisList)
@@ -333,7 +333,7 @@ namespace AldaVio.ProjectFile.DAL {
                 }
 
             }
-            if (syncDirection == SyncDirection.BothWays || syncDirection == SyncDirection.ThatToThis)
+            if (syncDirection == SyncDirection.BothWays || syncDirection == SyncDirection.ThisToThat)
             {
                 cnt = 0;
                 foreach (ProjectSignalTypes Project in ReplaceInThatList)

@@ -207,7 +207,7 @@ namespace AldaVio.ProjectFile.DAL
 			}
 			RET_VAL.CollectionName = this.es.Destination;
 			if (syncDirection == SyncDirection.Bidirectional ||
-				syncDirection == SyncDirection.ThisToThat)
+				syncDirection == SyncDirection.ThatToThis)
 			{
 				RET_VAL.RecordsAddedHere = AddToHereList.Count;
 				RET_VAL.RecordsConflictingHere = ConflictsHere.Count;
@@ -216,7 +216,7 @@ namespace AldaVio.ProjectFile.DAL
 			}
 
 			if (syncDirection == SyncDirection.Bidirectional ||
-				syncDirection == SyncDirection.ThatToThis)
+				syncDirection == SyncDirection.ThisToThat)
 			{
 				RET_VAL.RecordsAddedThere = AddToThatList.Count;
 				RET_VAL.RecordsConflictingThere = ConflictsThat.Count;
@@ -239,7 +239,7 @@ namespace AldaVio.ProjectFile.DAL
 			int RecordNumbers = 0;
 			int i = 0;
 			if (syncDirection == SyncDirection.Bidirectional ||
-				syncDirection == SyncDirection.ThisToThat)
+				syncDirection == SyncDirection.ThatToThis)
 			{
 				for (i = HereDeleteList.Count - 1; i >= 0; i--)
 				{
@@ -253,7 +253,7 @@ namespace AldaVio.ProjectFile.DAL
 			}
 			RecordNumbers = 0;
 			if (syncDirection == SyncDirection.Bidirectional ||
-				syncDirection == SyncDirection.ThatToThis)
+				syncDirection == SyncDirection.ThisToThat)
 			{
 				for (i = ThatDeleteList.Count - 1; i >= 0; i--)
 				{
@@ -268,7 +268,7 @@ namespace AldaVio.ProjectFile.DAL
 			RecordNumbers = 0;
 
 			if (syncDirection == SyncDirection.Bidirectional ||
-				syncDirection == SyncDirection.ThisToThat)
+				syncDirection == SyncDirection.ThatToThis)
 			{
 				foreach (var item in AddToHereList)
 				{
@@ -287,7 +287,7 @@ namespace AldaVio.ProjectFile.DAL
 				}
 			}
 			if (syncDirection == SyncDirection.Bidirectional ||
-				syncDirection == SyncDirection.ThatToThis)
+				syncDirection == SyncDirection.ThisToThat)
 			{
 				RecordNumbers = 0;
 				foreach (var item in AddToThatList)
@@ -308,7 +308,7 @@ namespace AldaVio.ProjectFile.DAL
 			}
 
 			if (syncDirection == SyncDirection.Bidirectional ||
-				syncDirection == SyncDirection.ThisToThat)
+				syncDirection == SyncDirection.ThatToThis)
 			{
 				RecordNumbers = 0;
 				foreach (var item in ReplaceInHereList)
@@ -329,7 +329,7 @@ namespace AldaVio.ProjectFile.DAL
 				}
 			}
 			if (syncDirection == SyncDirection.Bidirectional ||
-				syncDirection == SyncDirection.ThatToThis)
+				syncDirection == SyncDirection.ThisToThat)
 			{
 				RecordNumbers = 0;
 				foreach (var item in ReplaceInThatList)

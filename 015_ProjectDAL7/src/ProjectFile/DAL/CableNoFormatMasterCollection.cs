@@ -214,14 +214,14 @@ namespace AldaVio.ProjectFile.DAL
             #endregion
             #region Stats
             stats.CollectionName = this.es.Destination;
-            if (syncDirection == SyncDirection.Bidirectional || syncDirection == SyncDirection.ThisToThat)
+            if (syncDirection == SyncDirection.Bidirectional || syncDirection == SyncDirection.ThatToThis)
             {
                 stats.RecordsAddedHere = AddToThisList.Count;
                 stats.RecordsConflictingHere = ConflictsThis.Count;
                 stats.RecordsDeletedHere = ThisDeleteList.Count;
                 stats.RecordsUpdatedHere = ReplaceinThisList.Count;
             }
-            if (syncDirection == SyncDirection.Bidirectional || syncDirection == SyncDirection.ThatToThis)
+            if (syncDirection == SyncDirection.Bidirectional || syncDirection == SyncDirection.ThisToThat)
             {
                 stats.RecordsAddedThere = AddToThatList.Count;
                 stats.RecordsConflictingThere = ConflictsThat.Count;
@@ -243,7 +243,7 @@ namespace AldaVio.ProjectFile.DAL
             int x = 0;
             int y = 0;
 
-            if (syncDirection == SyncDirection.Bidirectional || syncDirection == SyncDirection.ThisToThat)
+            if (syncDirection == SyncDirection.Bidirectional || syncDirection == SyncDirection.ThatToThis)
             {
                 for (int i = ThisDeleteList.Count - 1; i >= 0; i--)
                 {
@@ -256,7 +256,7 @@ namespace AldaVio.ProjectFile.DAL
                 }
             }
             y = 0;
-            if (syncDirection == SyncDirection.Bidirectional || syncDirection == SyncDirection.ThatToThis)
+            if (syncDirection == SyncDirection.Bidirectional || syncDirection == SyncDirection.ThisToThat)
             {
                 for (int i = ThatDeleteList.Count - 1; i >= 0; i--)
                 {
@@ -271,7 +271,7 @@ namespace AldaVio.ProjectFile.DAL
             #endregion
             #region Add New Records
             x = 0;
-            if (syncDirection == SyncDirection.Bidirectional || syncDirection == SyncDirection.ThisToThat)
+            if (syncDirection == SyncDirection.Bidirectional || syncDirection == SyncDirection.ThatToThis)
             {
                 foreach (CableNoFormatMaster item in AddToThisList)
                 {
@@ -287,7 +287,7 @@ namespace AldaVio.ProjectFile.DAL
                     }
                 }
             }
-            if (syncDirection == SyncDirection.Bidirectional || syncDirection == SyncDirection.ThatToThis)
+            if (syncDirection == SyncDirection.Bidirectional || syncDirection == SyncDirection.ThisToThat)
             {
                 x = 0;
                 foreach (CableNoFormatMaster item in AddToThatList)
@@ -306,7 +306,7 @@ namespace AldaVio.ProjectFile.DAL
             }
             #endregion
             #region Replace Records
-            if (syncDirection == SyncDirection.Bidirectional || syncDirection == SyncDirection.ThisToThat)
+            if (syncDirection == SyncDirection.Bidirectional || syncDirection == SyncDirection.ThatToThis)
             {
                 x = 0;
                 foreach (CableNoFormatMaster item in ReplaceinThisList)
@@ -327,7 +327,7 @@ namespace AldaVio.ProjectFile.DAL
                 }
             }
 
-            if (syncDirection == SyncDirection.Bidirectional || syncDirection == SyncDirection.ThatToThis)
+            if (syncDirection == SyncDirection.Bidirectional || syncDirection == SyncDirection.ThisToThat)
             {
                 x = 0;
                 foreach (CableNoFormatMaster item in ReplaceInThatList)

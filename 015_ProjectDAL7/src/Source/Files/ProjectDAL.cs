@@ -220,14 +220,14 @@ namespace AldaVio.ProjectFile.DAL
 
             syncStats.CollectionName = this.es.Destination;
 
-            if (syncDirection == AldaVio.ES.Common.SyncDirection.Bidirectional || syncDirection == AldaVio.ES.Common.SyncDirection.ThisToThat)
+            if (syncDirection == AldaVio.ES.Common.SyncDirection.Bidirectional || syncDirection == AldaVio.ES.Common.SyncDirection.ThatToThis)
             {
                 syncStats.RecordsAddedHere = AddToListThis.Count;
                 syncStats.RecordsConflictingHere = ConflictsThis.Count;
                 syncStats.RecordsDeletedHere = DeleteListThis.Count;
                 syncStats.RecordsUpdatedHere = ReplaceInListThis.Count;
             }
-            if (syncDirection == AldaVio.ES.Common.SyncDirection.Bidirectional || syncDirection == AldaVio.ES.Common.SyncDirection.ThatToThis)
+            if (syncDirection == AldaVio.ES.Common.SyncDirection.Bidirectional || syncDirection == AldaVio.ES.Common.SyncDirection.ThisToThat)
             {
                 syncStats.RecordsAddedThere = AddToListThat.Count;
                 syncStats.RecordsConflictingThere = ConflictsThat.Count;
@@ -247,7 +247,7 @@ namespace AldaVio.ProjectFile.DAL
             int i = 0;
             int j = 0;
 
-            if (syncDirection == AldaVio.ES.Common.SyncDirection.Bidirectional || syncDirection == AldaVio.ES.Common.SyncDirection.ThisToThat)
+            if (syncDirection == AldaVio.ES.Common.SyncDirection.Bidirectional || syncDirection == AldaVio.ES.Common.SyncDirection.ThatToThis)
             {
                 // => Delete From This <=========================================================
                 for (int ctr = DeleteListThis.Count - 1; ctr >= 0; ctr--)
@@ -259,7 +259,7 @@ namespace AldaVio.ProjectFile.DAL
                 }
             }
             j = 0;
-            if (syncDirection == AldaVio.ES.Common.SyncDirection.Bidirectional || syncDirection == AldaVio.ES.Common.SyncDirection.ThatToThis)
+            if (syncDirection == AldaVio.ES.Common.SyncDirection.Bidirectional || syncDirection == AldaVio.ES.Common.SyncDirection.ThisToThat)
             {
                 // => Delete From That <=========================================================
                 for (int ctr = DeleteListThat.Count - 1; ctr >= 0; ctr--)
@@ -271,7 +271,7 @@ namespace AldaVio.ProjectFile.DAL
                 }
             }
             i = 0;
-            if (syncDirection == AldaVio.ES.Common.SyncDirection.Bidirectional || syncDirection == AldaVio.ES.Common.SyncDirection.ThisToThat)
+            if (syncDirection == AldaVio.ES.Common.SyncDirection.Bidirectional || syncDirection == AldaVio.ES.Common.SyncDirection.ThatToThis)
             {
                 // => Add To This <==============================================================
                 foreach (TblProjectPrefs t in AddToListThis)
@@ -285,7 +285,7 @@ namespace AldaVio.ProjectFile.DAL
                     }
                 }
             }
-            if (syncDirection == AldaVio.ES.Common.SyncDirection.Bidirectional || syncDirection == AldaVio.ES.Common.SyncDirection.ThatToThis)
+            if (syncDirection == AldaVio.ES.Common.SyncDirection.Bidirectional || syncDirection == AldaVio.ES.Common.SyncDirection.ThisToThat)
             {
                 i = 0;
                 // => Add To That <==============================================================
@@ -300,7 +300,7 @@ namespace AldaVio.ProjectFile.DAL
                     }
                 }
             }
-            if (syncDirection == AldaVio.ES.Common.SyncDirection.Bidirectional || syncDirection == AldaVio.ES.Common.SyncDirection.ThisToThat)
+            if (syncDirection == AldaVio.ES.Common.SyncDirection.Bidirectional || syncDirection == AldaVio.ES.Common.SyncDirection.ThatToThis)
             {
                 // => Update This <==============================================================
                 i = 0;
@@ -317,7 +317,7 @@ namespace AldaVio.ProjectFile.DAL
                     }
                 }
             }
-            if (syncDirection == AldaVio.ES.Common.SyncDirection.Bidirectional || syncDirection == AldaVio.ES.Common.SyncDirection.ThatToThis)
+            if (syncDirection == AldaVio.ES.Common.SyncDirection.Bidirectional || syncDirection == AldaVio.ES.Common.SyncDirection.ThisToThat)
             {
                 i = 0;
                 // => Update That <==============================================================

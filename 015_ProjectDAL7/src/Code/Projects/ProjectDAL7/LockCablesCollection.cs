@@ -191,7 +191,7 @@ namespace AldaVio.ProjectFile.DAL
 				}
 
 				syncStats.CollectionName = this.es.Destination;
-				if ((syncDirection == SyncDirection.BiDirectional) || (syncDirection == SyncDirection.ThisToThat))
+				if ((syncDirection == SyncDirection.BiDirectional) || (syncDirection == SyncDirection.ThatToThis))
 				{
 					syncStats.RecordsAddedHere = addToThisList.Count;
 					syncStats.RecordsConflictingHere = conflictsThis.Count;
@@ -199,7 +199,7 @@ namespace AldaVio.ProjectFile.DAL
 					syncStats.RecordsUpdatedHere = replaceInThisList.Count;
 				}
 
-				if ((syncDirection == SyncDirection.BiDirectional) || (syncDirection == SyncDirection.ThatToThis))
+				if ((syncDirection == SyncDirection.BiDirectional) || (syncDirection == SyncDirection.ThisToThat))
 				{
 					syncStats.RecordsAddedThere = addToThatList.Count;
 					syncStats.RecordsConflictingThere = conflictsThat.Count;
@@ -221,7 +221,7 @@ namespace AldaVio.ProjectFile.DAL
 
 				var i = 0;
 				var n = 0;
-				if ((syncDirection == SyncDirection.BiDirectional) || (syncDirection == SyncDirection.ThisToThat))
+				if ((syncDirection == SyncDirection.BiDirectional) || (syncDirection == SyncDirection.ThatToThis))
 				{
 					for (int z = thisDeleteList.Count - 1; z >= 0; z--)
 					{
@@ -234,7 +234,7 @@ namespace AldaVio.ProjectFile.DAL
 				}
 
 				n = 0;
-				if ((syncDirection == SyncDirection.BiDirectional) || (syncDirection == SyncDirection.ThatToThis))
+				if ((syncDirection == SyncDirection.BiDirectional) || (syncDirection == SyncDirection.ThisToThat))
 				{
 					for (int z = thatDeleteList.Count - 1; z >= 0; z--)
 					{
@@ -247,7 +247,7 @@ namespace AldaVio.ProjectFile.DAL
 				}
 				
 				i = 0;
-				if ((syncDirection == SyncDirection.BiDirectional) || (syncDirection == SyncDirection.ThisToThat))
+				if ((syncDirection == SyncDirection.BiDirectional) || (syncDirection == SyncDirection.ThatToThis))
 				{
 					foreach (LockCables item in addToThisList)
 					{
@@ -262,7 +262,7 @@ namespace AldaVio.ProjectFile.DAL
 					}
 				}
 
-				if ((syncDirection == SyncDirection.BiDirectional) || (syncDirection == SyncDirection.ThatToThis))
+				if ((syncDirection == SyncDirection.BiDirectional) || (syncDirection == SyncDirection.ThisToThat))
 				{
 					i = 0;
 					foreach (LockCables item in addToThatList)
@@ -278,7 +278,7 @@ namespace AldaVio.ProjectFile.DAL
 					}
 				}
 
-				if ((syncDirection == SyncDirection.BiDirectional) || (syncDirection == SyncDirection.ThisToThat))
+				if ((syncDirection == SyncDirection.BiDirectional) || (syncDirection == SyncDirection.ThatToThis))
 				{
 					i = 0;
 					foreach (LockCables item in replaceInThisList)
@@ -294,7 +294,7 @@ namespace AldaVio.ProjectFile.DAL
 					}
 				}
 
-				if ((syncDirection == SyncDirection.BiDirectional) || (syncDirection == SyncDirection.ThatToThis))
+				if ((syncDirection == SyncDirection.BiDirectional) || (syncDirection == SyncDirection.ThisToThat))
 				{
 					i = 0;
 					foreach (LockCables item in replaceInThatList)
