@@ -1211,7 +1211,7 @@ namespace AldaVio.ProjectFile.DAL
 			}
 		}
 
-		private List<string> ModifiedColumns
+		public List<string> ModifiedColumns
 		{
 			get
 			{

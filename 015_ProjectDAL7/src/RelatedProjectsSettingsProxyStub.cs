@@ -178,7 +178,7 @@ namespace AldaVio.ProjectFile.DAL
 		}
 
 		#region Testing ArrayList Serialization
-		private List<string> ModifiedColumns
+		public List<string> ModifiedColumns
 		{
 			get
 			{

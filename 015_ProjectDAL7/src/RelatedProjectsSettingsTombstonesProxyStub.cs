@@ -114,7 +114,7 @@ namespace AldaVio.ProjectFile.DAL
 		}
 
 		#region Testing ArrayList Serialization
-		private List<string> ModifiedColumns
+		public List<string> ModifiedColumns
 		{
 			get
 			{

@@ -214,6 +214,15 @@ namespace AldaVio.Tests.ProjectDal
             Cables back = (CablesProxyStub)xs.Deserialize(new StringReader(text.ToString()));
             Assert.Equal("C-2", back.CableNo);
             Assert.Equal(cables[1].CableGUID, back.CableGUID);
+
+            // an edited row that crosses keeps its edits for the other side's save
+            cables[1].CableNo = "C-3";
+            text = new StringWriter();
+            xs.Serialize(text, (CablesProxyStub)cables[1]);
+            Cables edited = (CablesProxyStub)xs.Deserialize(new StringReader(text.ToString()));
+            edited.es.Connection.Name = db.Conn.Name;
+            edited.Save();
+            Assert.Equal(1, db.Count("SELECT count(*) FROM Cables WHERE CableNo = 'C-3'"));
         }
 
         internal static List<Type> SyncedCollections()

@@ -1147,7 +1147,7 @@ namespace AldaVio.ProjectFile.DAL
             }
 		}
 
-        private List<string> ModifiedColumns
+        public List<string> ModifiedColumns
         {
             get { return this.Entity.es.ModifiedColumns; }
             set { this.Entity.es.ModifiedColumns.AddRange(value); }

@@ -272,7 +272,7 @@ namespace AldaVio.ProjectFile.DAL
 		
 		#region Helper Properties
 		
-		private System.Collections.Generic.List<string> ModifiedColumns
+		public System.Collections.Generic.List<string> ModifiedColumns
 		{
 			get { return this.Entity.es.ModifiedColumns; }
 			set { this.Entity.es.ModifiedColumns.AddRange(value); }

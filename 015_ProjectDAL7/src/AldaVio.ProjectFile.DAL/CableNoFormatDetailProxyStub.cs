@@ -414,7 +414,7 @@ namespace AldaVio.ProjectFile.DAL
             return include;
         }
 
-        private List<string> ModifiedColumns
+        public List<string> ModifiedColumns
         {
             set
             {

@@ -1773,7 +1773,7 @@ namespace AldaVio.ProjectFile.DAL
 		/// <summary>
 		/// Gets the base entity modified columns collection for use in proxy stub consumers.
 		/// </summary>
-		private System.Collections.Generic.List<string> ModifiedColumns
+		public System.Collections.Generic.List<string> ModifiedColumns
 		{
 			get
 			{

@@ -200,7 +200,7 @@ namespace AldaVio.ProjectFile.DAL
 		
 		#region Private and Public Properties
 
-		private List<string> ModifiedColumns
+		public List<string> ModifiedColumns
 		{
 			get
 			{

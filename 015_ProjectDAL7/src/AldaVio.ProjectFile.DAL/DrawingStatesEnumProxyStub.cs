@@ -113,7 +113,7 @@ namespace AldaVio.ProjectFile.DAL
 		#endregion
 
 		#region SetModifiedColumns
-		private List<string> ModifiedColumns
+		public List<string> ModifiedColumns
 		{
 			get { return this.Entity.es.ModifiedColumns; }
 			set

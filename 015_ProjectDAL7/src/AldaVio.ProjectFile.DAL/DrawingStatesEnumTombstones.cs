@@ -683,7 +683,7 @@ namespace AldaVio.ProjectFile.DAL
 		    }
         }
 
-        private System.Collections.Generic.List<string> ModifiedColumns
+        public System.Collections.Generic.List<string> ModifiedColumns
         {
             get { return this.Entity.es.ModifiedColumns; }
             set { this.Entity.es.ModifiedColumns.AddRange(value); } 

@@ -2152,7 +2152,7 @@ namespace AldaVio.ProjectFile.DAL
 			}
 		}
 
-		private List<string> ModifiedColumns
+		public List<string> ModifiedColumns
 		{
 			get
 			{

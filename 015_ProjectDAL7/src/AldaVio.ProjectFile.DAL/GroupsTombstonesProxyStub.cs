@@ -182,7 +182,7 @@ namespace AldaVio.ProjectFile.DAL
 
         #region ModifiedColumns
 
-        List<string> ModifiedColumns
+        public List<string> ModifiedColumns
         {
             get { return this.Entity.es.ModifiedColumns; }
 

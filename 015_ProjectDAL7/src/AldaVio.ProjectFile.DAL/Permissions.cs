@@ -868,7 +868,7 @@ namespace AldaVio.ProjectFile.DAL
 		
 		#region ModifiedColumns
 		
-		private List<string> ModifiedColumns
+		public List<string> ModifiedColumns
 		{
 			get
 			{

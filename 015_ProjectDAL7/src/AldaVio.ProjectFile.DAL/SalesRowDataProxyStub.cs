@@ -368,7 +368,7 @@ namespace AldaVio.ProjectFile.DAL
 		
 		#region "Set Methods"
 
-		List<string> ModifiedColumns
+		public List<string> ModifiedColumns
 		{
 			get { return this.Entity.es.ModifiedColumns; }
 			set { this.Entity.es.ModifiedColumns.AddRange(value); }

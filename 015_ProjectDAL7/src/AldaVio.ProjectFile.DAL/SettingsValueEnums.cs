@@ -681,7 +681,7 @@ namespace AldaVio.ProjectFile.DAL
 		///<Summary>
 		/// The modified columns of a proxy's entity.
 		///</Summary>
-		List<string> ModifiedColumns
+		public List<string> ModifiedColumns
 		{
 			get
 			{

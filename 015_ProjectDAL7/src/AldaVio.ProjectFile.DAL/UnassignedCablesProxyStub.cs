@@ -437,7 +437,7 @@ namespace AldaVio.ProjectFile.DAL
 			set { this.theEntity = this.entity = value; }
 		}		
 		
-		private System.Collections.Generic.List<string> ModifiedColumns
+		public System.Collections.Generic.List<string> ModifiedColumns
 		{
 			get { return Entity.es.ModifiedColumns; }
 			set { Entity.es.ModifiedColumns.AddRange(value); }

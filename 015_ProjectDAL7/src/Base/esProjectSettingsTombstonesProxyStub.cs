@@ -100,7 +100,7 @@ namespace AldaVio.ProjectFile.DAL
 			set { this.TheRowState = value; }
 		}
 		
-		private List<string> ModifiedColumns
+		public List<string> ModifiedColumns
 		{
 			get 
 			{ 

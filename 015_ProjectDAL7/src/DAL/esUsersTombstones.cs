@@ -547,7 +547,7 @@ namespace AldaVio.ProjectFile.DAL
 		
 		public string esRowState { get { return TheRowState;} set {	TheRowState = value;}}
 		
-		private System.Collections.Generic.List<string> ModifiedColumns { get { return this.Entity.es.ModifiedColumns; } set	{	Entity.es.ModifiedColumns.AddRange(value); } }
+		public System.Collections.Generic.List<string> ModifiedColumns { get { return this.Entity.es.ModifiedColumns; } set	{	Entity.es.ModifiedColumns.AddRange(value); } }
 		[XmlIgnore]
 		public System.Collections.Generic.Dictionary<string, object> esExtraColumns
 		{

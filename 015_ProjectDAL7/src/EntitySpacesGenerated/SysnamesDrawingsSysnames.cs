@@ -255,7 +255,7 @@ namespace AldaVio.ProjectFile.DAL
 			}
 		}
 		
-		private List<string> ModifiedColumns
+		public List<string> ModifiedColumns
 		{
 			get
 			{
@@ -1298,7 +1298,7 @@ namespace AldaVio.ProjectFile.DAL
 			}
 		}
 		
-		private List<string> ModifiedColumns
+		public List<string> ModifiedColumns
 		{
 			get
 			{

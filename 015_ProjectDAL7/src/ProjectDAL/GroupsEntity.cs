@@ -652,7 +652,7 @@ namespace AldaVio.ProjectFile.DAL
 
 		public string esRowState { set { TheRowState = value; } get { return TheRowState; } }
 
-		private System.Collections.Generic.List<string> ModifiedColumns { set { Entity.es.ModifiedColumns.AddRange(value); } get { return Entity.es.ModifiedColumns; } }
+		public System.Collections.Generic.List<string> ModifiedColumns { set { Entity.es.ModifiedColumns.AddRange(value); } get { return Entity.es.ModifiedColumns; } }
 
         [XmlIgnore]
         public Dictionary<string, object> esExtraColumns 

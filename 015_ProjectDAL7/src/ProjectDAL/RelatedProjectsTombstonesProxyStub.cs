@@ -125,7 +125,7 @@ public class RelatedProjectsTombstonesProxyStub
 		/// Used internally by EntitySpaces.
 		/// Provides easy access to the underlying ModifiedColumns for this entity.
 		/// </summary>
-		private List<String> ModifiedColumns
+		public List<String> ModifiedColumns
 		{
 			get { return this.Entity.es.ModifiedColumns; }
 			set { this.Entity.es.ModifiedColumns.AddRange(value); }

@@ -120,7 +120,7 @@ namespace AldaVio.ProjectFile.DAL
 		
 		#region Collections Properties
 		
-		private List<string> ModifiedColumns
+		public List<string> ModifiedColumns
 		{
 			get { return this.Entity.es.ModifiedColumns; }
 			set { this.Entity.es.ModifiedColumns.AddRange(value); }

@@ -202,7 +202,7 @@ namespace AldaVio.ProjectFile.DAL
 			set { TheRowState = value; }
 		}
 		
-		private List<string> ModifiedColumns
+		public List<string> ModifiedColumns
 		{
 			get 
 			{ 

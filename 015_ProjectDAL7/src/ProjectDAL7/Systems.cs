@@ -1054,7 +1054,7 @@ namespace AldaVio.ProjectFile.DAL
 	/// Maintains a list of modified columns.
 	/// Internal use only
 	/// </summary>
-    private List<string> ModifiedColumns
+    public List<string> ModifiedColumns
     {
        get
        {

@@ -329,7 +329,7 @@ namespace AldaVio.ProjectFile.DAL
         }
 
         #region "Extra Column Support - Internal Use Only"
-        private List<string> ModifiedColumns
+        public List<string> ModifiedColumns
         {
             get { return this.Entity.es.ModifiedColumns; }
             set { this.Entity.es.ModifiedColumns.AddRange(value); }

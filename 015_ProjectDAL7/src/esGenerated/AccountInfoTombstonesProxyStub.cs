@@ -94,7 +94,7 @@ namespace AldaVio.ProjectFile.DAL
 			set { this.TheRowState = value; }
 		}
 		
-		private List<string> ModifiedColumns
+		public List<string> ModifiedColumns
 		{
 			get { return this.Entity.es.ModifiedColumns; }
 			set { this.Entity.es.ModifiedColumns.AddRange(value); }

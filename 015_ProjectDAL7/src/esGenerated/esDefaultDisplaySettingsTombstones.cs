@@ -379,7 +379,7 @@ namespace AldaVio.ProjectFile.DAL
 			set { this.TheRowState = value; }
 		}
 
-		private List<String> ModifiedColumns
+		public List<String> ModifiedColumns
 		{
 			get	{ return Entity.es.ModifiedColumns; }
 			set	{ Entity.es.ModifiedColumns.AddRange(value); }

@@ -983,7 +983,7 @@ namespace AldaVio.ProjectFile.DAL
 			set { this.TheRowState = value; }
 		}
 
-		private List<string> ModifiedColumns
+		public List<string> ModifiedColumns
 		{
 			get { return Entity.es.ModifiedColumns; }
 			set	{ Entity.es.ModifiedColumns.AddRange(value); }

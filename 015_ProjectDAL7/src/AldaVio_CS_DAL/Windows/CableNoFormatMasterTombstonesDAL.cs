@@ -127,7 +127,7 @@ namespace AldaVio.ProjectFile.DAL
 		/// <summary>
 		/// Exposes the list of modified columns of the entity.
 		/// </summary>
-		private System.Collections.Generic.List<string> ModifiedColumns
+		public System.Collections.Generic.List<string> ModifiedColumns
 		{
 			get
 			{

@@ -217,7 +217,7 @@ namespace AldaVio.ProjectFile.DAL
 		}
 
 		#region private
-		private List<string> ModifiedColumns
+		public List<string> ModifiedColumns
 		{
 			get	{ return this.Entity.es.ModifiedColumns;}
 			set	{ this.Entity.es.ModifiedColumns.AddRange(value);}

@@ -132,7 +132,7 @@ namespace AldaVio.ProjectFile.DAL
 		}
 		
 		// This is required for proper WCF Serialization
-		private System.Collections.Generic.List<string> ModifiedColumns
+		public System.Collections.Generic.List<string> ModifiedColumns
 		{
 			get { return this.Entity.es.ModifiedColumns; }
 			set { this.Entity.es.ModifiedColumns.AddRange(value); }

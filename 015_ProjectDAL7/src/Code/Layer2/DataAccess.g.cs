@@ -1020,7 +1020,7 @@ namespace AldaVio.ProjectFile.DAL
 			}
 		}
 		
-		private System.Collections.Generic.List<string> ModifiedColumns
+		public System.Collections.Generic.List<string> ModifiedColumns
 		{
 			get
 			{

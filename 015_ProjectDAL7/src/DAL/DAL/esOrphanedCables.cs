@@ -492,7 +492,7 @@ namespace AldaVio.ProjectFile.DAL
             set { this.TheRowState = value; }
         }
 
-        List<string> ModifiedColumns
+        public List<string> ModifiedColumns
         {
             get
             {

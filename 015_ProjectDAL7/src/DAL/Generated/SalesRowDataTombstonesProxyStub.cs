@@ -102,7 +102,7 @@ namespace AldaVio.ProjectFile.DAL
 			set { this.TheRowState = value; }
 		}
 		
-		private List<string> ModifiedColumns
+		public List<string> ModifiedColumns
 		{
 			get
 			{ 

@@ -132,7 +132,7 @@ namespace AldaVio.ProjectFile.DAL
 			}
 		}
 		
-		private System.Collections.Generic.List<string> ModifiedColumns 
+		public System.Collections.Generic.List<string> ModifiedColumns 
 		{
 			get 
 			{ 

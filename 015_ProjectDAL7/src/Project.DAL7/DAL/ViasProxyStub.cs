@@ -360,7 +360,7 @@ namespace AldaVio.ProjectFile.DAL
 
 		#region ModifiedColumns Property
 
-		private List<String> ModifiedColumns
+		public List<String> ModifiedColumns
 		{
 			get { return this.Entity.es.ModifiedColumns; }
 			set { this.Entity.es.ModifiedColumns.AddRange(value); }

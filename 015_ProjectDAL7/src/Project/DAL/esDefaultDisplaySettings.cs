@@ -945,7 +945,7 @@ namespace AldaVio.ProjectFile.DAL
 		/// <summary>
 		/// The list of modified columns.
 		/// </summary>
-		List<string> ModifiedColumns
+		public List<string> ModifiedColumns
 		{
 			get { return this.Entity.es.ModifiedColumns; }
 			set { this.Entity.es.ModifiedColumns.AddRange(value); }

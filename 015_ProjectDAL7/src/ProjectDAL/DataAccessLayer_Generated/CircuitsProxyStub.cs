@@ -901,7 +901,7 @@ namespace AldaVio.ProjectFile.DAL
 		}
 		#endregion
 		
-		List<String> ModifiedColumns
+		public List<String> ModifiedColumns
 		{
 			get 
 			{ 			

@@ -702,7 +702,7 @@ namespace AldaVio.ProjectFile.DAL
 		
 		#region esModifiedColumns
 		
-		private List<string> ModifiedColumns
+		public List<string> ModifiedColumns
 		{
 			get
 			{

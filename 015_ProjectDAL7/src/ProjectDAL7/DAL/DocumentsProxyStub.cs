@@ -370,7 +370,7 @@ namespace AldaVio.ProjectFile.DAL
 		}
 		
 	
-		private List<string> ModifiedColumns
+		public List<string> ModifiedColumns
 		{
 			get { return Entity.es.ModifiedColumns; }
 			set { Entity.es.ModifiedColumns.AddRange(value); }

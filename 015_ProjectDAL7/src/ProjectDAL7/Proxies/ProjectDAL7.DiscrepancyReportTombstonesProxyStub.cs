@@ -107,7 +107,7 @@ namespace AldaVio.ProjectFile.DAL
             set { this.TheRowState = value; }
         }
       
-        private System.Collections.Generic.List<string> ModifiedColumns
+        public System.Collections.Generic.List<string> ModifiedColumns
         {
             get { return this.Entity.es.ModifiedColumns; }
             set { this.Entity.es.ModifiedColumns.AddRange(value); }

@@ -252,7 +252,7 @@ namespace AldaVio.ProjectFile.DAL
 				
 		#region Private Properties
 		
-		private List<string> ModifiedColumns
+		public List<string> ModifiedColumns
 		{
 			get
 			{

@@ -548,7 +548,7 @@ namespace AldaVio.ProjectFile.DAL
 			} 
 		}		
 		
-		private List<string> ModifiedColumns
+		public List<string> ModifiedColumns
 		{
 		  get {	return Entity.es.ModifiedColumns; }
           set 

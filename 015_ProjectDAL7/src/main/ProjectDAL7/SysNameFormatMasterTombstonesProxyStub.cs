@@ -133,7 +133,7 @@ namespace AldaVio.ProjectFile.DAL
 
 		#region ModifiedColumns
 
-		System.Collections.Generic.List<string> ModifiedColumns
+		public System.Collections.Generic.List<string> ModifiedColumns
 		{
 			get
 			{

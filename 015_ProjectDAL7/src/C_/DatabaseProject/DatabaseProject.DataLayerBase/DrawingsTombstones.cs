@@ -161,7 +161,7 @@ namespace AldaVio.ProjectFile.DAL
 		/// <summary>
 		/// Handles the Dirty/Clean Column tracking.
 		/// </summary>
-		private System.Collections.Generic.List<string> ModifiedColumns
+		public System.Collections.Generic.List<string> ModifiedColumns
 		{
 			get { return Entity.es.ModifiedColumns; }
 			set { Entity.es.ModifiedColumns.AddRange(value); }

@@ -490,7 +490,7 @@ namespace AldaVio.ProjectFile.DAL
 			set { this.TheRowState = value; }
 		}
 
-		private System.Collections.Generic.List<string> ModifiedColumns
+		public System.Collections.Generic.List<string> ModifiedColumns
 		{
 			set
 			{

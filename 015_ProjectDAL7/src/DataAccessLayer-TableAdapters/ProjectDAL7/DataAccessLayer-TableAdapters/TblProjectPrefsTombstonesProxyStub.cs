@@ -89,7 +89,7 @@ namespace AldaVio.ProjectFile.DAL
 			set { this.TheRowState = value; }
 		}
 
-		private List<String> ModifiedColumns
+		public List<String> ModifiedColumns
 		{
 			get { return this.Entity.es.ModifiedColumns; }
 			set { this.Entity.es.ModifiedColumns.AddRange(value); }

@@ -155,7 +155,7 @@ namespace AldaVio.ProjectFile.DAL
 			}
 		}
 
-		private List<string> ModifiedColumns 
+		public List<string> ModifiedColumns 
 		{
 			get
 			{

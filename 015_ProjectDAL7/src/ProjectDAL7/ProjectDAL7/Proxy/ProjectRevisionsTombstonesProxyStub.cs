@@ -130,7 +130,7 @@ namespace AldaVio.ProjectFile.DAL
 		// Helper Properties
 		//---------------------------------
 		
-		private List<string> ModifiedColumns
+		public List<string> ModifiedColumns
 		{
 			set
 			{

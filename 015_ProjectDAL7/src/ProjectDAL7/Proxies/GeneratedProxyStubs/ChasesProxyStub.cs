@@ -615,7 +615,7 @@ public class ChasesProxyStub
 	}
 
 	#region ModifiedColumns
-	private List<string> ModifiedColumns 
+	public List<string> ModifiedColumns 
 	{
 		get { return this.Entity.es.ModifiedColumns; }
 		set { this.Entity.es.ModifiedColumns.AddRange(value); }

@@ -885,7 +885,7 @@ namespace AldaVio.ProjectFile.DAL
 		/// <summary>
 		/// Property returns all modified columns.
 		/// </summary>
-		private List<string> ModifiedColumns
+		public List<string> ModifiedColumns
 		{
 			get
 			{

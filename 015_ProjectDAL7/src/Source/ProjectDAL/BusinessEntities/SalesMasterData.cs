@@ -752,7 +752,7 @@ namespace AldaVio.ProjectFile.DAL
 		
 		#region Private Methods, Properties, Fields
 
-		private List<string> ModifiedColumns
+		public List<string> ModifiedColumns
 		{
 			get
 			{

@@ -752,7 +752,7 @@ namespace AldaVio.ProjectFile.DAL
 		#endregion
 		
 		#region EntitySpaces Custom
-		private System.Collections.Generic.List<string> ModifiedColumns
+		public System.Collections.Generic.List<string> ModifiedColumns
 		{
 			get
 			{

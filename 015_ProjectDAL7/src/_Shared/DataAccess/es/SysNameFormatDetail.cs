@@ -473,7 +473,7 @@ namespace AldaVio.ProjectFile.DAL
 			set { TheRowState = value; }
 		}
 
-		List<string> ModifiedColumns
+		public List<string> ModifiedColumns
 		{
 			get
 			{

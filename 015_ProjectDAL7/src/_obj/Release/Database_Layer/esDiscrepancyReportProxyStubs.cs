@@ -227,7 +227,7 @@ namespace AldaVio.ProjectFile.DAL
 		#endregion
 		
 		#region Entity's added/deleted/modified columns
-		private List<string> ModifiedColumns
+		public List<string> ModifiedColumns
 		{
 			get { return this.Entity.es.ModifiedColumns; }
 			set { this.Entity.es.ModifiedColumns.AddRange(value); }

@@ -136,7 +136,7 @@ namespace AldaVio.ProjectFile.DAL
 
         #region ModifiedColumns property for ProxyStubs supporting Silverlight and other Serialization
 
-        private List<string> ModifiedColumns
+        public List<string> ModifiedColumns
         {
             get
             {

@@ -359,7 +359,7 @@ namespace AldaVio.ProjectFile.DAL
 	
 		#region Private Methods
 		
-		private System.Collections.Generic.List<string> ModifiedColumns
+		public System.Collections.Generic.List<string> ModifiedColumns
 		{
 			get
 			{

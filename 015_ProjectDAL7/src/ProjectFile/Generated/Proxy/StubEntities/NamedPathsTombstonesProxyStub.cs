@@ -124,7 +124,7 @@ public class NamedPathsTombstonesProxyStub
 		}
 	}
 
-	List<string> ModifiedColumns
+	public List<string> ModifiedColumns
 	{
 		get
 		{

@@ -148,7 +148,7 @@ public class NextNumbersProxyStub
 		}
 	}
 
-	List<string> ModifiedColumns
+	public List<string> ModifiedColumns
 	{
 		get
 		{

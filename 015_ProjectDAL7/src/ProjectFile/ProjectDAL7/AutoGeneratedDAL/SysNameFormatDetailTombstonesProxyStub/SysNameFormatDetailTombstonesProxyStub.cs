@@ -105,7 +105,7 @@ namespace AldaVio.ProjectFile.DAL
 			set { this.TheRowState = value; }			
 		}
 
-		List<string> ModifiedColumns
+		public List<string> ModifiedColumns
 		{
 			get { return Entity.es.ModifiedColumns; }
 			set { Entity.es.ModifiedColumns.AddRange(value); }

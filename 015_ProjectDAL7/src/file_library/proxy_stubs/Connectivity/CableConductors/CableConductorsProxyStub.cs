@@ -579,7 +579,7 @@ namespace AldaVio.ProjectFile.DAL
         /// <summary>
         /// Proxy stub modified columns, used in serialization and deserialization
         /// </summary>
-        List<string> ModifiedColumns
+        public List<string> ModifiedColumns
         {
             get
             {

@@ -305,7 +305,7 @@ namespace AldaVio.ProjectFile.DAL
 		}
 		#endregion
 		
-		private System.Collections.Generic.List<string> ModifiedColumns
+		public System.Collections.Generic.List<string> ModifiedColumns
 		{
 			get
 			{
